@@ -1,0 +1,75 @@
+// Stand-in for the Unity engine's Application: platform and language settings, level loading through
+// EngineHost, quitting and opening addresses (printed, since no browser is started).
+using System;
+
+namespace UnityEngine
+{
+    /// <summary>The running program</summary>
+    public static class Application
+    {
+        static Application()
+        {
+            platform = RuntimePlatform.LinuxPlayer;
+            systemLanguage = SystemLanguage.English;
+        }
+
+        /// <summary>Platform the game runs on; a setting of the stand-in (this machine is a standalone desktop)</summary>
+        public static RuntimePlatform platform { get; set; }
+
+        /// <summary>Language of the operating system; a setting of the stand-in</summary>
+        public static SystemLanguage systemLanguage { get; set; }
+
+        /// <summary>Loads a level by name; the operation is done at the end of the frame</summary>
+        public static AsyncOperation LoadLevelAsync(string levelName)
+        {
+            return EngineHost.LoadLevelLater(levelName);
+        }
+
+        /// <summary>Sends OnApplicationQuit to the scripts and asks the host to stop</summary>
+        public static void Quit()
+        {
+            foreach (MonoBehaviour behaviour in EngineHost.FindAll<MonoBehaviour>())
+            {
+                EngineHost.SendEngineMessage(behaviour, "OnApplicationQuit", null);
+            }
+
+            EngineHost.QuitRequested = true;
+        }
+
+        /// <summary>Opens an address in the browser: here it is printed</summary>
+        public static void OpenURL(string url)
+        {
+            Console.WriteLine("OpenURL: " + url);
+        }
+    }
+
+    /// <summary>Platforms the game can run on</summary>
+    public enum RuntimePlatform
+    {
+        OSXEditor,
+        OSXPlayer,
+        WindowsPlayer,
+        OSXWebPlayer,
+        WindowsWebPlayer,
+        WindowsEditor,
+        IPhonePlayer,
+        Android,
+        LinuxPlayer
+    }
+
+    /// <summary>Languages of the operating system</summary>
+    public enum SystemLanguage
+    {
+        Belarusian,
+        Chinese,
+        English,
+        French,
+        German,
+        Korean,
+        Russian,
+        SerboCroatian,
+        Spanish,
+        Ukrainian,
+        Unknown
+    }
+}

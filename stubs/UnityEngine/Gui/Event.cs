@@ -1,0 +1,23 @@
+// Stand-in for the Unity engine's GUI Event: the event OnGUI is handling, here one per frame with the key that went down.
+namespace UnityEngine
+{
+    /// <summary>The input event the GUI is handling</summary>
+    public sealed class Event
+    {
+        private readonly KeyCode key;
+
+        internal Event(KeyCode keyCode)
+        {
+            key = keyCode;
+        }
+
+        /// <summary>The event of this OnGUI call; null outside OnGUI</summary>
+        public static Event current { get; internal set; }
+
+        /// <summary>The key that went down this frame, else KeyCode.None</summary>
+        public KeyCode keyCode
+        {
+            get { return key; }
+        }
+    }
+}

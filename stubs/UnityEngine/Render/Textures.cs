@@ -1,0 +1,56 @@
+// Stand-in for the Unity engine's textures: a size and a filter mode, no pixels (missing art is a blank 64×64 placeholder).
+namespace UnityEngine
+{
+    /// <summary>A picture: here only its size</summary>
+    public class Texture : Object
+    {
+        /// <summary>A blank 64×64 texture</summary>
+        protected Texture()
+        {
+            width = 64;
+            height = 64;
+            filterMode = FilterMode.Bilinear;
+        }
+
+        /// <summary>Width in pixels</summary>
+        public int width { get; set; }
+
+        /// <summary>Height in pixels</summary>
+        public int height { get; set; }
+
+        /// <summary>How the texture is sampled</summary>
+        public FilterMode filterMode { get; set; }
+    }
+
+    /// <summary>A texture loaded from an image; the host sets its size</summary>
+    public class Texture2D : Texture
+    {
+        /// <summary>A blank 64×64 texture</summary>
+        public Texture2D()
+        {
+        }
+    }
+
+    /// <summary>A texture a camera draws into</summary>
+    public class RenderTexture : Texture
+    {
+        /// <summary>A render texture of the given size; the depth-buffer bits are not kept</summary>
+        public RenderTexture(int width, int height, int depth)
+        {
+            this.width = width;
+            this.height = height;
+        }
+
+        private RenderTexture()
+        {
+        }
+    }
+
+    /// <summary>How a texture is sampled</summary>
+    public enum FilterMode
+    {
+        Point,
+        Bilinear,
+        Trilinear
+    }
+}
