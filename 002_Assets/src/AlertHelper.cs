@@ -1,12 +1,9 @@
 using System;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
 using Assets.Scripts.Localization;
-using Assets.Scripts.Reporter;
-using Assets.Scripts.Settings;
 using Assets.Scripts.Utils;
 using Irrelevant.Assets.Scripts.GuiMenu;
-using Irrelevant.Assets.Scripts.GuiMenu.Common;
-using Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
+using Scripts.Utils;
 using UnityEngine;
 
 /// <summary>
@@ -199,12 +196,12 @@ public static class AlertHelper
     {
         Texture backTexture = CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuDescriptionBack"];
         Rect rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition,
-                                   x: 135,
-                                   y: 195,
+                                   left: 135,
+                                   top: 195,
                                    width: Consts.MainWindowWidth - 25,
                                    height: 255,
-                                   lesRelativeX: Consts.MainWindowLeftNotScaleFrom,
-                                   lesRelativeY: Consts.MainWindowTopNotScaleFrom);
+                                   leftFromNotScaleX: Consts.MainWindowLeftNotScaleFrom,
+                                   topFromNotScaleY: Consts.MainWindowTopNotScaleFrom);
 
         GUI.DrawTexture(rect, backTexture);
 

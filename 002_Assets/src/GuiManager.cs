@@ -5,7 +5,7 @@ using Irrelevant.Assets.Scripts.GUI.Elements;
 using Irrelevant.Assets.Scripts.World.Players;
 using Irrelevant.Assets.Scripts.World.Projectile;
 using UnityEngine;
-using Font = Irrelevant.Assets.Scripts.GUI.Font;
+using Font = Assets.Scripts.Utils.GameFont;
 
 public class GuiManager : UnityBehaviour
 {

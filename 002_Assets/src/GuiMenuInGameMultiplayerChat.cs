@@ -1,7 +1,6 @@
 using UnityEngine;
 using Assets.Scripts.Localization;
 using Assets.Scripts.Utils;
-using Assets.Scripts.Utils.SmartScript;
 using Irrelevant.Assets.Scripts.GUI;
 using Irrelevant.Assets.Scripts.GuiMenu;
 
@@ -102,7 +101,7 @@ public static class GuiMenuInGameMultiplayerChat
 	private static void CheckIphoneKeyboard()
 	{
 		var hint = LocalizationManager.ToLocalizedString(LocalizationKey.KeyboardHintMessage);
-		if (IphoneKeyboardHelper.DrawIphoneKeyboard(ref userMessage, hint, MessageMaxLength))
+		if (IphoneKeyboardHelper.DrawIphoneKeyboard(ref userMessage, hint, MessageMaxLength, false))
 		{
 			// Submitting from the on-screen keyboard goes through the same cooldown and filter
 			// checks as the Send button.

@@ -1,5 +1,4 @@
 using Assets.Scripts.Localization;
-using Assets.Scripts.Utils.SmartScript;
 using Irrelevant.Assets.Scripts.GuiMenu;
 
 //<summary>

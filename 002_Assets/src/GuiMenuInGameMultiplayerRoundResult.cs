@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Assets.Scripts.Localization;
-using Assets.Scripts.Tweaks;
-using Assets.Scripts.Utils.SmartScript;
 using Assets.Scripts.World.Players.Rewards;
 using Irrelevant.Assets.Scripts.GuiMenu;
 using Irrelevant.Assets.Scripts.World.Players;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.Localization;
-using Assets.Scripts.Utils.SmartScript;
 using Irrelevant.Assets.Scripts.GUI;
 using Irrelevant.Assets.Scripts.GuiMenu;
 using Irrelevant.Assets.Scripts.World.Players;

@@ -1,14 +1,5 @@
 using System.Collections.Generic;
-using Assets.Scripts.GUI.Elements;
-using Assets.Scripts.GUI.Elements.Labels;
 using Irrelevant.Assets.Scripts.GUI.Elements;
-using Irrelevant.Assets.Scripts.GUI.Elements.Labels;
-using Assets.Scripts.GUI.Elements.Buttons;
-using Assets.Scripts.GUI.Elements.ButtonLabels;
-using Assets.Scripts.GUI.Elements.Images;
-using Assets.Scripts.GUI.Elements.Sliders;
-using Irrelevant.Assets.Scripts.GUI.Elements.Sliders;
-using Profile = Assets.Scripts.Profile.Profile;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Assets.Scripts.Profile;
 using Assets.Scripts.Localization;
 using UnityEngine;
 

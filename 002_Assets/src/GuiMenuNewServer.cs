@@ -1,7 +1,6 @@
 using System;
 using Assets.Scripts.Localization;
 using Irrelevant.Assets.Scripts.GuiMenu;
-using Profile = Assets.Scripts.Profile.Profile;
 using UnityEngine;
 using GuiMenuCommon = Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 
@@ -21,7 +20,7 @@ public static class GuiMenuNewServer
 
     public static void Awake()
     {
-        Options.NewServerName = Profile.Pilot.Name.ProcessString()+"'s game";
+        Options.NewServerName = StringHelper.ProcessString(Profile.Pilot.Name, true)+"'s game";
         ResetSliderPosition();
     }
 

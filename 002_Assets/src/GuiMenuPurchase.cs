@@ -1,10 +1,8 @@
 using System.Linq;
 using Assets.Scripts.Localization;
-using Assets.Scripts.Profile;
 using Assets.Scripts.Utils;
 using Assets.Scripts.Utils.StoreKit;
 using Irrelevant.Assets.Scripts.GuiMenu;
-using Irrelevant.Utils;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

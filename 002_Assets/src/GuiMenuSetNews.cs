@@ -70,8 +70,8 @@ public class GuiMenuSetNews
                 DrawInput(i);
             }
         }
-        GuiMenuCommon.Draw.DrawRightButtonOnAnyWindow(delegate { SendNews(); }, null, "Send News", 780, 590, 780, 590);
-        GuiMenuCommon.Draw.DrawLeftButtonOnAnyWindow(delegate { ClearNews(null); }, null, "Clear", 5, 590, 5, 590);
+        GuiMenuCommon.Draw.DrawRightButtonOnAnyWindow(delegate { SendNews(); }, null, "Send News", 780, 590, 780, 590, 0, 0, TextAnchor.UpperCenter);
+        GuiMenuCommon.Draw.DrawLeftButtonOnAnyWindow(delegate { ClearNews(null); }, null, "Clear", 5, 590, 5, 590, 0, 0, TextAnchor.UpperCenter);
     }
 
     private static void DrawInput(int index)

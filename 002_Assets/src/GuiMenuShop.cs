@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
+using Assets.Resources.Objects.Helicopters.Scripts.Info.Data;
 using Assets.Scripts.Localization;
 using Irrelevant.Assets.Scripts.GuiMenu;
 using GuiMenuCommon = Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
-using Irrelevant.Utils;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
-using Irrelevant.Utils;
 using UnityEngine;
 
 /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
+using Assets.Resources.Objects.Helicopters.Scripts.Info.Data;
 using Irrelevant.Assets.Resources.Objects.Helicopters.Scripts;
 using Irrelevant.Assets.Scripts.Utils;
 using Irrelevant.Assets.Scripts.Utils.CollisionUtils;
@@ -529,8 +530,8 @@ public class Helicopter : UnityBehaviour
 
                 AudioManager.Play(
                     projectileType != (int)ProjectileType.Bullet
-                        ? AudioEvent.BulletHitToTheGround
-                        : AudioEvent.BulletHitToHelicopter, 
+                        ? AudioEvent.HitVehicleWithRocket
+                        : AudioEvent.HitVehicleWithBullet, 
                     Transform.position);
 
                 if (projectileType != (int)ProjectileType.Bullet)
@@ -561,8 +562,8 @@ public class Helicopter : UnityBehaviour
                 {
                     AudioManager.Play(
                         projectileType != (int)ProjectileType.Bullet
-                            ? AudioEvent.BulletHitToTheGround
-                            : AudioEvent.BulletHitToHelicopter, 
+                            ? AudioEvent.HitVehicleWithRocket
+                            : AudioEvent.HitVehicleWithBullet, 
                         Transform.position);
 
                     if (projectileType != (int)ProjectileType.Bullet)
@@ -974,7 +975,7 @@ public class Helicopter : UnityBehaviour
             Audio.panLevel = 1f;
             Audio.spread = 0f;
 
-            if (GuiManager.Instance != null && GuiManager.Instance.CameraView != ChaseCamera.ViewType.FirstPerson)
+            if (GuiManager.Instance != null && GuiManager.Instance.CameraView != CameraState.InCockpit)
             {
                 Audio.panLevel = 0f;
                 Audio.spread = 360f;

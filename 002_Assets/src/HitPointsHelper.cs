@@ -1,6 +1,7 @@
 using System;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
+using Assets.Resources.Objects.Helicopters.Scripts.Info.Data;
 
 /// <summary>
 /// Health values for helicopter models; upgrade bonuses stack, so a level adds its own bonus plus

@@ -1,7 +1,7 @@
 using System;
 using Assets.Scripts.Localization;
 using UnityEngine;
-using Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
+using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 
 /// <summary>
 /// Maps each language to a slider position from 0 to 1 and back.

@@ -1,6 +1,5 @@
 using Assets.Scripts.Localization;
 using UnityEngine;
-using Version = UnityUtils.Version;
 
 /// <summary>
 /// This mission is introduced in order to hide all GUI elements and get helicopter to the mission position

@@ -1,7 +1,6 @@
 using System;
 using Irrelevant.Assets.Scripts.GUI.Elements;
 using UnityEngine;
-using Version = UnityUtils.Version;
 
 /// <summary>
 /// Leaves the helicopter at 1 hit point and spawns a health bonus. The stage has no update logic

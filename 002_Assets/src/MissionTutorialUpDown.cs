@@ -3,7 +3,6 @@ using Irrelevant.Assets.Resources.Objects.Helicopters.Scripts;
 using Irrelevant.Assets.Scripts.GUI.Elements;
 using UnityEngine;
 using EventArgs = System.EventArgs;
-using Version = UnityUtils.Version;
 
 /// <summary>
 /// Teaches user to better controlk his helicopter

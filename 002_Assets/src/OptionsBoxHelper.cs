@@ -3,7 +3,7 @@ using System;
 using Assets.Scripts.Localization;
 using Assets.Scripts.Utils.Network;
 using Irrelevant.Assets.Scripts.GuiMenu;
-using Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
+using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 using UnityEngine;
 
 /// <summary>

@@ -1,20 +1,14 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Resources.Objects.Missions.Scripts.Commands;
 using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
 using Assets.Scripts.Localization;
-using Assets.Scripts.Player;
-using Assets.Scripts.Player.PlayerOptions;
-using Assets.Scripts.Tournaments;
 using Assets.Scripts.Utils;
 using Irrelevant.Assets.Scripts.Debug;
 using Irrelevant.Assets.Scripts.World.Players;
 using JetBrains.Annotations;
 using Scripts.Utils;
 using UnityEngine;
-using Debug = Irrelevant.Assets.Scripts.Debug.Debug;
-using Player = Assets.Scripts.Player.Player;
 public class PlayerFactory : UnityBehaviour
 {
   private readonly Irrelevant.Assets.Scripts.Utils.ActionTimer timerEnemyIndicators = new Irrelevant.Assets.Scripts.Utils.ActionTimer(UpdateActiveHelicoptersInterval);
@@ -270,7 +264,7 @@ public class PlayerFactory : UnityBehaviour
   {
     PlayerFactory.MissionDescription = missionDescription;
     GuiMenuLoadingLevel.LevelToLoad = missionDescription.Level;
-    GuiMenuLoadingLevel.Description = missionDescription.Description;
+    GuiMenuLoadingLevel.Description = missionDescription;
     CommonGameObject.Instance.IsCalibrated = false;
     NetworkManager.ClientDisconnect(false);
     PlayerFactory.LoadLevel(missionDescription.Level.ToString());

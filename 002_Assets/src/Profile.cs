@@ -184,7 +184,7 @@ public static class Profile
 
             public static WaterReflectionLevel WaterReflectionLevelDefault
             {
-                get { return Version.IsHdCapable ? WaterReflectionLevel.Medium : WaterReflectionLevel.Low; }
+                get { return Version.IsHdCapable ? WaterReflectionLevel.Simple : WaterReflectionLevel.Sky; }
             }
 
             public static bool UseFlaresDefault
@@ -193,15 +193,15 @@ public static class Profile
             }
 
             /// <summary>
-            /// Android picks a region from the stored language: English gives International, any
-            /// other language gives Russian. Every other platform gets Auto. Reading this calls the
+            /// Android picks a region from the stored language: English gives American, any
+            /// other language gives Europe. Every other platform gets Auto. Reading this calls the
             /// Language getter.
             /// </summary>
             public static RegionalServerType RegionalServerTypeDefault
             {
                 get
                 {
-                    var type = (ProfileData.Language == global::Language.English ? RegionalServerType.International : RegionalServerType.Russian);
+                    var type = (ProfileData.Language == global::Language.English ? RegionalServerType.American : RegionalServerType.Europe);
                     if (!Version.IsAndroid)
                     {
                         type = RegionalServerType.Auto;

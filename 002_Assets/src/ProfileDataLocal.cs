@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Xml;
 using Assets.Scripts.Utils;
 using Assets.Scripts.Utils.Network;
-using Irrelevant.Utils;
 using Scripts.Utils;
-using Scripts.Utils.Offline;
 
 /// <summary>
 /// Profile settings kept as a key/value dictionary, persisted as XML in PlayerPrefs; on an

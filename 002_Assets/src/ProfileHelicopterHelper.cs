@@ -1,5 +1,6 @@
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
+using Assets.Resources.Objects.Helicopters.Scripts.Info.Data;
 using Assets.Scripts.World.Players.PilotData;
 using Assets.Scripts.World.Players.Rewards;
 using System;

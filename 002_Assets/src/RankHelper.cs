@@ -1,5 +1,6 @@
 using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
+using Assets.Scripts.Device;
 using UnityEngine;
 
 #region RankHelper
@@ -332,10 +333,10 @@ public static class RankHelper
     }
 
     /// <summary>
-    /// Free versions stop at SecondLieutenant; every other version type can reach Marshal.
+    /// The Lite version stops at SecondLieutenant; every other version type can reach Marshal.
     /// </summary>
     public static Rank MaxRank 
-        => Profile.ProfileData.EffectiveVersionType == GameSettings.VersionType.Free ? Rank.SecondLieutenant : Rank.Marshal;
+        => Profile.ProfileData.EffectiveVersionType == VersionType.Lite ? Rank.SecondLieutenant : Rank.Marshal;
 
     /// <summary>
     /// Returns the models unlocked by the move from oldRank to newRank. It is empty when newRank is

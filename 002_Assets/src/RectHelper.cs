@@ -1,4 +1,3 @@
-using Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 using UnityEngine;
 
 /// <summary>

@@ -3,7 +3,6 @@ using Assets.Resources.Objects.Helicopters.Scripts;
 using UnityEngine;
 using Assets.Scripts.Localization;
 using Assets.Scripts.World.Players.PilotData;
-using Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 
 /// <summary>
 /// Buys, sells and describes upgrades for the current pilot's helicopter, reading and writing
@@ -48,7 +47,7 @@ public static class UpgradeHelper
             Profile.Pilot.Helicopter.Upgrades.Add(new UpgradeData(helicopterUpgradeType, helicopterUpgradeLevel));
 
             // Saves at once so the money deduction and the new upgrade persist together.
-            Profile.SynchronizeWithPlayerPrefs(updateMedalsProgress: false);
+            Profile.SynchronizeWithPlayerPrefs();
         }
 
         return hasBuyedUpgrade;

@@ -164,6 +164,18 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Calls a message by name on every script of the live game objects of that name, as a native plugin does</summary>
+        public static void SendMessageTo(string objectName, string methodName, string argument)
+        {
+            foreach (MonoBehaviour behaviour in FindAll<MonoBehaviour>())
+            {
+                if (behaviour.gameObject.name == objectName)
+                {
+                    SendEngineMessage(behaviour, methodName, (object)argument);
+                }
+            }
+        }
+
         /// <summary>Every live component of type T in the scene</summary>
         public static List<T> FindAll<T>() where T : Component
         {

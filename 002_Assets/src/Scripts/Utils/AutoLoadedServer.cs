@@ -6,7 +6,6 @@ using Plugins.GameCenter;
 using Plugins.GameCenter.Web;
 using Plugins.Json;
 using TournamentUtils.Models;
-using TournamentUtils.Response;
 using UnityEngine;
 using UnityUtils;
 
@@ -122,7 +121,7 @@ namespace Scripts.Utils
                     }
                     else
                     {
-                        NetworkManager.CheckInternetAvailability();
+                        NetworkManager.CheckInternetAvailability(0);
                     }
                 }
 

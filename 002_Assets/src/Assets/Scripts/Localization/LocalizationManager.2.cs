@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Assets.Scripts.Dispatcher;
-using Assets.Scripts.Gui.LabelProxy;
-using Assets.Scripts.Profile;
-using Assets.Scripts.Resources;
+using Assets.Scripts.Device;
 using UnityEngine;
 using UnityUtils;
 
@@ -1025,25 +1022,25 @@ Despues de una serie de revoluciones que se extendieron por los paises del Terce
             // changes later, this text stays the same until Initialize runs again.
             Dictionary.Add(LocalizationKey.YouHaveTheSeniorRank,
                 new LocalizedString(
-                    ProfileData.EffectiveVersionType == VersionType.Lite
+                    Profile.ProfileData.EffectiveVersionType == VersionType.Lite
                         ? "You achieved max rank in Lite version"
                         : "You achieved max rank",
-                    ProfileData.EffectiveVersionType == VersionType.Lite
+                    Profile.ProfileData.EffectiveVersionType == VersionType.Lite
                         ? "라이트 버전에서 당신은 최대 랭킹을 달성하였습니다"
                         : "최대 링킹을 달성하였습니다",
-                    ProfileData.EffectiveVersionType == VersionType.Lite
+                    Profile.ProfileData.EffectiveVersionType == VersionType.Lite
                         ? "Вы достигли наивысшего звания в Lite версии"
                         : "Вы достигли наивысшего звания",
-                    ProfileData.EffectiveVersionType == VersionType.Lite
+                    Profile.ProfileData.EffectiveVersionType == VersionType.Lite
                         ? "Vous avez atteint le niveau maximal dans la version d’evaluation"
                         : "Vous avez atteint le niveau maximal",
-                    ProfileData.EffectiveVersionType == VersionType.Lite
+                    Profile.ProfileData.EffectiveVersionType == VersionType.Lite
                         ? "Sie haben den maximalen Rang in der Lite Version erreicht"
                         : "Sie haben den maximalen Rang erreicht",
-                    ProfileData.EffectiveVersionType == VersionType.Lite
+                    Profile.ProfileData.EffectiveVersionType == VersionType.Lite
                         ? "Has conseguido el maximo rango en la version lite"
                         : "Has conseguido el maximo rango",
-                    ProfileData.EffectiveVersionType == VersionType.Lite
+                    Profile.ProfileData.EffectiveVersionType == VersionType.Lite
                         ? "你达到了Lite版本最高的军衔"
                         : "你达到了最高的军衔"));
 

@@ -6,12 +6,6 @@ namespace Assets.Scripts.Localization
 	public static partial class LocalizationManager
 	{
 		/// <summary>
-		/// Shared by every partial file of this class. It must be created before any Initialize
-		/// method runs, because Add on a null dictionary throws NullReferenceException.
-		/// </summary>
-		private static readonly Dictionary<LocalizationKey, LocalizedString> Dictionary;
-
-		/// <summary>
 		/// Registers the texts for the friends, invitations, messaging and server screens.
 		/// Dictionary.Add throws ArgumentException on a key that is already present, so this method
 		/// may run only once per dictionary. Each key used here must also be absent from every

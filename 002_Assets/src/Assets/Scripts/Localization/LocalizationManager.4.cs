@@ -5,15 +5,6 @@ namespace Assets.Scripts.Localization
     public static partial class LocalizationManager
     {
         /// <summary>
-        /// Shared by every Initialize method in this partial class. Dictionary.Add throws
-        /// ArgumentException when a key is already present, so each key may be added only once, and
-        /// each Initialize method can run only once against this static table unless the table is
-        /// cleared first. The field is static readonly, so the reference never changes, but its
-        /// contents can still grow.
-        /// </summary>
-        private static readonly Dictionary<LocalizationKey, LocalizedString> Dictionary = new Dictionary<LocalizationKey, LocalizedString>();
-
-        /// <summary>
         /// Fills the medal names and award descriptions. Name texts for the degree medals take one
         /// value in {0}, and the degree descriptions put the condition value in {0} and the award
         /// values in {1} and {2}. Fixed-tier medals (silver and gold) write their thresholds as

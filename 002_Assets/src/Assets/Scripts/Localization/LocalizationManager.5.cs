@@ -8,13 +8,6 @@ namespace Assets.Scripts.Localization
     public static partial class LocalizationManager
     {
         /// <summary>
-        /// Shared by every partial initializer; each key may be added only once, since
-        /// Dictionary.Add throws on a duplicate, so each Initialize method must run at most once.
-        /// </summary>
-        private static readonly Dictionary<LocalizationKey, LocalizedString> Dictionary =
-            new Dictionary<LocalizationKey, LocalizedString>();
-
-        /// <summary>
         /// Fills the texts for moving a paid profile to another device. Arguments always follow the
         /// constructor order: English, Korean, Russian, French, German, Spanish, Chinese.
         /// </summary>

@@ -5,13 +5,6 @@ namespace Assets.Scripts.Localization
     public static partial class LocalizationManager
     {
         /// <summary>
-        /// Single lookup shared by every partial part of this class. Each Initialize method adds to
-        /// it, so a key may be added only once across all of them. Dictionary.Add throws
-        /// ArgumentException when a key is already present.
-        /// </summary>
-        private static readonly Dictionary<LocalizationKey, LocalizedString> Dictionary = new Dictionary<LocalizationKey, LocalizedString>();
-
-        /// <summary>
         /// Fills the lookup with tutorial prompts for every input scheme: keyboard and mouse,
         /// joystick, accelerometer tilt, touch gestures, and camera switching. Because Add throws
         /// on an existing key, this method can run only once while the entries are still in the

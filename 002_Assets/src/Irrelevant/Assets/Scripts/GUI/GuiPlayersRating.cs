@@ -164,7 +164,7 @@ namespace Irrelevant.Assets.Scripts.GUI
                         TextuteColor = new Color(0.5f, 0.5f, 0.5f, 1),
                         Position = new Vector2(0, 0),
                         Align = new Vector2(0, 1),
-                        FontPath = Font.Gost24,
+                        FontPath = global::Assets.Scripts.Utils.GameFont.Gost24,
                         TextAnchor = TextAnchor.MiddleLeft,
                         TextPosition = new Vector2(0, 0),
                         TextColor = new Color(0, 0, 0, 0.5f),
@@ -538,9 +538,9 @@ namespace Irrelevant.Assets.Scripts.GUI
         {
             if (teamSliders != null)
             {
-                foreach (GuiSlider slider in teamSliders)
+                foreach (GuiSlider teamSlider in teamSliders)
                 {
-                    UnityEngine.Object.Destroy(slider.gameObject);   
+                    UnityEngine.Object.Destroy(teamSlider.gameObject);   
                 }
             }
 

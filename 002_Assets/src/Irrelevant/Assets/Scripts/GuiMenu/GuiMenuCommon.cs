@@ -1,20 +1,21 @@
 using System.Collections.Generic;
 using global::Assets.Scripts.Device;
 using global::Assets.Scripts.Localization;
-using global::Assets.Scripts.Logs;
 using global::Assets.Scripts.World.Players.PilotData.UpgradeBonus;
 using global::Assets.Resources.Objects.Helicopters.Scripts;
 using global::Assets.Resources.Objects.Helicopters.Scripts.Info;
+using global::Assets.Resources.Objects.Helicopters.Scripts.Info.Data;
 using global::Assets.Scripts.World.Players.PilotData.Skins;
 using UnityEngine;
 using Irrelevant.Assets.Scripts.Utils.Network;
-using Irrelevant.Assets.Scripts.Utils.Network.NetworkData.NetworkServerData;
 using TournamentUtils;
 using UnityUtils;
 using System.Xml.Serialization;
 
 namespace Irrelevant.Assets.Scripts.GuiMenu
 {
+    using GUI = UnityEngine.GUI;
+
     public static class GuiMenuCommon
     {
         /// <summary>
@@ -921,7 +922,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 }
             }
 
-            public static void DrawIcon(Texture icon, string label, Delegates.DelegateWithoutParameters onClick, int zeroBasedIndex, int numberOfIcons, bool isSelected, bool semiTransparentIfNotSelected = false, bool isClickable = true, float opacity = 1, bool semiTransparentLabelIfNotSelected = true, int paddingLeft = 0, bool onSlider = false)
+            public static void DrawIcon(Texture icon, string label, Delegates.DelegateWithoutParameters onClick, int zeroBasedIndex, int numberOfIcons, bool isSelected = false, bool semiTransparentIfNotSelected = false, bool isClickable = true, float opacity = 1, bool semiTransparentLabelIfNotSelected = true, int paddingLeft = 0, bool onSlider = false)
             {
                 Rect iconRect = DrawIconPart(icon, label, zeroBasedIndex, numberOfIcons, isSelected, semiTransparentIfNotSelected, isClickable, opacity, semiTransparentLabelIfNotSelected, paddingLeft, onSlider);
                 if (isClickable)
@@ -953,7 +954,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 int containerTop = onSlider ? Consts.CornersTopTouchSliderOffset : 514;
                 // In the desktop hangar the icons sit 10 lower, matching the +5 shift of the
                 // navigation line.
-                if (!Version.IsMobileOs && DialogsHelper.CurrentDialog == GameDialog.Hangar)
+                if (!Version.IsMobileOs && DialogsHelper.CurrentDialog == GameDialog.Helicopter)
                 {
                     containerTop += 10;
                 }
@@ -1313,7 +1314,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
             public static void DrawNavigationLine()
             {
                 Texture navigationLineTexture = CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuIconsBackLine"];
-                Rect navigationLineRect = RectHelper.CreateScaledRect(ScaleType.ScalePositionAndWidth, 0, Version.IsMobileOs || DialogsHelper.CurrentDialog != GameDialog.Hangar ? Consts.CornersBackLineTop : Consts.CornersBackLineTop + 5, navigationLineTexture.width, navigationLineTexture.height, -1, -1);
+                Rect navigationLineRect = RectHelper.CreateScaledRect(ScaleType.ScalePositionAndWidth, 0, Version.IsMobileOs || DialogsHelper.CurrentDialog != GameDialog.Helicopter ? Consts.CornersBackLineTop : Consts.CornersBackLineTop + 5, navigationLineTexture.width, navigationLineTexture.height, -1, -1);
                 GUI.DrawTexture(navigationLineRect, navigationLineTexture);
             }
 
@@ -1564,7 +1565,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 ButtonHelper.Button(buttonRect, Click.GoToChaosSiteSupport, createButtonAnyway: createButtonAnyway);
             }
 
-            public static void DrawSlider(int left, int top, string label, string text, ref float value, float minValue, float maxValue, bool isLong, bool isBigSlider, string hint = null, bool isLeftNotRight = true, bool notOnScroll = false)
+            public static void DrawSlider(int left, int top, string label, string text, ref float value, float minValue, float maxValue, bool isLong = false, bool isBigSlider = false, string hint = null, bool isLeftNotRight = true, bool notOnScroll = false)
             {
                 int sliderContainerLeft = 0;
                 int sliderContainerTop = 0;
@@ -2129,7 +2130,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 {
                     // Hover highlight only on desktop, only in the Hangar and Game dialogs, and
                     // not while an alert is up.
-                    if ((DialogsHelper.CurrentDialog == GameDialog.Hangar || DialogsHelper.CurrentDialog == GameDialog.Game) && !AlertHelper.IsActive && RectHelper.IsMouseInRect(Input.mousePosition, rect))
+                    if ((DialogsHelper.CurrentDialog == GameDialog.Helicopter || DialogsHelper.CurrentDialog == GameDialog.Game) && !AlertHelper.IsActive && RectHelper.IsMouseInRect(Input.mousePosition, rect))
                     {
                         // The hover pulse cycles once about every 1.33 seconds: the frame grows to
                         // 20 scaled units as it fades from 0.5 to 0.
@@ -2345,7 +2346,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
             private static void GoToProfilePage(object[] objects)
             {
                 // The name button opens Profile only from the Hangar.
-                if (DialogsHelper.CurrentDialog == GameDialog.Hangar)
+                if (DialogsHelper.CurrentDialog == GameDialog.Helicopter)
                 {
                     Click.OnNextDialogClick(new object[] { GameDialog.Profile, 0.2f });
                 }
@@ -2468,7 +2469,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 bool noHelicoptersAtAll = !Profile.Pilot.NoHelicopters;
                 HelicopterModelType helicopterModelType = (HelicopterModelType)parameters[0];
                 ProfileHelicopterHelper.BuyHelicopter(helicopterModelType, true);
-                GuiMenuCommon.Click.OnNextDialogClick(noHelicoptersAtAll ? GameDialog.Profile : GameDialog.Hangar, 0);
+                GuiMenuCommon.Click.OnNextDialogClick(noHelicoptersAtAll ? GameDialog.Profile : GameDialog.Helicopter, 0);
             }
 
             public static Texture GetTextureForHelicopter(HelicopterModelType helicopterModelType)

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Assets.Scripts.World.Players.PilotData.Skins;
-using Game;
 using UnityEngine;
 
 namespace Assets.Resources.Objects.Helicopters.Scripts
@@ -730,9 +729,9 @@ namespace Assets.Resources.Objects.Helicopters.Scripts
         private void LoadSkin()
         {
             var renderer = Body.GetComponent<MeshRenderer>();
-            // Non-white Ka85 skins replace the whole material. All other cases swap only the main
+            // Non-default Ka85 skins replace the whole material. All other cases swap only the main
             // texture.
-            if (Type == HelicopterModelType.Ka85 && Skin != Skin.White)
+            if (Type == HelicopterModelType.Ka85 && Skin != Skin.Default)
             {
                 renderer.material = (Material) UnityEngine.Resources.Load(SkinHelper.GetPathForKa85Material(Skin), typeof (Material));
             }

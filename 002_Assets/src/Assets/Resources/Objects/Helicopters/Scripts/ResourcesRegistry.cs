@@ -4,10 +4,11 @@ using Assets.Resources.Objects.Helicopters.Scripts;
 namespace Assets.Resources.Objects.Helicopters.Scripts
 {
 /// <summary>
-/// Model ids are explicit and run without gaps from 0 to 21.
+/// Model ids are explicit and run without gaps from 0 to 21; MinimumValue (-1) means no model.
 /// </summary>
 public enum HelicopterModelType
 { 
+	MinimumValue = -1,
 	Md500 = 0,
 	Uh1 = 1,
 	As332 = 2,

@@ -7,7 +7,6 @@ using Assets.Scripts.World.Players.PilotData.UpgradeBonus;
 using Assets.Scripts.World.Players.Rewards;
 using UnityEngine;
 using UnityUtils.Secure;
-using UnityUtils.Xml;
 
 namespace Assets.Scripts.World.Players.PilotData
 {

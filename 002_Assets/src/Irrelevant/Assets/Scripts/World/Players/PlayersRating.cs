@@ -5,14 +5,12 @@ using System.Globalization;
 using System.Text;
 using System.Linq;
 
-using Irrelevant.Assets.Resources.Objects.Helicopters.Scripts.Info;
 
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
 using Assets.Scripts;
 using Assets.Scripts.Localization;
 using Assets.Resources.Objects.Helicopters.Scripts;
 
-using Irrelevant.Assets.Scripts.Audio;
 using Irrelevant.Assets.Scripts.GUI;
 
 namespace Irrelevant.Assets.Scripts.World.Players  { 
@@ -304,7 +302,7 @@ namespace Irrelevant.Assets.Scripts.World.Players  {
                 OnUserCrashed(helicopter);
 
                 if (helicopter.IsMine)
-                    RoundRewards.AddDeath();
+                    RoundRewards.AddDeath(null);
             }
 
             UpdateRatingTable();
@@ -406,7 +404,7 @@ namespace Irrelevant.Assets.Scripts.World.Players  {
                                                      (PlayerFactory.IsTrainingFreeFlyMission ? 0.5f : 1.0f));
                     Profile.Pilot.AddExperience(addition);
 
-                    Irrelevant.Assets.Scripts.GUI.GuiManager.Instance.AddMessage("+" + addition + " XP", 5.0f);
+                    GuiManager.Instance.AddMessage("+" + addition + " XP", 5.0f);
                 }
 
                 if (opponentHelicopter.IsMine) {

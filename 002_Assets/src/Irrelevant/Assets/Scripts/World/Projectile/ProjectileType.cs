@@ -1,7 +1,7 @@
 namespace Irrelevant.Assets.Scripts.World.Projectile
 {
     /// <summary>
-    /// Values run 0 to 3 in declaration order.
+    /// Values run 0 to 4 in declaration order.
     /// </summary>
     public enum ProjectileType
     {
@@ -11,6 +11,7 @@ namespace Irrelevant.Assets.Scripts.World.Projectile
         //Missel
         Rocket,
         RocketWithAutoAiming,
-        ExplosionWave
+        ExplosionWave,
+        SiteShell
     }
 }

@@ -122,7 +122,7 @@ namespace Assets.Scripts.World.Players.PilotData.Skins
             }
             else
             {
-                GuiMenuCommon.Draw.ShowNotEnoughMoneyMessage(true, price);
+                GuiMenuCommon.Draw.ShowNotEnoughMoneyMessage(new object[] { true, price });
             }
         }
 

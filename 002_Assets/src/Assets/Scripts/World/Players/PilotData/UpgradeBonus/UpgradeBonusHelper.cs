@@ -157,7 +157,7 @@ namespace Assets.Scripts.World.Players.PilotData.UpgradeBonus
             }
             else
             {
-                Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon.Draw.ShowNotEnoughMoneyMessage(true, costInGold);
+                Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon.Draw.ShowNotEnoughMoneyMessage(new object[] { true, costInGold });
             }
         }
 

@@ -1,0 +1,120 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+
+namespace Game
+{
+    /// <summary>
+    /// Typed commands that play the game:
+    ///   wait N            run N frames (1 when N is left out)
+    ///   seconds S         run frames for S seconds of game time
+    ///   click TEXT        click the middle of the drawn text (the last one drawn with that text)
+    ///   clickat X Y       click a screen point (pixels from the top left)
+    ///   key KEY [N]       hold a key (a KeyCode name) for N frames (1 by default)
+    ///   axis NAME V [N]   hold an input axis at V for N frames (then back to 0)
+    ///   type TEXT         type text into the focused field (\n ends a line)
+    ///   print             print the screen: every recorded draw call as a line
+    ///   quit              leave
+    /// Lines starting with # are comments.
+    /// </summary>
+    public class Commands
+    {
+        private readonly TextWriter output;
+
+        public Commands(TextWriter output)
+        {
+            this.output = output;
+        }
+
+        public void Run(string line)
+        {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#"))
+            {
+                return;
+            }
+
+            string[] words = line.Split(new[] { ' ' }, 2);
+            string rest = words.Length > 1 ? words[1].Trim() : string.Empty;
+            string[] parts = rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            switch (words[0].ToLowerInvariant())
+            {
+                case "wait":
+                    Frames(parts.Length > 0 ? int.Parse(parts[0]) : 1);
+                    break;
+                case "seconds":
+                    Frames((int)Math.Ceiling(Number(parts[0]) / EngineHost.FrameSeconds));
+                    break;
+                case "click":
+                    Click(rest);
+                    break;
+                case "clickat":
+                    GUI.Click(Number(parts[0]), Number(parts[1]));
+                    Frames(1);
+                    break;
+                case "key":
+                    Hold(() => Input.SetKey(Key(parts[0]), true), () => Input.SetKey(Key(parts[0]), false), parts.Length > 1 ? int.Parse(parts[1]) : 1);
+                    break;
+                case "axis":
+                    Hold(() => Input.SetAxis(parts[0], Number(parts[1])), () => Input.SetAxis(parts[0], 0f), parts.Length > 2 ? int.Parse(parts[2]) : 1);
+                    break;
+                case "type":
+                    GUI.TypeText(rest.Replace("\\n", "\n"));
+                    Frames(1);
+                    break;
+                case "print":
+                    output.WriteLine("--- screen (" + EngineHost.LoadedLevelName + ", " + Time.time.ToString("0.0", CultureInfo.InvariantCulture) + " s) ---");
+                    output.WriteLine(GUI.ScreenText());
+                    break;
+                case "quit":
+                    Application.Quit();
+                    break;
+                default:
+                    output.WriteLine("Unknown command: " + line);
+                    break;
+            }
+        }
+
+        private static void Frames(int count)
+        {
+            for (int i = 0; i < count && !EngineHost.QuitRequested; i++)
+            {
+                EngineHost.Tick();
+            }
+        }
+
+        private static void Hold(Action press, Action release, int frames)
+        {
+            press();
+            Frames(frames);
+            release();
+            Frames(1);
+        }
+
+        private void Click(string text)
+        {
+            GuiDrawCall target = GUI.DrawCalls.LastOrDefault(call => call.Visible && call.Text == text)
+                ?? GUI.DrawCalls.LastOrDefault(call => call.Visible && call.Text != null && call.Text.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+            if (target == null)
+            {
+                output.WriteLine("Nothing drawn reads: " + text);
+                return;
+            }
+
+            GUI.Click(target.Rect.x + target.Rect.width / 2, target.Rect.y + target.Rect.height / 2);
+            Frames(1);
+        }
+
+        private static KeyCode Key(string name)
+        {
+            return (KeyCode)Enum.Parse(typeof(KeyCode), name, true);
+        }
+
+        private static float Number(string text)
+        {
+            return float.Parse(text, CultureInfo.InvariantCulture);
+        }
+    }
+}
