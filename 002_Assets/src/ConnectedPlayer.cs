@@ -1,12 +1,8 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>A player connected to the game server (id, guid, team, network player).</summary>
+/// <summary>
+/// A player connected to the game server: the id and team the server gave it, and its network guid.
+/// </summary>
 public class ConnectedPlayer
 {
-    public ConnectedPlayer()
-    {
-        throw new System.NotImplementedException();
-    }
-
     public string Guid { get; set; }
 
     public int Id { get; set; }

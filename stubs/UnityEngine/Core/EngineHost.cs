@@ -257,6 +257,20 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The resources path of a loaded asset or prefab, or null</summary>
+        internal static string AssetPath(Object asset)
+        {
+            foreach (KeyValuePair<string, Object> pair in assets)
+            {
+                if (ReferenceEquals(pair.Value, asset))
+                {
+                    return pair.Key;
+                }
+            }
+
+            return null;
+        }
+
         /// <summary>Starts a level load that completes at the end of this frame (or of the next one outside a frame)</summary>
         internal static AsyncOperation LoadLevelLater(string name)
         {

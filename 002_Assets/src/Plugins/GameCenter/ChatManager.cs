@@ -1,41 +1,72 @@
-// SKELETON: declared from its callers, to be written for real.
+using System.Collections.Generic;
+using Irrelevant.Assets.Scripts.Utils.Network;
+using UnityEngine;
+
 namespace Plugins.GameCenter
 {
-    /// <summary>Chat client of the game's own online service (join/leave, send/receive messages, message list).</summary>
+    /// <summary>
+    /// The lobby chat: a player joins by connecting to the chat server (a dedicated server of the Chat game
+    /// type) and every message goes by RPC to all who are connected there. On the chat server itself there is
+    /// no server to join.
+    /// </summary>
     public class ChatManager
     {
-        public ChatManager(object p0)
+        private OnlineServerInformation server;
+
+        static ChatManager()
         {
-            throw new System.NotImplementedException();
+            ChatMessages = new List<ChatMessage>();
         }
 
-        public static global::System.Collections.Generic.List<global::Plugins.GameCenter.ChatMessage> ChatMessages { get; set; }
-
-        public void IncomingMessage(string p0, string p1, Language p2)
+        public ChatManager(OnlineServerInformation server)
         {
-            throw new System.NotImplementedException();
+            this.server = server;
         }
 
-        public bool IsJoined { get; set; }
+        /// <summary>
+        /// Lobby messages of this run, oldest first.
+        /// </summary>
+        public static List<ChatMessage> ChatMessages { get; private set; }
+
+        public bool IsJoined { get; private set; }
+
+        public void IncomingMessage(string userName, string message, Language language)
+        {
+            lock (ChatMessages)
+            {
+                ChatMessages.Add(new ChatMessage { Message = string.Format("{0}: {1}", userName, message) });
+            }
+        }
 
         public void Join()
         {
-            throw new System.NotImplementedException();
+            if (server != null)
+            {
+                NetworkManager.Connect(server);
+            }
+            IsJoined = true;
         }
 
         public void Leave()
         {
-            throw new System.NotImplementedException();
+            if (server != null)
+            {
+                Network.Disconnect();
+            }
+            IsJoined = false;
         }
 
-        public void SendMessage(string p0)
+        public void SendMessage(string message)
         {
-            throw new System.NotImplementedException();
+            if (IsJoined)
+            {
+                PlayerFactory.SendMenuChatMessage(message);
+            }
         }
 
-        public void UpdateChat(global::Irrelevant.Assets.Scripts.Utils.Network.OnlineServerInformation p0)
+        public void UpdateChat(OnlineServerInformation server)
         {
-            throw new System.NotImplementedException();
+            this.server = server;
         }
     }
 }

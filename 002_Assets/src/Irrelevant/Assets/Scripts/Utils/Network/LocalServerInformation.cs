@@ -1,12 +1,13 @@
-// SKELETON: declared from its callers, to be written for real.
 namespace Irrelevant.Assets.Scripts.Utils.Network
 {
-    /// <summary>LAN server description (subclass of ServerInformation) built from Unity HostData.</summary>
-    public class LocalServerInformation : global::Irrelevant.Assets.Scripts.Utils.Network.ServerInformation
+    /// <summary>
+    /// A server hosted or joined directly by address and port, never registered at the master server.
+    /// </summary>
+    public class LocalServerInformation : ServerInformation
     {
-        public LocalServerInformation(object p0)
+        public LocalServerInformation(ServerInformation serverInformation)
+            : base(serverInformation)
         {
-            throw new System.NotImplementedException();
         }
     }
 }
