@@ -124,8 +124,8 @@ namespace UnityEngine
             Disconnect();
             Peer attempt = new Peer(session) { Player = new NetworkPlayer(0, IP, remotePort) };
             connecting = attempt;
-            string host = AddressMap.Host(IP);
-            int port = AddressMap.Port(IP, remotePort);
+            string host = AddressMap.Host(IP ?? string.Empty);
+            int port = AddressMap.Port(IP ?? string.Empty, remotePort);
             new Thread(() =>
             {
                 TcpClient client = new TcpClient();

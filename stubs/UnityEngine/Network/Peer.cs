@@ -14,6 +14,7 @@ namespace UnityEngine
         private readonly object sendLock = new object();
         private TcpClient client;
         private BinaryWriter writer;
+        private bool closed;
 
         internal Peer(int session)
         {
@@ -48,6 +49,11 @@ namespace UnityEngine
         {
             lock (sendLock)
             {
+                if (closed)
+                {
+                    return;
+                }
+
                 try
                 {
                     writer.Write(frame.Length);
@@ -60,13 +66,21 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Stops sending; the other end reads what was sent, then both ends close</summary>
         internal void Close()
         {
             lock (sendLock)
             {
-                if (client != null)
+                closed = true;
+                try
                 {
-                    client.Close();
+                    if (client != null)
+                    {
+                        client.Client.Shutdown(SocketShutdown.Send);
+                    }
+                }
+                catch (Exception exception) when (exception is SocketException || exception is ObjectDisposedException)
+                {
                 }
             }
         }
@@ -84,6 +98,7 @@ namespace UnityEngine
             }
             catch (Exception exception) when (exception is IOException || exception is ObjectDisposedException)
             {
+                client.Close();
                 Network.Post(this, null);
             }
         }
