@@ -273,9 +273,9 @@ Despues de una serie de revoluciones que se extendieron por los paises del Terce
 
             Dictionary.Add(LocalizationKey.Desert,
                 new LocalizedString("DESERT",
+                    "버리기",
                     "Пустыня",
                     "DESERT",
-                    "버리기",
                     "WÜSTE",
                     "DESIERTO",
                     "沙漠"));
@@ -917,8 +917,8 @@ Despues de una serie de revoluciones que se extendieron por los paises del Terce
 
             Dictionary.Add(LocalizationKey.UseAutoAiming,
                 new LocalizedString("Auto Aiming",
-                    "Автонаведение",
                     "자동 조준",
+                    "Автонаведение",
                     "Visee auto",
                     "Autolenkung",
                     "Autopunteria",
@@ -2955,8 +2955,8 @@ Tilt your device to fly forward, backward, left and right.",
             Dictionary.Add(LocalizationKey.ViewAllRewards,
                 new LocalizedString("View All Rewards",
                     "모든 보상 보기",
-                    "Toutes les decorations",
                     "Смотреть все награды",
+                    "Toutes les decorations",
                     "Alle Belohnungen anzeigen",
                     "Ver todos los premios",
                     "看看全部奖章"));

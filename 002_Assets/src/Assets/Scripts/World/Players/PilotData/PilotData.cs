@@ -930,6 +930,7 @@ namespace Assets.Scripts.World.Players.PilotData
         sb.Append(SerializeParameter(AttributeVictimLost, pilot.victimLost));
         sb.Append(SerializeParameter(AttributeVictimLeft, pilot.victimLeft));
         sb.Append(SerializeParameter(AttributeBonusesCount, pilot.bonusesCount));
+        sb.Append(SerializeParameter(AttributeDisplayedName, pilot.displayedName));
         // Gold is written last, from the secure value directly.
         sb.Append(SerializeParameter(AttributeLastApplicationStartedTime, pilot.lastApplicationStartedTime));
         sb.Append(SerializeParameter(AttributeGold, pilot.gold.Value));
