@@ -1,14 +1,24 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Culture-independent DateTime <-> string conversion helpers.</summary>
+using System;
+using System.Globalization;
+
+/// <summary>
+/// Dates in the profile XML, written the same on every device, for example "8/31/2011 1:04:19 PM".
+/// </summary>
 public static class DateTimeHelper
 {
-    public static string DateTimeToString(global::System.DateTime p0)
+    private const string Format = "M/d/yyyy h:mm:ss tt";
+
+    public static string DateTimeToString(DateTime dateTime)
     {
-        throw new System.NotImplementedException();
+        return dateTime.ToString(Format, CultureInfo.InvariantCulture);
     }
 
-    public static global::System.DateTime StringToDateTime(string p0, global::System.DateTime p1)
+    /// <summary>
+    /// Text that does not parse gives defaultValue.
+    /// </summary>
+    public static DateTime StringToDateTime(string value, DateTime defaultValue)
     {
-        throw new System.NotImplementedException();
+        DateTime result;
+        return DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out result) ? result : defaultValue;
     }
 }

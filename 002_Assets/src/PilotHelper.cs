@@ -1,9 +1,18 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Static pilot-profile helper (CreateNewPilot).</summary>
+using Assets.Scripts.World.Players.PilotData;
+
+/// <summary>
+/// Creating pilots in the profile.
+/// </summary>
 public static class PilotHelper
 {
-    public static void CreateNewPilot(string p0)
+    /// <summary>
+    /// Adds a pilot with the starting money and no helicopter and selects it; selecting saves the
+    /// profile.
+    /// </summary>
+    public static void CreateNewPilot(string name)
     {
-        throw new System.NotImplementedException();
+        var pilot = new PilotData(name, true);
+        Profile.Pilots.Add(pilot);
+        Profile.Pilot = pilot;
     }
 }

@@ -1,14 +1,28 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>PlayerPrefs wrapper with optional encryption/obfuscation flag (GetString/SetString with bool).</summary>
+using UnityEngine;
+
+/// <summary>
+/// Texts kept in the engine's PlayerPrefs.
+/// </summary>
 public static class PlayerPrefsHelper
 {
-    public static string GetString(string p0, string p1, bool p2)
+    /// <summary>
+    /// With emptyAsMissing an empty stored text gives defaultValue, as a missing key does.
+    /// </summary>
+    public static string GetString(string key, string defaultValue, bool emptyAsMissing)
     {
-        throw new System.NotImplementedException();
+        string value = PlayerPrefs.GetString(key, defaultValue);
+        return emptyAsMissing && string.IsNullOrEmpty(value) ? defaultValue : value;
     }
 
-    public static void SetString(string p0, string p1, bool p2)
+    /// <summary>
+    /// With saveImmediately the preferences are written to disk at once rather than on quit.
+    /// </summary>
+    public static void SetString(string key, string value, bool saveImmediately)
     {
-        throw new System.NotImplementedException();
+        PlayerPrefs.SetString(key, value);
+        if (saveImmediately)
+        {
+            PlayerPrefs.Save();
+        }
     }
 }

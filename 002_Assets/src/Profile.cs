@@ -833,6 +833,19 @@ public static class Profile
         currentPilot = null;
     }
 
+    /// <summary>
+    /// Stores the given profile XML in place of the current one and drops every cached object, so
+    /// pilots and settings are read again from it.
+    /// </summary>
+    public static void Restore(string profileXml)
+    {
+        Xml = profileXml;
+        pilots = null;
+        profileData = null;
+        currentPilot = null;
+        ResetCachedData();
+    }
+
     #endregion
 
     #region PRIVATE METHODS

@@ -1,103 +1,107 @@
-// SKELETON: declared from its callers, to be written for real.
-using Assets.Resources.Objects.Helicopters.Scripts;
+// Placeholder figures: the stats below are set between those of the neighbouring models in price and rank.
+using Assets.Scripts.Utils.Price;
+using UnityEngine;
 
 namespace Assets.Resources.Objects.Helicopters.Scripts.Info.Data
 {
+    /// <summary>
+    /// Stats and texts for the Mi-8, a medium transport helicopter: tough and slow, with light arms.
+    /// </summary>
     public class Mi8Data : HelicopterModelTypeDataBase
     {
         public override int AutoAimingRocketDamage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 65; }
         }
 
         public override int BulletDamage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 6; }
         }
 
-        public override UnityEngine.AudioClip EngineSound
+        public override AudioClip EngineSound
         {
-            get { throw new System.NotImplementedException(); }
+            get { return CommonGameObject.Instance.EngineMi24; }
         }
 
         public override int ExperienceBonusInPercentage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 0; }
         }
 
         public override HelicopterModelType HelicopterModelType
         {
-            get { throw new System.NotImplementedException(); }
+            get { return HelicopterModelType.Mi8; }
         }
 
         public override int MaxAutoAimingRocketCount
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 4; }
         }
 
         public override int MaxBulletCount
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 220; }
         }
 
         public override int MaxHitPoints
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 190; }
         }
 
         public override int MaxRocketCount
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 45; }
         }
 
         public override int MaxSpeed
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 230; }
         }
 
         public override int MoneyBonusInPercentage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 0; }
         }
 
-        public override Assets.Scripts.Utils.Price.Product Product
+        public override Product Product
         {
-            get { throw new System.NotImplementedException(); }
+            get { return Product.HelicopterMi8; }
         }
 
         public override int RocketDamage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 25; }
         }
 
         protected override string DescriptionEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "\r\nThe Mil Mi-8 is a twin-engine medium transport helicopter first flown in 1961 and built in greater numbers than any other helicopter. Armed versions carry rocket pods and machine guns on outriggers."; }
         }
 
         protected override string DescriptionRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "\r\nМи-8 — двухдвигательный многоцелевой вертолет КБ Миля, впервые поднявшийся в воздух в 1961 году и выпущенный большим числом, чем любой другой вертолет. Вооруженные варианты несут блоки НАР и пулеметы на фермах."; }
         }
 
         protected override string FullNameEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "Mi-8 Hip"; }
         }
 
         protected override string FullNameRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "Ми-8"; }
         }
 
         protected override string ShortNameEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "Mi-8"; }
         }
 
         protected override string ShortNameRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "Ми-8"; }
         }
     }
 }

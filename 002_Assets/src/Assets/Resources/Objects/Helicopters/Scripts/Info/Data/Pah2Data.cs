@@ -1,103 +1,107 @@
-// SKELETON: declared from its callers, to be written for real.
-using Assets.Resources.Objects.Helicopters.Scripts;
+// Placeholder figures: the stats below are set between those of the neighbouring models in price and rank.
+using Assets.Scripts.Utils.Price;
+using UnityEngine;
 
 namespace Assets.Resources.Objects.Helicopters.Scripts.Info.Data
 {
+    /// <summary>
+    /// Stats and texts for the PAH-2, a mid-range attack helicopter.
+    /// </summary>
     public class Pah2Data : HelicopterModelTypeDataBase
     {
         public override int AutoAimingRocketDamage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 75; }
         }
 
         public override int BulletDamage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 8; }
         }
 
-        public override UnityEngine.AudioClip EngineSound
+        public override AudioClip EngineSound
         {
-            get { throw new System.NotImplementedException(); }
+            get { return CommonGameObject.Instance.EngineAh64; }
         }
 
         public override int ExperienceBonusInPercentage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 0; }
         }
 
         public override HelicopterModelType HelicopterModelType
         {
-            get { throw new System.NotImplementedException(); }
+            get { return HelicopterModelType.Pah2; }
         }
 
         public override int MaxAutoAimingRocketCount
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 6; }
         }
 
         public override int MaxBulletCount
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 240; }
         }
 
         public override int MaxHitPoints
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 210; }
         }
 
         public override int MaxRocketCount
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 45; }
         }
 
         public override int MaxSpeed
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 260; }
         }
 
         public override int MoneyBonusInPercentage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 0; }
         }
 
-        public override Assets.Scripts.Utils.Price.Product Product
+        public override Product Product
         {
-            get { throw new System.NotImplementedException(); }
+            get { return Product.HelicopterPah2; }
         }
 
         public override int RocketDamage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 30; }
         }
 
         protected override string DescriptionEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "\r\nThe Eurocopter Tiger is a twin-engine attack helicopter developed by France and Germany; the PAH-2 is the German anti-tank version. It first flew in 1991 and is built largely of composites."; }
         }
 
         protected override string DescriptionRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "\r\nEurocopter Tiger — двухдвигательный ударный вертолет франко-германской разработки; PAH-2 — его немецкий противотанковый вариант. Впервые поднялся в воздух в 1991 году, корпус выполнен в основном из композитов."; }
         }
 
         protected override string FullNameEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "PAH-2 Tiger"; }
         }
 
         protected override string FullNameRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "PAH-2 Тигр"; }
         }
 
         protected override string ShortNameEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "PAH-2"; }
         }
 
         protected override string ShortNameRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "PAH-2"; }
         }
     }
 }

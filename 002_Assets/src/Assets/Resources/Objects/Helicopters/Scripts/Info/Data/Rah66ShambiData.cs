@@ -1,103 +1,45 @@
-// SKELETON: declared from its callers, to be written for real.
-using Assets.Resources.Objects.Helicopters.Scripts;
-
+// Placeholder figures: the stats are those of Rah66Data, themselves placeholders.
 namespace Assets.Resources.Objects.Helicopters.Scripts.Info.Data
 {
-    public class Rah66ShambiData : HelicopterModelTypeDataBase
+    /// <summary>
+    /// The RAH-66 in its Shambi livery: the same stats and price as the RAH-66, its own model type
+    /// and names.
+    /// </summary>
+    public class Rah66ShambiData : Rah66Data
     {
-        public override int AutoAimingRocketDamage
-        {
-            get { throw new System.NotImplementedException(); }
-        }
-
-        public override int BulletDamage
-        {
-            get { throw new System.NotImplementedException(); }
-        }
-
-        public override UnityEngine.AudioClip EngineSound
-        {
-            get { throw new System.NotImplementedException(); }
-        }
-
-        public override int ExperienceBonusInPercentage
-        {
-            get { throw new System.NotImplementedException(); }
-        }
-
         public override HelicopterModelType HelicopterModelType
         {
-            get { throw new System.NotImplementedException(); }
-        }
-
-        public override int MaxAutoAimingRocketCount
-        {
-            get { throw new System.NotImplementedException(); }
-        }
-
-        public override int MaxBulletCount
-        {
-            get { throw new System.NotImplementedException(); }
-        }
-
-        public override int MaxHitPoints
-        {
-            get { throw new System.NotImplementedException(); }
-        }
-
-        public override int MaxRocketCount
-        {
-            get { throw new System.NotImplementedException(); }
-        }
-
-        public override int MaxSpeed
-        {
-            get { throw new System.NotImplementedException(); }
-        }
-
-        public override int MoneyBonusInPercentage
-        {
-            get { throw new System.NotImplementedException(); }
-        }
-
-        public override Assets.Scripts.Utils.Price.Product Product
-        {
-            get { throw new System.NotImplementedException(); }
-        }
-
-        public override int RocketDamage
-        {
-            get { throw new System.NotImplementedException(); }
+            get { return HelicopterModelType.Rah66Shambi; }
         }
 
         protected override string DescriptionEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "\r\nThe RAH-66 Comanche stealth scout in the Shambi livery."; }
         }
 
         protected override string DescriptionRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "\r\nРазведывательно-ударный вертолет RAH-66 Comanche в окраске «Шамби»."; }
         }
 
         protected override string FullNameEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "RAH-66 Comanche Shambi"; }
         }
 
         protected override string FullNameRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "RAH-66 Команч Шамби"; }
         }
 
         protected override string ShortNameEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "RAH-66 Shambi"; }
         }
 
         protected override string ShortNameRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "RAH-66 Шамби"; }
         }
     }
 }

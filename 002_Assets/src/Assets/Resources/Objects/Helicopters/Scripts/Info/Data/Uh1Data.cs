@@ -1,103 +1,107 @@
-// SKELETON: declared from its callers, to be written for real.
-using Assets.Resources.Objects.Helicopters.Scripts;
+// Placeholder figures: the stats below are set between those of the neighbouring models in price and rank.
+using Assets.Scripts.Utils.Price;
+using UnityEngine;
 
 namespace Assets.Resources.Objects.Helicopters.Scripts.Info.Data
 {
+    /// <summary>
+    /// Stats and texts for the UH-1, a light utility helicopter between the MD500 and the CH-14.
+    /// </summary>
     public class Uh1Data : HelicopterModelTypeDataBase
     {
         public override int AutoAimingRocketDamage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 50; }
         }
 
         public override int BulletDamage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 5; }
         }
 
-        public override UnityEngine.AudioClip EngineSound
+        public override AudioClip EngineSound
         {
-            get { throw new System.NotImplementedException(); }
+            get { return CommonGameObject.Instance.EngineAh1W; }
         }
 
         public override int ExperienceBonusInPercentage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 0; }
         }
 
         public override HelicopterModelType HelicopterModelType
         {
-            get { throw new System.NotImplementedException(); }
+            get { return HelicopterModelType.Uh1; }
         }
 
         public override int MaxAutoAimingRocketCount
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 3; }
         }
 
         public override int MaxBulletCount
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 200; }
         }
 
         public override int MaxHitPoints
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 155; }
         }
 
         public override int MaxRocketCount
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 40; }
         }
 
         public override int MaxSpeed
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 220; }
         }
 
         public override int MoneyBonusInPercentage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 0; }
         }
 
-        public override Assets.Scripts.Utils.Price.Product Product
+        public override Product Product
         {
-            get { throw new System.NotImplementedException(); }
+            get { return Product.HelicopterUh1; }
         }
 
         public override int RocketDamage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 20; }
         }
 
         protected override string DescriptionEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "\r\nThe Bell UH-1 Iroquois, known as the Huey, is a single-engine utility helicopter first flown in 1956. It carried troops, cargo and wounded, and armed versions with door guns and rocket pods served as gunships."; }
         }
 
         protected override string DescriptionRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "\r\nBell UH-1 Iroquois, известный как «Хьюи», — одновинтовой многоцелевой вертолет с одним двигателем, впервые поднявшийся в воздух в 1956 году. Он перевозил войска, грузы и раненых, а вооруженные варианты с бортовыми пулеметами и блоками ракет служили огневой поддержкой."; }
         }
 
         protected override string FullNameEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "UH-1 Iroquois"; }
         }
 
         protected override string FullNameRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "UH-1 Ирокез"; }
         }
 
         protected override string ShortNameEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "UH-1"; }
         }
 
         protected override string ShortNameRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "UH-1"; }
         }
     }
 }

@@ -1,103 +1,107 @@
-// SKELETON: declared from its callers, to be written for real.
-using Assets.Resources.Objects.Helicopters.Scripts;
+// Placeholder figures: the stats below are set between those of the neighbouring models in price and rank.
+using Assets.Scripts.Utils.Price;
+using UnityEngine;
 
 namespace Assets.Resources.Objects.Helicopters.Scripts.Info.Data
 {
+    /// <summary>
+    /// Stats and texts for the W-3A, a light twin-engine multipurpose helicopter.
+    /// </summary>
     public class W3AData : HelicopterModelTypeDataBase
     {
         public override int AutoAimingRocketDamage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 55; }
         }
 
         public override int BulletDamage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 5; }
         }
 
-        public override UnityEngine.AudioClip EngineSound
+        public override AudioClip EngineSound
         {
-            get { throw new System.NotImplementedException(); }
+            get { return CommonGameObject.Instance.EngineMd500; }
         }
 
         public override int ExperienceBonusInPercentage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 0; }
         }
 
         public override HelicopterModelType HelicopterModelType
         {
-            get { throw new System.NotImplementedException(); }
+            get { return HelicopterModelType.W3A; }
         }
 
         public override int MaxAutoAimingRocketCount
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 3; }
         }
 
         public override int MaxBulletCount
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 200; }
         }
 
         public override int MaxHitPoints
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 160; }
         }
 
         public override int MaxRocketCount
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 40; }
         }
 
         public override int MaxSpeed
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 235; }
         }
 
         public override int MoneyBonusInPercentage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 0; }
         }
 
-        public override Assets.Scripts.Utils.Price.Product Product
+        public override Product Product
         {
-            get { throw new System.NotImplementedException(); }
+            get { return Product.HelicopterW3A; }
         }
 
         public override int RocketDamage
         {
-            get { throw new System.NotImplementedException(); }
+            get { return 22; }
         }
 
         protected override string DescriptionEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "\r\nThe PZL W-3 Sokol is a twin-engine multipurpose helicopter built in Poland and first flown in 1979. It is used for transport, search and rescue and medical work; armed versions carry guns and rockets."; }
         }
 
         protected override string DescriptionRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "\r\nPZL W-3 Sokol — двухдвигательный многоцелевой вертолет польского производства, впервые поднявшийся в воздух в 1979 году. Применяется для перевозок, поисково-спасательных работ и санитарной службы; вооруженные варианты несут пушки и ракеты."; }
         }
 
         protected override string FullNameEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "PZL W-3A Sokol"; }
         }
 
         protected override string FullNameRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "PZL W-3A Сокол"; }
         }
 
         protected override string ShortNameEng
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "W-3A"; }
         }
 
         protected override string ShortNameRus
         {
-            get { throw new System.NotImplementedException(); }
+            get { return "W-3A"; }
         }
     }
 }
