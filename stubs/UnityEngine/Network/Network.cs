@@ -641,7 +641,7 @@ namespace UnityEngine
 
         private static void DestroyOwnedBy(int owner)
         {
-            foreach (KeyValuePair<NetworkView, ViewId> pair in Ids)
+            foreach (KeyValuePair<NetworkView, ViewId> pair in new List<KeyValuePair<NetworkView, ViewId>>(Ids))
             {
                 if (pair.Value.Owner == owner && pair.Key != null)
                 {
