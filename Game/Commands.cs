@@ -7,7 +7,7 @@ using UnityEngine;
 namespace Game
 {
     /// <summary>
-    /// Typed commands that play the game:
+    /// Typed commands that play the game (frames run in real time, so that programs playing together agree):
     ///   wait N            run N frames (1 when N is left out)
     ///   seconds S         run frames for S seconds of game time
     ///   click TEXT        click the middle of the drawn text (the last one drawn with that text)
@@ -81,7 +81,7 @@ namespace Game
         {
             for (int i = 0; i < count && !EngineHost.QuitRequested; i++)
             {
-                EngineHost.Tick();
+                Host.RunRealTimeFrame();
             }
         }
 

@@ -2,9 +2,9 @@
 // 127.0.0.1 (the addresses the game names go through AddressMap). What arrives waits in a queue that the
 // frame loop empties (Pump) while isMessageQueueRunning; RPCs are called by name on the scripts of the view's
 // object, buffered ones are replayed to clients that connect later, and every frame each owned view sends its
-// OnSerializeNetworkView state. Views of a scene are numbered in scene order under the level prefix. While a
-// connection is open the frames keep to real time, so that the programs' clocks agree. useProxy and NAT are
-// held only: on this machine every server is reached directly.
+// OnSerializeNetworkView state. Views of a scene are numbered in scene order under the level prefix. The
+// network's clock is real time. useProxy and NAT are held only: on this machine every server is reached
+// directly.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -33,7 +33,7 @@ namespace UnityEngine
         private static Peer connecting;
         private static NetworkPlayer me = NoPlayer;
         private static int session, maxConnections, nextPlayer, levelPrefix, sceneViews, allocatedViews;
-        private static double timeOffset, lastPump;
+        private static double timeOffset;
         private static bool instantiating;
 
         static Network()
@@ -260,19 +260,9 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Runs once a frame: keeps to real time while connected, numbers new scene views, handles what arrived, sends the state of owned views</summary>
+        /// <summary>Runs once a frame: numbers new scene views, handles what arrived, sends the state of owned views</summary>
         internal static void Pump()
         {
-            if (isServer || isClient || connecting != null)
-            {
-                int wait = (int)((lastPump + EngineHost.FrameSeconds - Clock.Elapsed.TotalSeconds) * 1000);
-                if (wait > 0)
-                {
-                    Thread.Sleep(wait);
-                }
-            }
-
-            lastPump = Clock.Elapsed.TotalSeconds;
             MasterServer.Pump();
             NumberSceneViews();
             Action received;
