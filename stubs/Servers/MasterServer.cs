@@ -1,5 +1,6 @@
-// Stand-in for the game's master server, on 127.0.0.1 port 23466: it keeps each host registered to it for as
-// long as the host's connection stays open or until it unregisters, and answers host lists by game type.
+// Stand-in for the game's master server, on 127.0.0.1 port 23466 ("--master-port <n>"): it keeps each host
+// registered to it for as long as the host's connection stays open or until it unregisters, and answers host
+// lists by game type.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,19 +14,19 @@ namespace Servers
     {
         static partial void StartMasterServer(string[] args)
         {
-            MasterServer.Start();
+            int at = Array.IndexOf(args, "--master-port");
+            MasterServer.Start(at >= 0 && at + 1 < args.Length ? int.Parse(args[at + 1]) : 23466);
         }
     }
 
     /// <summary>The master server: registrations and host lists</summary>
     internal static class MasterServer
     {
-        private const int Port = 23466;
         private static readonly List<Host> Hosts = new List<Host>();
         private static TcpListener listener;
 
         /// <summary>Starts listening, once per process</summary>
-        internal static void Start()
+        internal static void Start(int port)
         {
             lock (Hosts)
             {
@@ -34,7 +35,7 @@ namespace Servers
                     return;
                 }
 
-                listener = new TcpListener(IPAddress.Loopback, Port);
+                listener = new TcpListener(IPAddress.Loopback, port);
                 listener.Start();
             }
 
@@ -46,7 +47,7 @@ namespace Servers
                     new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             }) { IsBackground = true }.Start();
-            Console.WriteLine("Master server on 127.0.0.1:" + Port);
+            Console.WriteLine("Master server on 127.0.0.1:" + port);
         }
 
         /// <summary>Answers one connection's requests; a host it registered goes when it closes</summary>
