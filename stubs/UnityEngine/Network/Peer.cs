@@ -74,9 +74,10 @@ namespace UnityEngine
                 closed = true;
                 try
                 {
-                    if (client != null)
+                    Socket socket = client != null ? client.Client : null;
+                    if (socket != null)
                     {
-                        client.Client.Shutdown(SocketShutdown.Send);
+                        socket.Shutdown(SocketShutdown.Send);
                     }
                 }
                 catch (Exception exception) when (exception is SocketException || exception is ObjectDisposedException)
