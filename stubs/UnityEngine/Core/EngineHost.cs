@@ -206,6 +206,10 @@ namespace UnityEngine
             foreach (GameObject gameObject in sceneObjects.ToArray())
             {
                 gameObject.IsDestroyed = true;
+                foreach (Component component in gameObject.Components)
+                {
+                    component.IsDestroyed = true;
+                }
             }
 
             sceneObjects.Clear();

@@ -116,7 +116,7 @@ namespace UnityEngine
         public override bool Equals(object other)
         {
             Object otherObject = other as Object;
-            if (otherObject == null && other != null)
+            if (ReferenceEquals(otherObject, null) && other != null)
             {
                 return false;
             }

@@ -148,18 +148,11 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Ends the registration. The address, the hosts and answers not yet delivered stay for the next
+        /// run, whose scripts' static state holds on to them</summary>
         internal static void Reset()
         {
             UnregisterHost();
-            Action stale;
-            while (Events.TryDequeue(out stale))
-            {
-            }
-
-            hosts = new HostData[0];
-            ipAddress = null;
-            port = 0;
-            dedicatedServer = false;
         }
 
         private static int Players(int connections)
