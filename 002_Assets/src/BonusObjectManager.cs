@@ -1,16 +1,40 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Singleton managing pick-up bonus objects (health bonus creation with a picked-up callback, DestroyAllObjects).</summary>
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Puts pick-up bonuses on the map for the missions and clears them away.
+/// </summary>
 public class BonusObjectManager
 {
-    public UnityBehaviour CreateHealthBonusObject(global::UnityEngine.Vector3 p0, global::System.Action<object, global::System.EventArgs> p1)
+    public static readonly BonusObjectManager Instance = new BonusObjectManager();
+
+    private const string HealthBonusPrefab = "Prefabs/bonus health";
+
+    private static readonly List<HealthBonus> Bonuses = new List<HealthBonus>();
+
+    /// <summary>
+    /// Places a repair kit; pickedUp is told when the local helicopter takes it.
+    /// </summary>
+    public HealthBonus CreateHealthBonusObject(Vector3 position, EventHandler pickedUp)
     {
-        throw new System.NotImplementedException();
+        var bonus = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load(HealthBonusPrefab), position, Quaternion.identity))
+            .GetComponent<HealthBonus>();
+        bonus.PickedUp += pickedUp;
+        Bonuses.Add(bonus);
+        return bonus;
     }
 
     public static void DestroyAllObjects()
     {
-        throw new System.NotImplementedException();
-    }
+        foreach (HealthBonus bonus in Bonuses)
+        {
+            if (bonus != null)
+            {
+                UnityEngine.Object.Destroy(bonus.gameObject);
+            }
+        }
 
-    public static BonusObjectManager Instance { get; set; }
+        Bonuses.Clear();
+    }
 }

@@ -1,5 +1,6 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Rocket-launch visual effect component; must derive from EffFire (passed where EffFire is expected).</summary>
+/// <summary>
+/// The flash at a rocket muzzle; the helicopter model finds its rocket muzzles' effects by this type.
+/// </summary>
 public class EffRocketStart : EffFire
 {
 }

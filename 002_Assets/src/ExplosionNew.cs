@@ -1,8 +1,20 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Explosion MonoBehaviour carrying damage and owner PlayerId (prefab component).</summary>
+using UnityEngine;
+
+/// <summary>
+/// An explosion that hurts what it touches and goes away after its life time. Its owner comes as
+/// the x rotation in degrees it is created with (ProjectileFactory turns a helicopter's explosion
+/// by its user id); 0 means no owner.
+/// </summary>
 public class ExplosionNew : UnityBehaviour
 {
-    public int Damage { get; set; }
+    public int Damage;
+    public float LifeTime = 3f;
 
-    public int PlayerId { get; set; }
+    public int PlayerId { get; private set; }
+
+    protected override void Start()
+    {
+        PlayerId = Mathf.RoundToInt(Transform.rotation.eulerAngles.x);
+        Destroy(gameObject, LifeTime);
+    }
 }

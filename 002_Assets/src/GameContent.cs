@@ -1,107 +1,446 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Per-level game singleton (GameContent.Instance): prefabs (bullets, rockets, explosions), map limits, rating/chat/round state, level loading and helicopter (re)instantiation.</summary>
+using System;
+using System.Collections.Generic;
+using Assets.Scripts.Utils;
+using Assets.Scripts.World.Players.Rewards;
+using Irrelevant.Assets.Scripts.Utils;
+using Irrelevant.Assets.Scripts.Utils.Network;
+using Irrelevant.Assets.Scripts.World.Players;
+using Plugins.GameCenter;
+using Scripts.Utils;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+/// <summary>
+/// The content of a loaded map: the prefabs its projectiles and explosions are made of and its
+/// limits (set by the map), the local helicopter, the round (rating, timer, end, pause) and the
+/// chat of the game. The server runs the round and tells the clients when it starts and ends.
+/// </summary>
 public class GameContent : UnityBehaviour
 {
-    public static global::Irrelevant.Assets.Scripts.Utils.Network.ServerInformation ActiveServer { get; set; }
+    #region Fields
 
-    public void AddChatMessage(int p0, string p1)
-    {
-        throw new System.NotImplementedException();
-    }
+    /// <summary>
+    /// Seconds between the server's rating updates to the clients.
+    /// </summary>
+    private const float SynkRatingInterval = 5f;
 
-    public global::UnityEngine.GameObject AutoAimingRocket { get; set; }
+    private readonly ActionTimer synkRatingTimer = new ActionTimer(SynkRatingInterval);
+    private CameraThirdPerson cameraThirdPerson;
+    private bool isRatingPending;
+    private float pendingLeftGameTime;
+    private string pendingRating;
 
-    public global::UnityEngine.GameObject AutoAimingRocketSimple { get; set; }
+    #endregion
 
-    public global::UnityEngine.Object Bullet { get; set; }
+    #region Properties
 
-    public global::UnityEngine.GameObject BulletExplosion { get; set; }
+    public static ServerInformation ActiveServer { get; set; }
 
-    public global::System.Collections.Generic.List<global::Plugins.GameCenter.ChatMessage> ChatMessages { get; set; }
+    public static GameContent Instance { get; private set; }
 
+    public GameObject AutoAimingRocket { get; set; }
+
+    public GameObject AutoAimingRocketSimple { get; set; }
+
+    public Object Bullet { get; set; }
+
+    public GameObject BulletExplosion { get; set; }
+
+    public List<ChatMessage> ChatMessages { get; private set; }
+
+    public Object Explosion { get; set; }
+
+    public GameObject ExplosionWater { get; set; }
+
+    /// <summary>
+    /// The map's lights and flares, shown while the flares option is on; null on maps without them.
+    /// </summary>
+    public GameObject Flares { get; set; }
+
+    public GameObject GuiObject { get; set; }
+
+    public GameObject HelicopterExplosion { get; set; }
+
+    public GameObject HelicopterExplosionWater { get; set; }
+
+    public bool IsHelicopterInstantiated { get; private set; }
+
+    public bool IsPaused { get; private set; }
+
+    public bool IsWaitingForRound { get; private set; }
+
+    public Level Map { get; set; }
+
+    public Vector3 MapLimitMax { get; set; }
+
+    public Vector3 MapLimitMin { get; set; }
+
+    public int MineHelicopterReinstantiationCount { get; private set; }
+
+    public HelicopterRoundRewards MineHelicopterRoundRewards { get; private set; }
+
+    /// <summary>
+    /// The pilot's crashes when the round started.
+    /// </summary>
+    public int MyCrashesByThisRound { get; private set; }
+
+    /// <summary>
+    /// The in-game page shown while the game is paused.
+    /// </summary>
+    public GuiMenuInGamePauseDialog PauseDialog { get; private set; }
+
+    /// <summary>
+    /// The helicopter prefab the players fly; its model is added by the helicopter itself.
+    /// </summary>
+    public Object PlayerHelicopter { get; set; }
+
+    public PlayersRating PlayersRating { get; private set; }
+
+    public Object Rocket { get; set; }
+
+    public GameObject RocketExplosion { get; set; }
+
+    #endregion
+
+    #region Public methods
+
+    /// <summary>
+    /// Clears what one game leaves behind before the next one.
+    /// </summary>
     public static void ClearGameData()
     {
-        throw new System.NotImplementedException();
+        PlayerFactory.ClearGameData();
+        if (Instance != null)
+        {
+            Instance.ChatMessages.Clear();
+            Instance.PlayersRating = null;
+        }
     }
-
-    public global::UnityEngine.Object Explosion { get; set; }
-
-    public global::UnityEngine.GameObject ExplosionWater { get; set; }
 
     public static void FlaresOptionChanged()
     {
-        throw new System.NotImplementedException();
+        if (Instance != null && Instance.Flares != null)
+        {
+            SetActiveWithAllChild(Instance.Flares, Profile.ProfileData.UseFlares);
+        }
     }
 
-    public static global::UnityEngine.Quaternion GetRandomRotation()
+    public static Quaternion GetRandomRotation()
     {
-        throw new System.NotImplementedException();
+        return Quaternion.Euler(0f, UnityEngine.Random.Range(0f, 360f), 0f);
     }
 
-    public global::UnityEngine.GameObject GuiObject { get; set; }
-
-    public global::UnityEngine.GameObject HelicopterExplosion { get; set; }
-
-    public global::UnityEngine.GameObject HelicopterExplosionWater { get; set; }
-
-    public void InitializeRating(float p0, string p1)
+    public static bool OutWorld(Vector3 position)
     {
-        throw new System.NotImplementedException();
+        if (Instance == null)
+        {
+            return true;
+        }
+
+        Vector3 min = Instance.MapLimitMin;
+        Vector3 max = Instance.MapLimitMax;
+        return position.x < min.x || position.y < min.y || position.z < min.z ||
+               position.x > max.x || position.y > max.y || position.z > max.z;
     }
 
-    public static GameContent Instance { get; set; }
+    public void AddChatMessage(int userId, string message)
+    {
+        ChatMessages.Add(new ChatMessage { UserId = userId, Message = message });
+    }
 
-    public bool IsHelicopterInstantiated { get; set; }
-
-    public bool IsPaused { get; set; }
-
-    public bool IsWaitingForRound { get; set; }
+    /// <summary>
+    /// Starts the round with the time left and the rating the server gave; it waits for the local
+    /// helicopter when that is not created yet.
+    /// </summary>
+    public void InitializeRating(float leftGameTime, string rating)
+    {
+        pendingLeftGameTime = leftGameTime;
+        pendingRating = rating;
+        isRatingPending = true;
+        CreatePendingRating();
+    }
 
     public void LoadNetworkLevel()
     {
-        throw new System.NotImplementedException();
+        Helicopter helicopter = InstantiateMineHelicopter(PlayerFactory.RespawnPoint, GetRandomRotation());
+
+        // A dedicated server has no pilot flying: its helicopter only owns the round, hidden.
+        if (AutoLoadedServer.IsAutoLoadedServer)
+        {
+            helicopter.Pause(true);
+        }
+
+        if (NetworkManager.IsServerStarted)
+        {
+            StartAutoRound();
+        }
     }
 
     public void LoadTrainingLevel()
     {
-        throw new System.NotImplementedException();
+        InstantiateMineHelicopter(PlayerFactory.RespawnPoint, GetRandomRotation());
+        gameObject.AddComponent<MissionManager>();
+        if (PlayerFactory.IsTrainingFreeFlyMission)
+        {
+            InitializeRating(Options.GameTime, null);
+        }
     }
 
-    public Level Map { get; set; }
-
-    public global::UnityEngine.Vector3 MapLimitMax { get; set; }
-
-    public global::UnityEngine.Vector3 MapLimitMin { get; set; }
-
-    public int MineHelicopterReinstantiationCount { get; set; }
-
-    public HelicopterRoundRewards MineHelicopterRoundRewards { get; set; }
-
-    public int MyCrashesByThisRound { get; set; }
-
-    public static bool OutWorld(global::UnityEngine.Vector3 p0)
+    /// <summary>
+    /// Stops the player's part of the game and shows the in-game page; a single-player game stands
+    /// still meanwhile.
+    /// </summary>
+    public void Pause(GuiMenuInGamePauseDialog dialog)
     {
-        throw new System.NotImplementedException();
+        PauseDialog = dialog;
+        IsPaused = true;
+        GuiObject.active = false;
+        Helicopter helicopter = PlayerFactory.GetMineHelicopter();
+        if (helicopter != null)
+        {
+            helicopter.Pause(dialog == GuiMenuInGamePauseDialog.MultiplayerPauseWaitForRound);
+        }
+
+        if (PlayerFactory.IsTrainingLoaded)
+        {
+            ProjectileFactory.PauseAllProjectiles();
+        }
     }
 
-    public global::Irrelevant.Assets.Scripts.World.Players.PlayersRating PlayersRating { get; set; }
-
-    public void ReInstantiateHelicopter(global::UnityEngine.Vector3 p0, global::UnityEngine.Quaternion p1)
+    public void ReInstantiateHelicopter(Vector3 position, Quaternion rotation)
     {
-        throw new System.NotImplementedException();
+        MineHelicopterReinstantiationCount++;
+        InstantiateMineHelicopter(position, rotation);
     }
 
-    public global::UnityEngine.Object Rocket { get; set; }
-
-    public global::UnityEngine.GameObject RocketExplosion { get; set; }
-
-    public void ShowWaitForRoundDialog(int p0)
+    public void Resume()
     {
-        throw new System.NotImplementedException();
+        IsPaused = false;
+        GuiObject.active = true;
+        Helicopter helicopter = PlayerFactory.GetMineHelicopter();
+        if (helicopter != null)
+        {
+            helicopter.Resume();
+        }
+
+        if (PlayerFactory.IsTrainingLoaded)
+        {
+            ProjectileFactory.ResumeAllProjectiles();
+        }
     }
 
+    /// <summary>
+    /// A player who joins in the last minute of a round waits for the next one.
+    /// </summary>
+    public void ShowWaitForRoundDialog(int leftGameTime)
+    {
+        IsWaitingForRound = true;
+        Pause(GuiMenuInGamePauseDialog.MultiplayerPauseWaitForRound);
+    }
+
+    /// <summary>
+    /// Server: starts a new round and tells the clients waiting for it.
+    /// </summary>
     public void StartAutoRound()
     {
-        throw new System.NotImplementedException();
+        InitializeRating(Options.GameTime, null);
+        RpcCall(RpcFunction.RpcStartRound, (float)Options.GameTime);
     }
+
+    #endregion
+
+    #region Engine messages
+
+    protected override void Awake()
+    {
+        Instance = this;
+        ChatMessages = new List<ChatMessage>();
+        cameraThirdPerson = Camera.main != null ? Camera.main.GetComponent<CameraThirdPerson>() : null;
+    }
+
+    protected void OnDestroy()
+    {
+        if (Instance == this)
+        {
+            Instance = null;
+        }
+
+        // The camera stays with the game when the map and its helicopters go.
+        if (cameraThirdPerson != null)
+        {
+            cameraThirdPerson.Transform.parent = null;
+        }
+    }
+
+    protected override void Start()
+    {
+        WaterReflectionHelper.ChangeWaterReflectionLevel(Profile.ProfileData.WaterReflectionLevel);
+        FlaresOptionChanged();
+    }
+
+    protected override void Update()
+    {
+        if (!IsPaused && GuiManager.Instance != null && GuiManager.Instance.IsPauseMenuPressed)
+        {
+            Pause(PlayerFactory.IsTrainingLoaded
+                      ? GuiMenuInGamePauseDialog.SingleplayerOptions
+                      : GuiMenuInGamePauseDialog.MultiplayerPauseOptions);
+        }
+
+        if (PlayersRating == null || PlayersRating.LeftGameTime <= 0f)
+        {
+            return;
+        }
+
+        PlayersRating.UpdatePlayers(PlayerFactory.GetHelicoptersList());
+        if (!IsPaused || !PlayerFactory.IsTrainingLoaded)
+        {
+            PlayersRating.Tick(Time.deltaTime);
+        }
+
+        if (NetworkManager.IsServerStarted && PlayersRating != null && synkRatingTimer.Tick(Time.deltaTime))
+        {
+            RpcCall(RpcFunction.RpcSynkRating, PlayersRating.GetRatingString(), PlayersRating.LeftGameTime);
+            synkRatingTimer.ResetTimer();
+        }
+    }
+
+    #endregion
+
+    #region Remote calls
+
+    [RPC]
+    protected void RPCInstantiateIRCM(int userId, Vector3 position)
+    {
+        IRCMManager.AddIRCM(userId, position);
+    }
+
+    /// <summary>
+    /// The round is over: the pay and the awards of the round, then the results page. A dedicated
+    /// server starts the next round at once.
+    /// </summary>
+    [RPC]
+    protected void RpcRoundFinished(string rating)
+    {
+        if (AutoLoadedServer.IsAutoLoadedServer)
+        {
+            StartAutoRound();
+            return;
+        }
+
+        if (PlayersRating == null)
+        {
+            return;
+        }
+
+        Team winTeam;
+        Dictionary<int, RoundResult> results = PlayersRating.CalculateExperience(rating, out winTeam);
+        RewardImmortal.CheckAndPresent();
+        RewardImmortalGold.CheckAndPresent();
+        RewardBulletproof.CheckAndPresent();
+        RewardBulletproofGold.CheckAndPresent();
+        RewardVendetta.CheckAndPresent();
+        RewardHeadhunter.CheckAndPresent();
+        RewardHeadhunterGold.CheckAndPresent();
+        RewardMassiveKiller.CheckAndPresent();
+        RewardMassiveKillerGold.CheckAndPresent();
+        RewardAssasin.CheckAndPresent();
+        RewardAssasinGold.CheckAndPresent();
+        RewardProdigy.CheckAndPresent();
+        RewardProdigyGold.CheckAndPresent();
+        ProjectileFactory.RemoveProjectiles();
+        GuiMenuInGameMultiplayerRoundResult.Initialize(results, PlayersRating.IsUserCustomServer);
+        Pause(GuiMenuInGamePauseDialog.MultiplayerPauseRoundResult);
+    }
+
+    [RPC]
+    protected void RpcStartRound(float gameTime)
+    {
+        if (IsWaitingForRound)
+        {
+            IsWaitingForRound = false;
+            InitializeRating(gameTime, null);
+            Resume();
+            PlayerFactory.GetMineHelicopter().Respawn();
+        }
+    }
+
+    [RPC]
+    protected void RpcSynkRating(string rating, float leftGameTime)
+    {
+        if (Network.isClient && PlayersRating != null)
+        {
+            PlayersRating.SynkRating(rating, leftGameTime);
+        }
+    }
+
+    #endregion
+
+    #region Private methods
+
+    private void CreatePendingRating()
+    {
+        if (!isRatingPending || PlayerFactory.GetMineHelicopter() == null)
+        {
+            return;
+        }
+
+        isRatingPending = false;
+        PlayersRating = new PlayersRating(PlayerFactory.GetHelicoptersList(), pendingLeftGameTime, pendingRating);
+        PlayersRating.RoundFinished += OnRoundFinished;
+        PlayersRating.IsUserCustomServer = PlayerFactory.IsConnected &&
+                                           (NetworkManager.IsUserOnlineServerStarted == true ||
+                                            ActiveServer is UserOnlineServerInformation);
+        MineHelicopterRoundRewards = new HelicopterRoundRewards();
+        MyCrashesByThisRound = Profile.Pilot.Crashes;
+        CommonGameObject.Instance.OldRank = Profile.Pilot.Rank;
+
+        // The profile is saved now and then during the round; the results page saves it at once.
+        Profile.SynchronizeWithPlayerPrefsOnDemandOnly = true;
+    }
+
+    private Helicopter InstantiateMineHelicopter(Vector3 position, Quaternion rotation)
+    {
+        // Only a dedicated server's helicopter stays off the network.
+        var helicopterObject = (GameObject)(PlayerFactory.IsConnected && !AutoLoadedServer.IsAutoLoadedServer
+                                                ? Network.Instantiate(PlayerHelicopter, position, rotation, 0)
+                                                : Instantiate(PlayerHelicopter, position, rotation));
+        var helicopter = helicopterObject.GetComponent<Helicopter>();
+        HelicopterData helicopterData = Profile.Pilot.Helicopter;
+        helicopter.Init(
+            helicopterData.HelicopterModelType,
+            helicopterData.SelectedSkin,
+            PlayerFactory.UserId,
+            Profile.Pilot.Name,
+            PlayerFactory.PlayerTeam,
+            Profile.Pilot.Rank,
+            true);
+        helicopter.StoreHelicopterOptions();
+        if (cameraThirdPerson != null)
+        {
+            cameraThirdPerson.Init(helicopter);
+        }
+
+        if (IsPaused)
+        {
+            helicopter.Pause(IsWaitingForRound);
+        }
+
+        IsHelicopterInstantiated = true;
+        CreatePendingRating();
+        return helicopter;
+    }
+
+    /// <summary>
+    /// The server's end of the round counts; a client's own timer only waits for it.
+    /// </summary>
+    private void OnRoundFinished(object sender, EventArgs e)
+    {
+        if (!Network.isClient && !RpcCall(RpcFunction.RpcRoundFinished, PlayersRating.GetRatingString()))
+        {
+            RpcRoundFinished(PlayersRating.GetRatingString());
+        }
+    }
+
+    #endregion
 }

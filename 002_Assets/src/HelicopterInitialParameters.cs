@@ -1,15 +1,13 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Data bag used to spawn/initialise a helicopter (model, skin, rank, team, user id/name).</summary>
+using Assets.Resources.Objects.Helicopters.Scripts;
+
+/// <summary>
+/// The options a helicopter is created with on another peer: model, skin, team, owner and rank.
+/// </summary>
 public class HelicopterInitialParameters
 {
-    public HelicopterInitialParameters()
-    {
-        throw new System.NotImplementedException();
-    }
-
     public Skin ModelSkin { get; set; }
 
-    public global::Assets.Resources.Objects.Helicopters.Scripts.HelicopterModelType ModelType { get; set; }
+    public HelicopterModelType ModelType { get; set; }
 
     public Rank Rank { get; set; }
 

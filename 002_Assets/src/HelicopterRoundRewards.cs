@@ -1,9 +1,16 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>The local helicopter's tally of the round (kills), passed on to RoundRewards.</summary>
+using RoundRewards = Assets.Resources.Objects.Helicopters.Scripts.Info.RoundRewards;
+
+/// <summary>
+/// The local helicopter's kills of the round. The rating passes kills of players on to the round
+/// awards; kills of AI helicopters, which it leaves out, are passed on here.
+/// </summary>
 public class HelicopterRoundRewards
 {
     public void KillHelicopter(Helicopter helicopter)
     {
-        throw new System.NotImplementedException();
+        if (helicopter != null && helicopter.IsAi)
+        {
+            RoundRewards.AddKill(false, helicopter.UserId, (int)helicopter.Rank);
+        }
     }
 }

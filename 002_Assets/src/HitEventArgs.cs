@@ -1,9 +1,15 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>EventArgs for helicopter hit events.</summary>
-public class HitEventArgs : global::System.EventArgs
+using System;
+using Irrelevant.Assets.Scripts.World.Projectile;
+
+/// <summary>
+/// Tells the listeners of a helicopter hit what struck it.
+/// </summary>
+public class HitEventArgs : EventArgs
 {
-    public HitEventArgs(object p0)
+    public HitEventArgs(ProjectileType projectileType)
     {
-        throw new System.NotImplementedException();
+        ProjectileType = projectileType;
     }
+
+    public ProjectileType ProjectileType { get; private set; }
 }

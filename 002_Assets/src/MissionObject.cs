@@ -1,6 +1,23 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>A mission target object whose health is displayed.</summary>
-public class MissionObject
+using System.Collections.Generic;
+
+/// <summary>
+/// A map object that takes part in a mission under a negative id, e.g. a target that fires at the
+/// helicopters of the other team.
+/// </summary>
+public class MissionObject : UnityBehaviour
 {
-    public Team PlayerTeam { get; set; }
+    internal static readonly List<MissionObject> MissionObjects = new List<MissionObject>();
+
+    public int Id;
+    public Team PlayerTeam;
+
+    protected override void Awake()
+    {
+        MissionObjects.Add(this);
+    }
+
+    protected void OnDestroy()
+    {
+        MissionObjects.Remove(this);
+    }
 }

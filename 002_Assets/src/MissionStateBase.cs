@@ -1,26 +1,30 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Abstract base of one tutorial/mission step: Init(MissionManager), OnUpdate(), OnGUI(), MissionStateEnded event raised through OnMissionStateEnded(EventArgs).</summary>
+using System;
+
+/// <summary>
+/// One step of a mission. The mission manager starts it with Init and the mission updates it; the
+/// step tells it has ended through OnMissionStateEnded, and the manager starts the next one.
+/// </summary>
 public abstract class MissionStateBase
 {
+    public event EventHandler MissionStateEnded;
+
     public virtual void Init(MissionManager manager)
     {
-        throw new System.NotImplementedException();
     }
-
-    public event global::System.EventHandler MissionStateEnded;
 
     public virtual void OnGUI()
     {
-        throw new System.NotImplementedException();
     }
 
-    public void OnMissionStateEnded(global::System.EventArgs e)
+    public void OnMissionStateEnded(EventArgs e)
     {
-        throw new System.NotImplementedException();
+        if (MissionStateEnded != null)
+        {
+            MissionStateEnded(this, e);
+        }
     }
 
     public virtual void OnUpdate()
     {
-        throw new System.NotImplementedException();
     }
 }

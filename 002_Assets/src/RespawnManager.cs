@@ -1,13 +1,24 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Singleton providing respawn points for the current map.</summary>
-public class RespawnManager
+using UnityEngine;
+
+/// <summary>
+/// The respawn points of the map: the children of this object. Each player id has its own point.
+/// </summary>
+public class RespawnManager : UnityBehaviour
 {
-    public global::UnityEngine.Vector3 GetRespawnPoint(int p0)
+    public static RespawnManager Instance { get; private set; }
+
+    public int RespawnPointsCount
     {
-        throw new System.NotImplementedException();
+        get { return Transform.childCount; }
     }
 
-    public static RespawnManager Instance { get; set; }
+    public Vector3 GetRespawnPoint(int userId)
+    {
+        return Transform.GetChild(Mathf.Abs(userId) % RespawnPointsCount).position;
+    }
 
-    public int RespawnPointsCount { get; set; }
+    protected override void Awake()
+    {
+        Instance = this;
+    }
 }

@@ -78,6 +78,12 @@ namespace UnityEngine
             isClient = false;
         }
 
+        /// <summary>Instantiates a prefab on every peer: here only, as no peer is connected in this stand-in yet</summary>
+        public static Object Instantiate(Object prefab, Vector3 position, Quaternion rotation, int group)
+        {
+            return Object.Instantiate(prefab, position, rotation);
+        }
+
         /// <summary>True when this machine has a public address</summary>
         public static bool HavePublicAddress()
         {

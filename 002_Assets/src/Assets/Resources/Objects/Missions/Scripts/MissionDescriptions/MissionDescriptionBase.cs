@@ -1,46 +1,52 @@
-// SKELETON: declared from its callers, to be written for real.
+using System;
+using UnityEngine;
+
 namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 {
-    /// <summary>Abstract description of a single-player mission (key, names, icon/picture, level, rewards, mission states, win event).</summary>
+    /// <summary>
+    /// A single-player mission: how the mission screens show it, the map it is flown on, its pay and
+    /// the steps the mission manager runs in turn. MissionWin is raised when the mission is won.
+    /// </summary>
     public abstract class MissionDescriptionBase
     {
-        public virtual string Description { get; set; }
+        public event EventHandler MissionWin;
 
-        public virtual string FullName { get; set; }
+        public abstract string Description { get; }
 
-        public virtual float GetMissionEarning()
+        public abstract string FullName { get; }
+
+        public abstract Texture Icon { get; }
+
+        public abstract string Key { get; }
+
+        public abstract Level Level { get; }
+
+        public abstract Texture Picture { get; }
+
+        public abstract string ShortName { get; }
+
+        public abstract float GetMissionEarning();
+
+        public abstract float GetMissionExperience();
+
+        /// <summary>
+        /// The steps in the order they run; each starts when the one before it has ended.
+        /// </summary>
+        public abstract MissionStateBase[] GetMissionStates(MissionManager manager);
+
+        public void OnMissionWin(EventArgs e)
         {
-            throw new System.NotImplementedException();
+            if (MissionWin != null)
+            {
+                MissionWin(this, e);
+            }
         }
 
-        public virtual float GetMissionExperience()
-        {
-            throw new System.NotImplementedException();
-        }
-
-        public virtual MissionStateBase[] GetMissionStates(MissionManager manager)
-        {
-            throw new System.NotImplementedException();
-        }
-
-        public virtual global::UnityEngine.Texture Icon { get; set; }
-
-        public virtual string Key { get; set; }
-
-        public virtual Level Level { get; set; }
-
-        public void OnMissionWin(global::System.EventArgs e)
-        {
-            throw new System.NotImplementedException();
-        }
-
+        /// <summary>
+        /// Called each frame of the mission; the missions update their steps here.
+        /// </summary>
         public virtual void OnUpdate()
         {
-            throw new System.NotImplementedException();
         }
-
-        public virtual global::UnityEngine.Texture Picture { get; set; }
-
-        public virtual string ShortName { get; set; }
     }
 }

@@ -1,12 +1,34 @@
-// SKELETON: declared from its callers, to be written for real.
+using System;
+using Irrelevant.Assets.Scripts.GUI;
+
 namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 {
-    /// <summary>Learning-mission step: fight a bot (MissionStateBase).</summary>
+    /// <summary>
+    /// Asks the player to shoot down an enemy; the step ends when one of the opponents dies.
+    /// </summary>
     public class MissionLearningBot : MissionStateBase
     {
-        public MissionLearningBot()
+        public override void Init(MissionManager manager)
         {
-            throw new System.NotImplementedException();
+            base.Init(manager);
+            GuiManager.Instance.ShowLearningMessage(LearningMessageType.BulletEnemy);
+            foreach (Helicopter opponent in PlayerFactory.GetOpponentHelicopters())
+            {
+                if (!opponent.IsMine)
+                {
+                    opponent.HelicopterDied += OnOpponentDied;
+                }
+            }
+        }
+
+        private void OnOpponentDied(object sender, EventArgs e)
+        {
+            foreach (Helicopter opponent in PlayerFactory.HelicoptersInScene)
+            {
+                opponent.HelicopterDied -= OnOpponentDied;
+            }
+
+            OnMissionStateEnded(new EventArgs());
         }
     }
 }

@@ -1,12 +1,42 @@
-// SKELETON: declared from its callers, to be written for real.
+using System;
+using Irrelevant.Assets.Scripts.GUI;
+using UnityEngine;
+
 namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 {
-    /// <summary>Learning-mission step: bullets (MissionStateBase).</summary>
+    /// <summary>
+    /// Teaches the machine gun: the bullet fire held.
+    /// The step ends after half a second of it in total.
+    /// </summary>
     public class MissionLearningBullets : MissionStateBase
     {
-        public MissionLearningBullets()
+        private const float TimeThreshold = 0.5f;
+
+        private bool isCurrentMission;
+        private float time;
+
+        public override void Init(MissionManager manager)
         {
-            throw new System.NotImplementedException();
+            base.Init(manager);
+            GuiManager.Instance.ShowLearningMessage(LearningMessageType.Bullets);
+            isCurrentMission = true;
+        }
+
+        public override void OnUpdate()
+        {
+            if (isCurrentMission)
+            {
+                if (GuiManager.Instance.IsFireBulletPressed)
+                {
+                    time += Time.deltaTime;
+                }
+
+                if (time >= TimeThreshold)
+                {
+                    isCurrentMission = false;
+                    OnMissionStateEnded(new EventArgs());
+                }
+            }
         }
     }
 }

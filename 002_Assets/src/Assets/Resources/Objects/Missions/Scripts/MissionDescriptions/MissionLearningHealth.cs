@@ -1,12 +1,25 @@
-// SKELETON: declared from its callers, to be written for real.
+using System;
+using Irrelevant.Assets.Scripts.GUI;
+using UnityEngine;
+
 namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 {
-    /// <summary>Learning-mission step: health pick-up (MissionStateBase).</summary>
+    /// <summary>
+    /// Puts a repair kit ahead of the helicopter; the step ends when it is picked up.
+    /// </summary>
     public class MissionLearningHealth : MissionStateBase
     {
-        public MissionLearningHealth()
+        public override void Init(MissionManager manager)
         {
-            throw new System.NotImplementedException();
+            base.Init(manager);
+            GuiManager.Instance.ShowLearningMessage(LearningMessageType.Health);
+            Transform helicopter = PlayerFactory.GetMineHelicopter().Transform;
+            BonusObjectManager.Instance.CreateHealthBonusObject(helicopter.position + helicopter.forward * 200f, OnHealthPickedUp);
+        }
+
+        private void OnHealthPickedUp(object sender, EventArgs e)
+        {
+            OnMissionStateEnded(new EventArgs());
         }
     }
 }

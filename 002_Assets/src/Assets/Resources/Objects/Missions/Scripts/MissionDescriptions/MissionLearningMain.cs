@@ -1,12 +1,14 @@
-// SKELETON: declared from its callers, to be written for real.
 namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 {
-    /// <summary>Learning-mission first step (MissionStateBase).</summary>
+    /// <summary>
+    /// Opens the learning mission: the game elements are hidden until the steps show theirs.
+    /// </summary>
     public class MissionLearningMain : MissionStateBase
     {
-        public MissionLearningMain()
+        public override void Init(MissionManager manager)
         {
-            throw new System.NotImplementedException();
+            base.Init(manager);
+            GuiManager.Instance.HideGuiElements();
         }
     }
 }

@@ -1,58 +1,96 @@
-// SKELETON: declared from its callers, to be written for real.
+using System;
+using System.Collections.Generic;
+
 namespace Irrelevant.Assets.Resources.Objects.Helicopters.Scripts
 {
-    /// <summary>Current control input of a helicopter (axes, fire flags, axis locks, calming).</summary>
-    public class HelicopterControlAxis
-    {
-        public HelicopterControlAxis()
-        {
-            throw new System.NotImplementedException();
-        }
+	/// <summary>
+	/// One set of control values of a helicopter, each between -1 and 1 when it comes from the player.
+	/// A locked axis reads 0 whatever was set; the tutorials lock the axes they do not teach yet.
+	/// </summary>
+	public class HelicopterControlAxis
+	{
+		private readonly List<AxisLock> lockedAxes = new List<AxisLock>();
+		private float forward;
+		private float horizontal;
+		private float rotation;
+		private float vertical;
 
-        public void Calm(float p0)
-        {
-            throw new System.NotImplementedException();
-        }
+		public enum AxisLock
+		{
+			HorizontalAxis,
+			VerticalAxis,
+			ForwardAxis,
+			RotationAxis
+		}
 
-        public float CalmSpeed { get; set; }
+		/// <summary>
+		/// Share of the values that Calm takes away per second.
+		/// </summary>
+		public float CalmSpeed { get; set; }
 
-        public float Forward { get; set; }
+		public float Forward
+		{
+			get { return lockedAxes.Contains(AxisLock.ForwardAxis) ? 0f : forward; }
+			set { forward = value; }
+		}
 
-        public float Horizontal { get; set; }
+		public float Horizontal
+		{
+			get { return lockedAxes.Contains(AxisLock.HorizontalAxis) ? 0f : horizontal; }
+			set { horizontal = value; }
+		}
 
-        public bool IsFireAutoAimingRocket { get; set; }
+		public bool IsFireAutoAimingRocket { get; set; }
 
-        public bool IsFireBullet { get; set; }
+		public bool IsFireBullet { get; set; }
 
-        public bool IsFireIRCM { get; set; }
+		public bool IsFireIRCM { get; set; }
 
-        public bool IsFireRocket { get; set; }
+		public bool IsFireRocket { get; set; }
 
-        public void LockAllAxes(bool p0)
-        {
-            throw new System.NotImplementedException();
-        }
+		public float Rotation
+		{
+			get { return lockedAxes.Contains(AxisLock.RotationAxis) ? 0f : rotation; }
+			set { rotation = value; }
+		}
 
-        public float Rotation { get; set; }
+		public float Vertical
+		{
+			get { return lockedAxes.Contains(AxisLock.VerticalAxis) ? 0f : vertical; }
+			set { vertical = value; }
+		}
 
-        public void UnLockAllAxes()
-        {
-            throw new System.NotImplementedException();
-        }
+		public float VerticalCamera { get; set; }
 
-        public void UnLockAxis(global::Irrelevant.Assets.Resources.Objects.Helicopters.Scripts.HelicopterControlAxis.AxisLock p0)
-        {
-            throw new System.NotImplementedException();
-        }
+		/// <summary>
+		/// Brings the four axes back toward 0: at CalmSpeed 3 a push fades to a tenth in under a second.
+		/// </summary>
+		public void Calm(float deltaTime)
+		{
+			float factor = Math.Max(0f, 1f - CalmSpeed * deltaTime);
+			forward *= factor;
+			horizontal *= factor;
+			rotation *= factor;
+			vertical *= factor;
+		}
 
-        public float Vertical { get; set; }
+		public void LockAllAxes(bool isLocked)
+		{
+			lockedAxes.Clear();
+			if (isLocked)
+			{
+				lockedAxes.AddRange((AxisLock[])Enum.GetValues(typeof(AxisLock)));
+			}
+		}
 
-        public float VerticalCamera { get; set; }
+		public void UnLockAllAxes()
+		{
+			lockedAxes.Clear();
+		}
 
-        public enum AxisLock
-        {
-            HorizontalAxis,
-            VerticalAxis
-        }
-    }
+		public void UnLockAxis(AxisLock axis)
+		{
+			lockedAxes.Remove(axis);
+		}
+	}
 }
