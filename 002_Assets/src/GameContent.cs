@@ -26,6 +26,7 @@ public class GameContent : UnityBehaviour
 
     private readonly ActionTimer synkRatingTimer = new ActionTimer(SynkRatingInterval);
     private CameraThirdPerson cameraThirdPerson;
+    private bool isPaused;
     private bool isRatingPending;
     private float pendingLeftGameTime;
     private string pendingRating;
@@ -65,7 +66,41 @@ public class GameContent : UnityBehaviour
 
     public bool IsHelicopterInstantiated { get; private set; }
 
-    public bool IsPaused { get; private set; }
+    /// <summary>
+    /// True while an in-game page shows: the player's helicopter stops, and a single-player game
+    /// stands still.
+    /// </summary>
+    public bool IsPaused
+    {
+        get { return isPaused; }
+        set
+        {
+            if (isPaused == value)
+            {
+                return;
+            }
+
+            isPaused = value;
+            Helicopter helicopter = PlayerFactory.GetMineHelicopter();
+            if (helicopter != null && value)
+            {
+                helicopter.Pause(IsWaitingForRound);
+            }
+            else if (helicopter != null)
+            {
+                helicopter.Resume();
+            }
+
+            if (PlayerFactory.IsTrainingLoaded && value)
+            {
+                ProjectileFactory.PauseAllProjectiles();
+            }
+            else if (PlayerFactory.IsTrainingLoaded)
+            {
+                ProjectileFactory.ResumeAllProjectiles();
+            }
+        }
+    }
 
     public bool IsWaitingForRound { get; private set; }
 
@@ -83,11 +118,6 @@ public class GameContent : UnityBehaviour
     /// The pilot's crashes when the round started.
     /// </summary>
     public int MyCrashesByThisRound { get; private set; }
-
-    /// <summary>
-    /// The in-game page shown while the game is paused.
-    /// </summary>
-    public GuiMenuInGamePauseDialog PauseDialog { get; private set; }
 
     /// <summary>
     /// The helicopter prefab the players fly; its model is added by the helicopter itself.
@@ -186,47 +216,10 @@ public class GameContent : UnityBehaviour
         }
     }
 
-    /// <summary>
-    /// Stops the player's part of the game and shows the in-game page; a single-player game stands
-    /// still meanwhile.
-    /// </summary>
-    public void Pause(GuiMenuInGamePauseDialog dialog)
-    {
-        PauseDialog = dialog;
-        IsPaused = true;
-        GuiObject.active = false;
-        Helicopter helicopter = PlayerFactory.GetMineHelicopter();
-        if (helicopter != null)
-        {
-            helicopter.Pause(dialog == GuiMenuInGamePauseDialog.MultiplayerPauseWaitForRound);
-        }
-
-        if (PlayerFactory.IsTrainingLoaded)
-        {
-            ProjectileFactory.PauseAllProjectiles();
-        }
-    }
-
     public void ReInstantiateHelicopter(Vector3 position, Quaternion rotation)
     {
         MineHelicopterReinstantiationCount++;
         InstantiateMineHelicopter(position, rotation);
-    }
-
-    public void Resume()
-    {
-        IsPaused = false;
-        GuiObject.active = true;
-        Helicopter helicopter = PlayerFactory.GetMineHelicopter();
-        if (helicopter != null)
-        {
-            helicopter.Resume();
-        }
-
-        if (PlayerFactory.IsTrainingLoaded)
-        {
-            ProjectileFactory.ResumeAllProjectiles();
-        }
     }
 
     /// <summary>
@@ -235,7 +228,7 @@ public class GameContent : UnityBehaviour
     public void ShowWaitForRoundDialog(int leftGameTime)
     {
         IsWaitingForRound = true;
-        Pause(GuiMenuInGamePauseDialog.MultiplayerPauseWaitForRound);
+        ShowPage(GuiMenuInGamePauseDialog.MultiplayerPauseWaitForRound);
     }
 
     /// <summary>
@@ -245,6 +238,12 @@ public class GameContent : UnityBehaviour
     {
         InitializeRating(Options.GameTime, null);
         RpcCall(RpcFunction.RpcStartRound, (float)Options.GameTime);
+    }
+
+    internal void ShowPage(GuiMenuInGamePauseDialog dialog)
+    {
+        IsPaused = true;
+        GuiObject.active = false;
     }
 
     #endregion
@@ -280,13 +279,6 @@ public class GameContent : UnityBehaviour
 
     protected override void Update()
     {
-        if (!IsPaused && GuiManager.Instance != null && GuiManager.Instance.IsPauseMenuPressed)
-        {
-            Pause(PlayerFactory.IsTrainingLoaded
-                      ? GuiMenuInGamePauseDialog.SingleplayerOptions
-                      : GuiMenuInGamePauseDialog.MultiplayerPauseOptions);
-        }
-
         if (PlayersRating == null || PlayersRating.LeftGameTime <= 0f)
         {
             return;
@@ -350,7 +342,7 @@ public class GameContent : UnityBehaviour
         RewardProdigyGold.CheckAndPresent();
         ProjectileFactory.RemoveProjectiles();
         GuiMenuInGameMultiplayerRoundResult.Initialize(results, PlayersRating.IsUserCustomServer);
-        Pause(GuiMenuInGamePauseDialog.MultiplayerPauseRoundResult);
+        ShowPage(GuiMenuInGamePauseDialog.MultiplayerPauseRoundResult);
     }
 
     [RPC]
@@ -360,7 +352,8 @@ public class GameContent : UnityBehaviour
         {
             IsWaitingForRound = false;
             InitializeRating(gameTime, null);
-            Resume();
+            IsPaused = false;
+            GuiObject.active = true;
             PlayerFactory.GetMineHelicopter().Respawn();
         }
     }
@@ -393,7 +386,6 @@ public class GameContent : UnityBehaviour
                                             ActiveServer is UserOnlineServerInformation);
         MineHelicopterRoundRewards = new HelicopterRoundRewards();
         MyCrashesByThisRound = Profile.Pilot.Crashes;
-        CommonGameObject.Instance.OldRank = Profile.Pilot.Rank;
 
         // The profile is saved now and then during the round; the results page saves it at once.
         Profile.SynchronizeWithPlayerPrefsOnDemandOnly = true;
@@ -421,7 +413,7 @@ public class GameContent : UnityBehaviour
             cameraThirdPerson.Init(helicopter);
         }
 
-        if (IsPaused)
+        if (isPaused)
         {
             helicopter.Pause(IsWaitingForRound);
         }

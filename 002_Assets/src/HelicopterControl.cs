@@ -1,5 +1,7 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Helicopter control component (input -> control axes), derives from PlayerGameObject.</summary>
+/// <summary>
+/// A helicopter of the older weapon system (Weapon, BulletWeapon, RocketWeapon) that its bullets and
+/// rockets damage.
+/// </summary>
 public class HelicopterControl : PlayerGameObject
 {
 }

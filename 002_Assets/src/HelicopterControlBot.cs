@@ -1,5 +1,6 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>AI (bot) helicopter control, subclass of HelicopterControl.</summary>
+/// <summary>
+/// A computer-flown helicopter of the older weapon system; the weapons look for it first.
+/// </summary>
 public class HelicopterControlBot : HelicopterControl
 {
 }

@@ -1,39 +1,149 @@
-// SKELETON: declared from its callers, to be written for real.
+using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
+using Assets.Scripts.Localization;
+using UnityEngine;
+
 namespace Irrelevant.Assets.Scripts.GUI.Elements
 {
-    /// <summary>Static helpers for tutorial mission GUI (message slide animation, Next button, tutorial image parameters).</summary>
-    public static class MissionDescriptionTutorial
+    /// <summary>
+    /// The tutorial: altitude and strafe, swipes, then the repair kit; winning it pays like the old
+    /// learning mission. Its steps share the helpers here: a message that slides up from the bottom
+    /// of the screen, the Next button and the tutorial images.
+    /// </summary>
+    public class MissionDescriptionTutorial : MissionDescriptionBase
     {
-        public static bool AnimateGUIMessageSlide(ref global::UnityEngine.Rect p0, ref global::UnityEngine.GUIContent p1, ref float p2)
+        private const float MessageMargin = 20f;
+        private const float MessageSlideSpeed = 600f;
+
+        public static readonly GUIStyle textAreaStyle = new GUIStyle { alignment = TextAnchor.UpperCenter };
+
+        private MissionStateBase[] missionStates;
+
+        public override string Description
         {
-            throw new System.NotImplementedException();
+            get { return LocalizationManager.ToLocalizedString(LocalizationKey.MissionDescriptionTutorial); }
         }
 
+        public override string FullName
+        {
+            get { return LocalizationManager.ToLocalizedString(LocalizationKey.MissionTutorialFullName); }
+        }
+
+        public override UnityEngine.Texture Icon
+        {
+            get { return GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuMissionLearningIcon"]; }
+        }
+
+        public override string Key
+        {
+            get { return "Tutorial"; }
+        }
+
+        public override Level Level
+        {
+            get { return Level.GreatIndustry; }
+        }
+
+        public override UnityEngine.Texture Picture
+        {
+            get { return GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuMissionLearningPicture"]; }
+        }
+
+        public override string ShortName
+        {
+            get { return LocalizationManager.ToLocalizedString(LocalizationKey.MissionTutorialShortName); }
+        }
+
+        /// <summary>
+        /// Slides the message up by a step; returns false once it rests above the bottom edge.
+        /// forceAnimateHeight keeps the height the text needs.
+        /// </summary>
+        public static bool AnimateGUIMessageSlide(ref Rect rect, ref GUIContent content, ref float forceAnimateHeight)
+        {
+            forceAnimateHeight = textAreaStyle.CalcHeight(content, rect.width);
+            rect.height = forceAnimateHeight;
+            float top = Screen.height - forceAnimateHeight - MessageMargin;
+            rect.y = Mathf.Max(top, rect.y - MessageSlideSpeed * Time.deltaTime);
+            return rect.y > top;
+        }
+
+        /// <summary>
+        /// Draws the Next button at the bottom right; true on the frame it is clicked.
+        /// </summary>
         public static bool ButtonNext()
         {
-            throw new System.NotImplementedException();
+            string text = LocalizationManager.ToLocalizedString(LocalizationKey.Next);
+            Vector2 size = textAreaStyle.CalcSize(new GUIContent(text));
+            var rect = new Rect(Screen.width - size.x - MessageMargin, Screen.height - size.y - MessageMargin, size.x, size.y);
+            UnityEngine.GUI.Label(rect, text, textAreaStyle);
+            return ButtonHelper.Button(rect, delegate() { });
         }
 
-        public static global::Irrelevant.Assets.Scripts.GUI.Elements.GuiElementInitParameters InitTutorialImageParams(string p0)
+        public static GuiElementInitParameters InitTutorialImageParams(string texturePath)
         {
-            throw new System.NotImplementedException();
+            return InitTutorialImageParams(texturePath, Color.white);
         }
 
-        public static global::Irrelevant.Assets.Scripts.GUI.Elements.GuiElementInitParameters InitTutorialImageParams(string p0, global::UnityEngine.Color p1)
+        /// <summary>
+        /// An image at the middle of the screen.
+        /// </summary>
+        public static GuiElementInitParameters InitTutorialImageParams(string texturePath, Color color)
         {
-            throw new System.NotImplementedException();
+            return new GuiElementInitParameters
+            {
+                TexturePath = texturePath,
+                TextuteColor = color,
+                Align = new Vector2(0.5f, 0.5f)
+            };
         }
 
-        public static void MoveGUITextureRealativeItself(ref global::Irrelevant.Assets.Scripts.GUI.Elements.GuiImage p0, global::UnityEngine.Vector2 p1)
+        /// <summary>
+        /// Moves the image by half its size in the direction, e.g. (-1, -1) centres it on its position.
+        /// </summary>
+        public static void MoveGUITextureRealativeItself(ref GuiImage image, Vector2 direction)
         {
-            throw new System.NotImplementedException();
+            Texture2D texture = image.MainTexture.Texture;
+            image.MainTexture.Position += new Vector2(direction.x * texture.width, direction.y * texture.height) * 0.5f;
         }
 
-        public static void ReinitGUIMessage(ref global::UnityEngine.Rect p0, ref bool p1, ref float p2)
+        /// <summary>
+        /// Puts the message below the screen, ready to slide up again.
+        /// </summary>
+        public static void ReinitGUIMessage(ref Rect rect, ref bool animateLabelSlide, ref float forceAnimateHeight)
         {
-            throw new System.NotImplementedException();
+            rect = new Rect(MessageMargin, Screen.height, Screen.width - 2 * MessageMargin, 0f);
+            animateLabelSlide = true;
+            forceAnimateHeight = 0f;
         }
 
-        public static global::UnityEngine.GUIStyle textAreaStyle { get; set; }
+        public override float GetMissionEarning()
+        {
+            return 5000;
+        }
+
+        public override float GetMissionExperience()
+        {
+            return 2000;
+        }
+
+        /// <summary>
+        /// The opening step is started here; the mission is won when the repair kit is taken.
+        /// </summary>
+        public override MissionStateBase[] GetMissionStates(MissionManager manager)
+        {
+            BonusObjectManager.DestroyAllObjects();
+            new MissionTutorialMain().Init(manager);
+            var repairKit = new MissionTutorialRepairKit();
+            repairKit.MissionStateEnded += delegate { OnMissionWin(new System.EventArgs()); };
+            missionStates = new MissionStateBase[] { new MissionTutorialUpDown(), new MissionTutorialMotionGesture(), repairKit };
+            return missionStates;
+        }
+
+        public override void OnUpdate()
+        {
+            foreach (MissionStateBase missionState in missionStates)
+            {
+                missionState.OnUpdate();
+            }
+        }
     }
 }
