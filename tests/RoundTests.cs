@@ -48,7 +48,7 @@ public class RoundTests
         Options.SelectedLevel = Level.GreatIndustry;
         Options.GameTime = gameTime;
         PlayerFactory.LoadTraining(mission);
-        Frames(() => GameContent.Instance != null && GameContent.Instance.IsHelicopterInstantiated);
+        Frames(() => EngineHost.LoadedLevelName == mission.Level.ToString() && GameContent.Instance.IsHelicopterInstantiated);
         GuiManager.Instance.Calibrate();
         EngineHost.Tick();
         return PlayerFactory.GetMineHelicopter();
