@@ -7,6 +7,7 @@ using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
 using Assets.Scripts.Localization;
 using Game;
 using Irrelevant.Assets.Scripts.GUI.Elements;
+using Irrelevant.Assets.Scripts.Utils.Network;
 using Irrelevant.Assets.Scripts.World.Projectile;
 using UnityEngine;
 using Xunit;
@@ -23,11 +24,8 @@ public class RoundTests
         }
     }
 
-    /// <summary>
-    /// Boots the game as an iPhone with a 60beat pad, with a new pilot owning an Md500, starts the
-    /// mission from the menu and calibrates; returns the player's helicopter
-    /// </summary>
-    internal static Helicopter StartMission(MissionDescriptionBase mission, int gameTime = 300)
+    /// <summary>Boots the game to its menu as an iPhone with a 60beat pad, with a new pilot owning an Md500</summary>
+    private static void BootToMenu(int gameTime)
     {
         Application.platform = RuntimePlatform.IPhonePlayer;
         Host.Configure();
@@ -47,6 +45,12 @@ public class RoundTests
         Frames(() => EngineHost.LoadedLevelName == "Menu");
         Options.SelectedLevel = Level.GreatIndustry;
         Options.GameTime = gameTime;
+    }
+
+    /// <summary>Starts the mission from the menu and calibrates; returns the player's helicopter</summary>
+    internal static Helicopter StartMission(MissionDescriptionBase mission, int gameTime = 300)
+    {
+        BootToMenu(gameTime);
         PlayerFactory.LoadTraining(mission);
         Frames(() => EngineHost.LoadedLevelName == mission.Level.ToString() && GameContent.Instance.IsHelicopterInstantiated);
         GuiManager.Instance.Calibrate();
@@ -158,6 +162,23 @@ public class RoundTests
         string screen = GUI.ScreenText();
         Assert.Contains("Ace", screen);
         Assert.Contains(LocalizationManager.ToLocalizedString(LocalizationKey.PlayAgain).ToUpper(), screen);
+    }
+
+    [Fact]
+    public void RoundHostedHereEndsWithItsResultsAndTheServerStopsOnLeaving()
+    {
+        BootToMenu(3);
+
+        NetworkManager.CreateServer(new LocalServerInformation(new ServerInformation { Name = "Local", Map = Level.GreatIndustry, MaxConnections = 4 }));
+        Frames(() => EngineHost.LoadedLevelName == "GreatIndustry" && GameContent.Instance.IsHelicopterInstantiated);
+        Assert.True(Network.isServer);
+        Seconds(3.5f);
+
+        Assert.True(Profile.Pilot.Experience >= 1000);
+        Assert.Contains(LocalizationManager.ToLocalizedString(LocalizationKey.PlayAgain).ToUpper(), GUI.ScreenText());
+        PlayerFactory.GoToMenu();
+        Frames(() => EngineHost.LoadedLevelName == "Menu");
+        Assert.False(NetworkManager.IsServerStarted);
     }
 
     [Fact]
