@@ -24,10 +24,10 @@ public class RoundTests
         }
     }
 
-    /// <summary>Boots the game to its menu as an iPhone with a 60beat pad, with a new pilot owning an Md500</summary>
-    private static void BootToMenu(int gameTime)
+    /// <summary>Boots the game to its menu on the platform (an iPhone by default) with a 60beat pad, with a new pilot owning an Md500</summary>
+    private static void BootToMenu(int gameTime, RuntimePlatform platform = RuntimePlatform.IPhonePlayer)
     {
-        Application.platform = RuntimePlatform.IPhonePlayer;
+        Application.platform = platform;
         Host.Configure();
         UnityEngine.Random.seed = 1;
         PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "round-" + Guid.NewGuid() + ".xml");
@@ -40,6 +40,7 @@ public class RoundTests
         }
 
         SixtyBeat.IsAttached = true;
+        SixtyBeat.Set60BeatEnabled(true);
         SixtyBeat.State.x1 = SixtyBeat.State.y1 = SixtyBeat.State.y2 = SixtyBeat.State.button1 = SixtyBeat.State.buttonL1 = 0f;
         Host.Boot();
         Frames(() => EngineHost.LoadedLevelName == "Menu");
@@ -48,9 +49,9 @@ public class RoundTests
     }
 
     /// <summary>Starts the mission from the menu and calibrates; returns the player's helicopter</summary>
-    internal static Helicopter StartMission(MissionDescriptionBase mission, int gameTime = 300)
+    internal static Helicopter StartMission(MissionDescriptionBase mission, int gameTime = 300, RuntimePlatform platform = RuntimePlatform.IPhonePlayer)
     {
-        BootToMenu(gameTime);
+        BootToMenu(gameTime, platform);
         PlayerFactory.LoadTraining(mission);
         Frames(() => EngineHost.LoadedLevelName == mission.Level.ToString() && GameContent.Instance.IsHelicopterInstantiated);
         GuiManager.Instance.Calibrate();
@@ -210,6 +211,22 @@ public class RoundTests
 
         Assert.Equal(mine.HelicopterInfo.MaxAutoAimingRocketsCount.Value - 1, mine.HelicopterInfo.AutoAimingRockets);
         Assert.True(bot.HelicopterInfo.HitPoints < bot.HelicopterInfo.MaxHitPoints.Value);
+    }
+
+    [Fact]
+    public void DecoyDrawsAGuidedMissileOffThePlayer()
+    {
+        Helicopter mine = StartMission(new MissionDescriptionTrainingFreeFly(), platform: RuntimePlatform.LinuxPlayer);
+        Helicopter bot = AddBot(mine, 300f);
+
+        bot.FireAutoAimingRocket(mine);
+        Assert.True(ProjectileFactory.IsExistProjectilesSentToMe());
+        Input.SetKey(KeyCode.X, true);
+        EngineHost.Tick(2);
+
+        Assert.True(IRCMManager.IsHelicopterLaunchedIRCM(mine.UserId));
+        Assert.False(ProjectileFactory.IsExistProjectilesSentToMe());
+        Input.SetKey(KeyCode.X, false);
     }
 
     [Fact]
