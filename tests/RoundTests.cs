@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
-using Assets.Resources.Objects.Helicopters.Scripts.Info;
 using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
 using Assets.Scripts.Localization;
 using Game;
@@ -49,7 +48,7 @@ public class RoundTests
     }
 
     /// <summary>Starts the mission from the menu and calibrates; returns the player's helicopter</summary>
-    internal static Helicopter StartMission(MissionDescriptionBase mission, int gameTime = 300, RuntimePlatform platform = RuntimePlatform.IPhonePlayer)
+    private static Helicopter StartMission(MissionDescriptionBase mission, int gameTime = 300, RuntimePlatform platform = RuntimePlatform.IPhonePlayer)
     {
         BootToMenu(gameTime, platform);
         PlayerFactory.LoadTraining(mission);
