@@ -104,6 +104,26 @@ public class RoundTests
     }
 
     [Fact]
+    public void SwipeUpWithFullEnergyClimbsAndSpendsTheEnergy()
+    {
+        Helicopter mine = StartMission(new MissionDescriptionTrainingFreeFly());
+        float height = mine.Transform.position.y;
+
+        float[] heights = { 250f, 300f, 360f, 360f };
+        TouchPhase[] phases = { TouchPhase.Began, TouchPhase.Moved, TouchPhase.Moved, TouchPhase.Ended };
+        for (int i = 0; i < phases.Length; i++)
+        {
+            Input.SetTouches(new Touch(1, new Vector2(480f, heights[i]), phases[i]));
+            EngineHost.Tick();
+        }
+
+        Input.SetTouches();
+        Seconds(1f);
+        Assert.True(mine.Transform.position.y > height + 10f);
+        Assert.True(mine.HelicopterInfo.Energy < mine.HelicopterInfo.MaxEnergy);
+    }
+
+    [Fact]
     public void BulletsCrossingAnotherHelicopterLowerItsHitPoints()
     {
         Helicopter mine = StartMission(new MissionDescriptionTrainingFreeFly());
