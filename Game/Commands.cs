@@ -10,8 +10,10 @@ namespace Game
     /// Typed commands that play the game:
     ///   wait N            run N frames (1 when N is left out)
     ///   seconds S         run frames for S seconds of game time
-    ///   click TEXT        click the middle of the drawn text (the last one drawn with that text)
-    ///   clickat X Y       click a screen point (pixels from the top left)
+    ///   click TEXT        click the button of the drawn text (the last one drawn with that text):
+    ///                     the smallest click area holding the text's middle, else the nearest one
+    ///   clickat X Y       click a screen point (pixels from the top left); on a mobile platform the
+    ///                     point is also touched
     ///   key KEY [N]       hold a key (a KeyCode name) for N frames (1 by default)
     ///   axis NAME V [N]   hold an input axis at V for N frames (then back to 0)
     ///   type TEXT         type text into the focused field (\n ends a line)
@@ -51,8 +53,7 @@ namespace Game
                     Click(rest);
                     break;
                 case "clickat":
-                    GUI.Click(Number(parts[0]), Number(parts[1]));
-                    Frames(1);
+                    ClickAt(new Vector2(Number(parts[0]), Number(parts[1])));
                     break;
                 case "key":
                     Hold(() => Input.SetKey(Key(parts[0]), true), () => Input.SetKey(Key(parts[0]), false), parts.Length > 1 ? int.Parse(parts[1]) : 1);
@@ -103,8 +104,31 @@ namespace Game
                 return;
             }
 
-            GUI.Click(target.Rect.x + target.Rect.width / 2, target.Rect.y + target.Rect.height / 2);
+            Vector2 point = target.Rect.center;
+            Rect area = ButtonHelper.Areas.OrderBy(candidate => Distance(candidate, point)).ThenBy(candidate => candidate.width * candidate.height).FirstOrDefault();
+            if (area.width > 0f)
+            {
+                point = new Vector2(Mathf.Clamp(point.x, area.xMin + 1f, area.xMax - 1f), Mathf.Clamp(point.y, area.yMin + 1f, area.yMax - 1f));
+            }
+
+            ClickAt(point);
+        }
+
+        private static void ClickAt(Vector2 point)
+        {
+            GUI.Click(point.x, point.y);
+            if (Version.IsMobileOs)
+            {
+                Input.SetTouches(new Touch(0, new Vector2(point.x, Screen.height - point.y), TouchPhase.Began));
+            }
+
             Frames(1);
+            Input.SetTouches();
+        }
+
+        private static float Distance(Rect area, Vector2 point)
+        {
+            return Vector2.Distance(point, new Vector2(Mathf.Clamp(point.x, area.xMin, area.xMax), Mathf.Clamp(point.y, area.yMin, area.yMax)));
         }
 
         private static KeyCode Key(string name)

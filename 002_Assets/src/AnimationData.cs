@@ -1,9 +1,43 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Parameters of one GUI animation (scale type, texture, times, positions, opacity, rotation, scale, speed, loop flags) — 12-argument constructor.</summary>
+using UnityEngine;
+
+/// <summary>
+/// One texture animation: it moves from the start to the end left, fades from the start to the
+/// end opacity and grows from (1 - scaleFactor) to full size while its progress runs from 0 to 1
+/// at speed per second; a looping one starts over, another keeps its last frame if asked to.
+/// </summary>
 public class AnimationData
 {
-    public AnimationData(object p0, object p1, object p2, object p3, object p4, object p5, object p6, object p7, object p8, object p9, object p10, object p11)
+    public readonly ScaleType ScaleType;
+    public readonly Texture Texture;
+    public readonly int Top;
+    public readonly int TopNotScaleFrom;
+    public readonly int StartLeft;
+    public readonly int EndLeft;
+    public readonly float StartOpacity;
+    public readonly float EndOpacity;
+    public readonly float ScaleFactor;
+    public readonly float Speed;
+    public readonly bool Loop;
+    public readonly bool KeepLastFrame;
+
+    /// <summary>
+    /// From 0 at the start to 1 at the end.
+    /// </summary>
+    public float Progress;
+
+    public AnimationData(ScaleType scaleType, Texture texture, int top, int topNotScaleFrom, int startLeft, int endLeft, float startOpacity, float endOpacity, float scaleFactor, float speed, bool loop, bool keepLastFrame)
     {
-        throw new System.NotImplementedException();
+        ScaleType = scaleType;
+        Texture = texture;
+        Top = top;
+        TopNotScaleFrom = topNotScaleFrom;
+        StartLeft = startLeft;
+        EndLeft = endLeft;
+        StartOpacity = startOpacity;
+        EndOpacity = endOpacity;
+        ScaleFactor = scaleFactor;
+        Speed = speed;
+        Loop = loop;
+        KeepLastFrame = keepLastFrame;
     }
 }

@@ -1,15 +1,32 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>One cross-promoted application (name, description, icon, Download()).</summary>
+using UnityEngine;
+
+/// <summary>
+/// An application recommended on the "Get Gold" page: its name, description and icon, and where it
+/// is downloaded.
+/// </summary>
 public class ChaosRecommendedApplication
 {
-    public string Description { get; set; }
+    private readonly Delegates.DelegateWithManyParameters openStorePage;
 
-    public void Download()
+    public ChaosRecommendedApplication(string name, string description, Texture icon, Delegates.DelegateWithManyParameters openStorePage)
     {
-        throw new System.NotImplementedException();
+        Name = name;
+        Description = description;
+        Icon = icon;
+        this.openStorePage = openStorePage;
     }
 
-    public global::UnityEngine.Texture Icon { get; set; }
+    public string Description { get; private set; }
 
-    public string Name { get; set; }
+    public Texture Icon { get; private set; }
+
+    public string Name { get; private set; }
+
+    /// <summary>
+    /// Opens the application's page in the platform's store.
+    /// </summary>
+    public void Download()
+    {
+        openStorePage(null);
+    }
 }

@@ -1,28 +1,28 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Static palette of GUI colours (AlmostWhite, DarkBlue, Grey, Orange, ...) plus global GUI opacity helpers SetOpacity/ResetOpacity.</summary>
+using UnityEngine;
+
+/// <summary>
+/// Colours of the menu texts and the opacity of whatever the GUI draws next.
+/// </summary>
 public static class ColorHelper
 {
-    public static global::UnityEngine.Color AlmostWhiteColor { get; set; }
-
-    public static global::UnityEngine.Color DarkBlueColor { get; set; }
-
-    public static global::UnityEngine.Color DarkGreyColor { get; set; }
-
-    public static global::UnityEngine.Color GreyColor { get; set; }
-
-    public static global::UnityEngine.Color LightBlueColor { get; set; }
-
-    public static global::UnityEngine.Color LightGreyColor { get; set; }
-
-    public static global::UnityEngine.Color OrangeColor { get; set; }
+    public static readonly Color AlmostWhiteColor = new Color(0.92f, 0.92f, 0.9f);
+    public static readonly Color DarkBlueColor = new Color(0.08f, 0.14f, 0.24f);
+    public static readonly Color DarkGreyColor = new Color(0.35f, 0.35f, 0.35f);
+    public static readonly Color GreyColor = new Color(0.55f, 0.55f, 0.55f);
+    public static readonly Color LightBlueColor = new Color(0.55f, 0.75f, 0.9f);
+    public static readonly Color LightGreyColor = new Color(0.75f, 0.75f, 0.75f);
+    public static readonly Color OrangeColor = new Color(1f, 0.6f, 0.1f);
 
     public static void ResetOpacity()
     {
-        throw new System.NotImplementedException();
+        SetOpacity(1f);
     }
 
-    public static void SetOpacity(float p0)
+    /// <summary>
+    /// Everything drawn afterwards, textures and texts alike, takes this alpha until it is set again.
+    /// </summary>
+    public static void SetOpacity(float opacity)
     {
-        throw new System.NotImplementedException();
+        GUI.color = new Color(1f, 1f, 1f, opacity);
     }
 }

@@ -1,9 +1,45 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Static delayed-call scheduler: Add(delay, callback, parameters).</summary>
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Calls that run once their delay has passed; the menu manager ticks them every frame.
+/// </summary>
 public static class DelayHelper
 {
-    public static void Add(float delay, global::Delegates.DelegateWithManyParameters action, object[] parameters)
+    private static readonly List<DelayedCall> Calls = new List<DelayedCall>();
+
+    public static void Add(float delay, Delegates.DelegateWithManyParameters action, object[] parameters)
     {
-        throw new System.NotImplementedException();
+        Calls.Add(new DelayedCall { TimeLeft = delay, Action = action, Parameters = parameters });
+    }
+
+    /// <summary>
+    /// Counts the delays down by the frame time and runs the calls that are due, in the order
+    /// they were added.
+    /// </summary>
+    public static void Update()
+    {
+        var due = new List<DelayedCall>();
+        foreach (DelayedCall call in Calls)
+        {
+            call.TimeLeft -= Time.deltaTime;
+            if (call.TimeLeft <= 0f)
+            {
+                due.Add(call);
+            }
+        }
+
+        foreach (DelayedCall call in due)
+        {
+            Calls.Remove(call);
+            call.Action(call.Parameters);
+        }
+    }
+
+    private class DelayedCall
+    {
+        public float TimeLeft;
+        public Delegates.DelegateWithManyParameters Action;
+        public object[] Parameters;
     }
 }

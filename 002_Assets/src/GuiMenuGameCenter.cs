@@ -1,6 +1,10 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Menu screen of the game's own social "Game Center" (friends/messages); only IsCreatingOrChangingName is used.</summary>
+/// <summary>
+/// State of the game-center screen that other screens ask about.
+/// </summary>
 public class GuiMenuGameCenter
 {
-    public static bool IsCreatingOrChangingName { get; set; }
+    /// <summary>
+    /// True while a name is typed on the game-center screen; that screen is not in this build.
+    /// </summary>
+    public static bool IsCreatingOrChangingName { get; private set; }
 }

@@ -1,73 +1,90 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Static manager of the new-GUI menu images; nested Init class creates each image.</summary>
+using Irrelevant.Assets.Scripts.GUI.Elements;
+using UnityEngine;
+
+/// <summary>
+/// Images of the new-style menu GUI; each is placed where the old menu draws the same texture.
+/// </summary>
 public static class GuiMenuGuiImagesManager
 {
-/// <summary>Nested static class of Initialize* methods creating the new-GUI menu images (logo, zebra bars, icons, top buttons...).</summary>
-        public static class Init
+    /// <summary>
+    /// Creates the images, one method an image.
+    /// </summary>
+    public static class Init
     {
         public static void InitializeBack()
         {
-            throw new System.NotImplementedException();
+            InitializeImage("GUI/Textures/Menu3/MenuLeftButton", 8, 2);
         }
 
         public static void InitializeChaosLogo()
         {
-            throw new System.NotImplementedException();
+            InitializeImage("GUI/Textures/Menu3/MenuLogo", 73, 8);
         }
 
         public static void InitializeGoldIcon()
         {
-            throw new System.NotImplementedException();
+            InitializeImage("GUI/Textures/Menu3/MenuGoldBig", 900, 4);
         }
 
         public static void InitializeHelicopterName()
         {
-            throw new System.NotImplementedException();
+            InitializeImage("GUI/Textures/Menu3/MenuHelicopterName", 0, 70);
         }
 
         public static void InitializeMenuName()
         {
-            throw new System.NotImplementedException();
+            InitializeImage("GUI/Textures/Menu3/MenuTitle", 164, 2);
         }
 
         public static void InitializeSilverIcon()
         {
-            throw new System.NotImplementedException();
+            InitializeImage("GUI/Textures/Menu3/MenuSilverBig", 760, 4);
         }
 
         public static void InitializeTopButtonCentral()
         {
-            throw new System.NotImplementedException();
+            InitializeImage("GUI/Textures/Menu3/MenuConfirmButton", 370, 70);
         }
 
         public static void InitializeTopButtonLeft()
         {
-            throw new System.NotImplementedException();
+            InitializeImage("GUI/Textures/Menu3/MenuRightLeftButton", 180, 70);
         }
 
         public static void InitializeTopButtonRight()
         {
-            throw new System.NotImplementedException();
+            InitializeImage("GUI/Textures/Menu3/MenuRightButton", 740, 70);
         }
 
         public static void InitializeTopLine()
         {
-            throw new System.NotImplementedException();
+            InitializeImage("GUI/Textures/Menu3/MenuBorder", 0, 0);
         }
 
         public static void InitializeUserIcon()
         {
-            throw new System.NotImplementedException();
+            InitializeImage("GUI/Textures/Menu3/MenuPlayerName", 600, 4);
         }
 
         public static void InitializeZebraBottom()
         {
-            throw new System.NotImplementedException();
+            InitializeImage("GUI/Textures/Menu3/MenuZebraRight", 0, 499);
         }
 
         public static void InitializeZebraTop()
         {
-            throw new System.NotImplementedException();
+            InitializeImage("GUI/Textures/Menu3/MenuZebraLeft", 0, 44);
+        }
+
+        /// <summary>
+        /// The texture's top left at the layout point.
+        /// </summary>
+        private static void InitializeImage(string texturePath, int left, int top)
+        {
+            Texture texture = CommonGameObject.Instance.MenuAndGameTextures[texturePath];
+            var positionAndAlign = GuiMenuManagerNewGui.GetPositionAndAlignByScaledRect(RectHelper.CreateScaledRect(ScaleType.ScalePosition, left, top, texture.width, texture.height));
+            GuiImage image;
+            GuiMenuManagerNewGui.InitGuiElement(out image, new GuiElementInitParameters { TexturePath = texturePath, Position = positionAndAlign.Key, Align = positionAndAlign.Value });
         }
     }
 }

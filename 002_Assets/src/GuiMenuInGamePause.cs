@@ -1,20 +1,150 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>In-game pause menu: button click handlers used by the multiplayer pause sub-screens.</summary>
+using Irrelevant.Assets.Scripts.GuiMenu;
+
+/// <summary>
+/// The pages shown over a running game: the pause pages (statistics, chat, options) opened by the
+/// HUD's menu button and the round result; the game's GUI is hidden while one shows. Alerts are
+/// drawn here in game.
+/// </summary>
 public static class GuiMenuInGamePause
 {
-    public static global::Delegates.DelegateWithoutParameters OnMultiplayerChatClick { get; set; }
+    private static GuiMenuInGamePauseDialog? dialog;
+    private static bool wasPauseMenuPressed;
+
+    /// <summary>
+    /// Shows a page, or switches to it; the game's GUI is hidden.
+    /// </summary>
+    public static void Show(GuiMenuInGamePauseDialog pauseDialog)
+    {
+        if (dialog == GuiMenuInGamePauseDialog.MultiplayerPauseChat)
+        {
+            GuiMenuInGameMultiplayerChat.HideKeyboard();
+        }
+
+        dialog = pauseDialog;
+        SetGameGuiActive(false);
+        if (pauseDialog == GuiMenuInGamePauseDialog.MultiplayerPauseChat)
+        {
+            GuiMenuInGameMultiplayerChat.Awake();
+        }
+        else if (pauseDialog == GuiMenuInGamePauseDialog.MultiplayerPauseRoundResult)
+        {
+            GuiMenuInGameMultiplayerRoundResult.Awake();
+        }
+    }
+
+    /// <summary>
+    /// Closes the page shown and brings the game's GUI back.
+    /// </summary>
+    public static void Hide()
+    {
+        if (dialog == GuiMenuInGamePauseDialog.MultiplayerPauseChat)
+        {
+            GuiMenuInGameMultiplayerChat.HideKeyboard();
+        }
+
+        dialog = null;
+        SetGameGuiActive(true);
+    }
+
+    public static void OnMultiplayerChatClick()
+    {
+        Show(GuiMenuInGamePauseDialog.MultiplayerPauseChat);
+    }
 
     public static void OnMultiplayerMainMenuClick()
     {
-        throw new System.NotImplementedException();
+        PlayerFactory.GoToMenu();
     }
 
-    public static global::Delegates.DelegateWithoutParameters OnMultiplayerOptionsClick { get; set; }
+    public static void OnMultiplayerOptionsClick()
+    {
+        Show(GuiMenuInGamePauseDialog.MultiplayerPauseOptions);
+    }
 
     public static void OnMultiplayerResumeClick()
     {
-        throw new System.NotImplementedException();
+        CommonGameObject.Instance.ActivateGui();
     }
 
-    public static global::Delegates.DelegateWithoutParameters OnMultiplayerStatisticsClick { get; set; }
+    public static void OnMultiplayerStatisticsClick()
+    {
+        Show(GuiMenuInGamePauseDialog.MultiplayerPauseStatistics);
+    }
+
+    /// <summary>
+    /// Called from OnGUI while in game.
+    /// </summary>
+    public static void OnGui()
+    {
+        if (dialog.HasValue && dialog != GuiMenuInGamePauseDialog.MultiplayerPauseRoundResult)
+        {
+            GuiMenuCommon.Draw.DrawBorderLine(true);
+            GuiMenuCommon.Draw.DrawNavigationLine();
+            GuiMenuCommon.Draw.DrawZebra();
+        }
+
+        ButtonHelper.NeedToDrawButton = !AlertHelper.IsActive;
+        switch (dialog)
+        {
+            case GuiMenuInGamePauseDialog.MultiplayerPauseStatistics:
+                GuiMenuInGameMultiplayerStatistics.OnGui();
+                break;
+            case GuiMenuInGamePauseDialog.MultiplayerPauseChat:
+                GuiMenuInGameMultiplayerChat.OnGui();
+                break;
+            case GuiMenuInGamePauseDialog.MultiplayerPauseOptions:
+                GuiMenuInGameMultiplayerOptions.OnGui();
+                break;
+            case GuiMenuInGamePauseDialog.MultiplayerPauseRoundResult:
+                GuiMenuInGameMultiplayerRoundResult.OnGui();
+                break;
+        }
+
+        ButtonHelper.NeedToDrawButton = true;
+        AlertHelper.OnGui();
+    }
+
+    /// <summary>
+    /// Called every frame while in game: opens the pause pages when the HUD's menu button goes
+    /// down and updates the page shown.
+    /// </summary>
+    public static void Update()
+    {
+        GuiMenuInGameMultiplayerChat.UpdateChatSendMessageTimer();
+        AlertHelper.Update();
+        bool isPauseMenuPressed = GuiManager.Instance != null && GuiManager.Instance.IsPauseMenuPressed;
+        if (isPauseMenuPressed && !wasPauseMenuPressed && !dialog.HasValue)
+        {
+            Show(GuiMenuInGamePauseDialog.MultiplayerPauseStatistics);
+        }
+
+        wasPauseMenuPressed = isPauseMenuPressed;
+        switch (dialog)
+        {
+            case GuiMenuInGamePauseDialog.MultiplayerPauseStatistics:
+                GuiMenuInGameMultiplayerStatistics.Update();
+                break;
+            case GuiMenuInGamePauseDialog.MultiplayerPauseChat:
+                GuiMenuInGameMultiplayerChat.Update();
+                break;
+            case GuiMenuInGamePauseDialog.MultiplayerPauseOptions:
+                GuiMenuInGameMultiplayerOptions.Update();
+                break;
+            case GuiMenuInGamePauseDialog.MultiplayerPauseRoundResult:
+                GuiMenuInGameMultiplayerRoundResult.Update();
+                break;
+        }
+    }
+
+    private static void SetGameGuiActive(bool isActive)
+    {
+        if (GameContent.Instance != null)
+        {
+            GameContent.Instance.IsPaused = !isActive;
+            if (GameContent.Instance.GuiObject != null)
+            {
+                GameContent.Instance.GuiObject.active = isActive;
+            }
+        }
+    }
 }

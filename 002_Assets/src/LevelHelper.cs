@@ -1,24 +1,38 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Static helper around the Level enum (GetNewMap; presumably also the Level extension methods GetShortNameOfMap/GetFullNameOfMap/GetSmallTextureOfMap).</summary>
+using System.Text.RegularExpressions;
+using Assets.Scripts.Localization;
+using UnityEngine;
+
+/// <summary>
+/// Names and pictures of the maps, and the map rotation of a dedicated server.
+/// </summary>
 public static class LevelHelper
 {
+    private const Level FirstMap = Level.GreatIndustry;
+    private const Level LastMap = Level.IceCanyon;
+
+    /// <summary>
+    /// The map's name in capitals and words, e.g. "LAUNCH PAD NIGHT".
+    /// </summary>
     public static string GetFullNameOfMap(this Level level)
     {
-        throw new System.NotImplementedException();
+        return level == Level.MexicanGulf ? LocalizationManager.ToLocalizedString(LocalizationKey.MexicanGulf) : Regex.Replace(GetShortNameOfMap(level), "(?<=[a-z])(?=[A-Z])", " ").ToUpper();
     }
 
-    public static Level GetNewMap(Level p0)
+    /// <summary>
+    /// The map after this one, back to the first after the last.
+    /// </summary>
+    public static Level GetNewMap(Level level)
     {
-        throw new System.NotImplementedException();
+        return level >= FirstMap && level < LastMap ? level + 1 : FirstMap;
     }
 
     public static string GetShortNameOfMap(this Level level)
     {
-        throw new System.NotImplementedException();
+        return level.ToString();
     }
 
-    public static global::UnityEngine.Texture GetSmallTextureOfMap(this Level level)
+    public static Texture GetSmallTextureOfMap(this Level level)
     {
-        throw new System.NotImplementedException();
+        return GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuMapIcon" + (level == Level.Hoover ? "HooverDam" : level.ToString())];
     }
 }

@@ -1,20 +1,70 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Static game/session options (game type, level, time, stake, player limits, server name/password, device id, bundle version type).</summary>
+using System;
+using Assets.Scripts.Device;
+using Scripts.Utils;
+using UnityEngine;
+
+/// <summary>
+/// Options of the session: the game to create or join, the device and the edition; the control
+/// and hit-effect choices live in the profile.
+/// </summary>
 public static class Options
 {
-    public static int ControlType { get; set; }
+    private const string KeyDeviceUniqueId = "device";
+    private static Level selectedLevel = Level.GreatIndustry;
 
-    public static string DeviceUniqueId { get; set; }
+    static Options()
+    {
+        GameTime = 300;
+        MaxPlayersWithoutServer = 9;
+        MaxPlayersWithoutServerCurrent = 5;
+        RoundStake = 10000;
+        HostName = "HelicopterBattle";
+    }
 
+    public static int ControlType
+    {
+        get { return Profile.ProfileData.ControlType; }
+        set { Profile.ProfileData.ControlType = value; }
+    }
+
+    /// <summary>
+    /// Made once on this device and kept in the player preferences.
+    /// </summary>
+    public static string DeviceUniqueId
+    {
+        get
+        {
+            if (!PlayerPrefs.HasKey(KeyDeviceUniqueId))
+            {
+                PlayerPrefs.SetString(KeyDeviceUniqueId, Guid.NewGuid().ToString("N"));
+                PlayerPrefs.Save();
+            }
+
+            return PlayerPrefs.GetString(KeyDeviceUniqueId);
+        }
+    }
+
+    /// <summary>
+    /// Round length in seconds.
+    /// </summary>
     public static int GameTime { get; set; }
 
     public static GameType GameType { get; set; }
 
-    public static global::Assets.Scripts.Device.VersionType GameVersionTypeByBundle { get; set; }
+    public static VersionType GameVersionTypeByBundle
+    {
+        get { return VersionType.Default; }
+    }
 
-    public static string HostName { get; set; }
+    /// <summary>
+    /// The game type the servers are registered and listed under at the master server.
+    /// </summary>
+    public static string HostName { get; private set; }
 
-    public static int MaxPlayersWithoutServer { get; set; }
+    /// <summary>
+    /// Players a user server takes besides its host.
+    /// </summary>
+    public static int MaxPlayersWithoutServer { get; private set; }
 
     public static int MaxPlayersWithoutServerCurrent { get; set; }
 
@@ -24,9 +74,26 @@ public static class Options
 
     public static int RoundStake { get; set; }
 
-    public static Level SelectedLevel { get; set; }
+    /// <summary>
+    /// A dedicated server plays the map of its arguments (changed after each round).
+    /// </summary>
+    public static Level SelectedLevel
+    {
+        get { return AutoLoadedServer.IsAutoLoadedServer ? AutoLoadedServer.Map : selectedLevel; }
+        set { selectedLevel = value; }
+    }
 
-    public static bool UseHitEffects { get; set; }
+    public static bool UseHitEffects
+    {
+        get { return Profile.ProfileData.UseHitEffects; }
+        set { Profile.ProfileData.UseHitEffects = value; }
+    }
 
-    public static string VersionSite { get; set; }
+    /// <summary>
+    /// Store page of this edition, for rating the game; none is known here.
+    /// </summary>
+    public static string VersionSite
+    {
+        get { return null; }
+    }
 }

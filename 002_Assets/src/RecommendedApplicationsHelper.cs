@@ -1,13 +1,25 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Loads and holds the list of cross-promoted ("recommended") applications.</summary>
+using System.Collections.Generic;
+using Irrelevant.Assets.Scripts.GuiMenu;
+
+/// <summary>
+/// The applications recommended on the "Get Gold" page: the partner applications the menu links
+/// to.
+/// </summary>
 public static class RecommendedApplicationsHelper
 {
-    public static global::System.Collections.Generic.List<ChaosRecommendedApplication> ChaosRecommendedApplications { get; set; }
+    public static List<ChaosRecommendedApplication> ChaosRecommendedApplications { get; private set; }
 
-    public static bool IsChaosRecommendedApplicationLoaded { get; set; }
+    public static bool IsChaosRecommendedApplicationLoaded
+    {
+        get { return ChaosRecommendedApplications != null; }
+    }
 
     public static void StartLoadingRecommendedApplications()
     {
-        throw new System.NotImplementedException();
+        ChaosRecommendedApplications = new List<ChaosRecommendedApplication>
+            {
+                new ChaosRecommendedApplication("Helipedia", string.Empty, GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuDownloadHelipedia"], GuiMenuCommon.Click.GoToHeliPediaApplication),
+                new ChaosRecommendedApplication("Dolphin Browser", string.Empty, GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuDownloadDolphin"], GuiMenuCommon.Click.GoToDolphinApplication)
+            };
     }
 }

@@ -1,14 +1,37 @@
-// SKELETON: declared from its callers, to be written for real.
-/// <summary>Resources loaded by path on first use and kept until cleared.</summary>
-public class ResourcesCache<T> where T : UnityEngine.Object
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Resources loaded by path on first use and kept until cleared.
+/// </summary>
+public class ResourcesCache<T> where T : Object
 {
+    private readonly Dictionary<string, T> resources = new Dictionary<string, T>();
+
     public T this[string path]
     {
-        get { throw new System.NotImplementedException(); }
+        get
+        {
+            T resource;
+            if (!resources.TryGetValue(path, out resource))
+            {
+                resource = (T)Resources.Load(path, typeof(T));
+                resources[path] = resource;
+            }
+
+            return resource;
+        }
     }
 
-    public void Clear(bool p0)
+    /// <summary>
+    /// Forgets every resource; with collectGarbage the memory they held is reclaimed at once.
+    /// </summary>
+    public void Clear(bool collectGarbage)
     {
-        throw new System.NotImplementedException();
+        resources.Clear();
+        if (collectGarbage)
+        {
+            System.GC.Collect();
+        }
     }
 }

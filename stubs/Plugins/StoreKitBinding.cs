@@ -1,8 +1,9 @@
 // Stand-in for the app store (StoreKit) plugin binding: there is no store here, so product requests fail
 // and every purchase answers unpaid (cancelled). Only a test's own call (AnswerNextPurchasePaidForTest) may
 // make one purchase succeed. Answers reach the game as the native plugin's would: a message by name to
-// the "StoreKitManager" game object.
+// the "StoreKitManager" game object, on the frame after the request.
 using System;
+using System.Collections;
 using UnityEngine;
 
 /// <summary>The app store binding</summary>
@@ -25,10 +26,16 @@ public static class StoreKitBinding
         return (int)(free / (1024 * 1024));
     }
 
-    /// <summary>Asks the store for its products: there is no store, so the request fails</summary>
+    /// <summary>Whether purchases may be asked for: they may, and each is answered</summary>
+    public static bool canMakePayments()
+    {
+        return true;
+    }
+
+    /// <summary>Asks the store for its products (comma-separated identifiers, none for all): there is no store, so the request fails</summary>
     public static void requestProductData(string productIdentifiers)
     {
-        EngineHost.SendMessageTo(CallbackObject, "productsRequestDidFail", "No store on this machine");
+        Answer("productsRequestDidFail", "No store on this machine");
     }
 
     /// <summary>Buys a product: answered as cancelled (unpaid) unless a test asked for one paid answer</summary>
@@ -37,16 +44,34 @@ public static class StoreKitBinding
         if (nextPurchasePaid)
         {
             nextPurchasePaid = false;
-            EngineHost.SendMessageTo(CallbackObject, "productPurchased", productIdentifier);
+            Answer("productPurchased", productIdentifier);
             return;
         }
 
-        EngineHost.SendMessageTo(CallbackObject, "productPurchaseCancelled", "Purchases are not available");
+        Answer("productPurchaseCancelled", "Purchases are not available");
     }
 
     /// <summary>Test only: the next purchase is answered as paid</summary>
     public static void AnswerNextPurchasePaidForTest()
     {
         nextPurchasePaid = true;
+    }
+
+    private static void Answer(string message, string argument)
+    {
+        foreach (MonoBehaviour behaviour in EngineHost.FindAll<MonoBehaviour>())
+        {
+            if (behaviour.gameObject.name == CallbackObject)
+            {
+                behaviour.StartCoroutine(AnswerNextFrame(message, argument));
+                return;
+            }
+        }
+    }
+
+    private static IEnumerator AnswerNextFrame(string message, string argument)
+    {
+        yield return null;
+        EngineHost.SendMessageTo(CallbackObject, message, argument);
     }
 }

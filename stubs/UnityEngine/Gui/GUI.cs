@@ -34,6 +34,15 @@ namespace UnityEngine
             get { return defaultSkin; }
         }
 
+        /// <summary>Tint of what is drawn next (its alpha is the opacity); kept, not rendered</summary>
+        public static Color color { get; set; } = Color.white;
+
+        /// <summary>Where the current group or scroll view puts the GUI origin on the screen</summary>
+        internal static Vector2 Origin
+        {
+            get { return offset; }
+        }
+
         /// <summary>Host: the draw calls of the last finished frame, in the order they were made</summary>
         public static IList<GuiDrawCall> DrawCalls
         {
@@ -244,6 +253,7 @@ namespace UnityEngine
             lastFrame = new List<GuiDrawCall>();
             lastFrameFieldIds = new List<string>();
             defaultSkin = new GUISkin();
+            color = Color.white;
             inFrame = false;
             clickPending = false;
             clickThisFrame = false;

@@ -1,69 +1,41 @@
-// SKELETON: declared from its callers, to be written for real.
 namespace Irrelevant.Assets.Scripts.GuiMenu
 {
-    /// <summary>Layout constants (pixel offsets/sizes) of the old menu GUI windows and buttons.</summary>
+    /// <summary>
+    /// Layout of the menu windows and buttons in the 960x640 layout units; the "NotScaleFrom"
+    /// values are the anchors RectHelper scales the positions from.
+    /// </summary>
     public static class Consts
     {
-        public static int CornersBackLineTop { get; set; }
-
-        public static int CornersLabelTop { get; set; }
-
-        public static int CornersLabelWidth { get; set; }
-
-        public static int CornersTopTouchSliderOffset { get; set; }
-
-        public static int CornersWidth { get; set; }
-
-        public static int MainWindowBottomButtonNameTopOffset { get; set; }
-
-        public static int MainWindowHeadLeft { get; set; }
-
-        public static int MainWindowLeftNotScaleFrom { get; set; }
-
-        public static int MainWindowRightButtonLeftOffset { get; set; }
-
-        public static int MainWindowRightButtonTopOffset { get; set; }
-
-        public static int MainWindowRightLeftButtonLeftOffset { get; set; }
-
-        public static int MainWindowRightLeftCentralButtonLeftOffset { get; set; }
-
-        public static int MainWindowRightLeftLeftButtonLeftOffset { get; set; }
-
-        public static int MainWindowSmallLeft { get; set; }
-
-        public static int MainWindowSmallLeftNotScaleFrom { get; set; }
-
-        public static int MainWindowSmallRightButtonLeftOffset { get; set; }
-
-        public static int MainWindowSmallRightButtonTopOffset { get; set; }
-
-        public static int MainWindowSmallTopNotScaleFrom { get; set; }
-
-        public static int MainWindowTopNotScaleFrom { get; set; }
-
-        public static int MainWindowWidth { get; set; }
-
-        public static int NameAndMoneyTopPadding { get; set; }
-
-        public static int ProfileItemFirstLineTopOffset { get; set; }
-
-        public static int ProfileItemFirstParameterLeftOffset { get; set; }
-
-        public static int ProfileItemRightButtonLeftOffset { get; set; }
-
-        public static int ProfileItemRightLeftButtonLeftOffset { get; set; }
-
-        public static int ProfileItemSecondLineTopOffset { get; set; }
-
-        public static int ProfileScrollLeft { get; set; }
-
-        public static int StatisticsItemBigHeight { get; set; }
-
-        public static int StatisticsItemSmallHeight { get; set; }
-
-        public static int TopButtonsLabelTopOffset { get; set; }
-
-        public static int TopButtonsTop { get; set; }
+        public const int CornersBackLineTop = 500;
+        public const int CornersLabelTop = 596;
+        public const int CornersLabelWidth = 162;
+        public const int CornersTopTouchSliderOffset = 30;
+        public const int CornersWidth = 150;
+        public const int MainWindowBottomButtonNameTopOffset = 12;
+        public const int MainWindowHeadLeft = 300;
+        public const int MainWindowLeftNotScaleFrom = 120;
+        public const int MainWindowRightButtonLeftOffset = 560;
+        public const int MainWindowRightButtonTopOffset = 440;
+        public const int MainWindowRightLeftButtonLeftOffset = 390;
+        public const int MainWindowRightLeftCentralButtonLeftOffset = 190;
+        public const int MainWindowRightLeftLeftButtonLeftOffset = 0;
+        public const int MainWindowSmallLeft = 115;
+        public const int MainWindowSmallLeftNotScaleFrom = 115;
+        public const int MainWindowSmallRightButtonLeftOffset = 545;
+        public const int MainWindowSmallRightButtonTopOffset = 395;
+        public const int MainWindowSmallTopNotScaleFrom = 59;
+        public const int MainWindowTopNotScaleFrom = 63;
+        public const int MainWindowWidth = 720;
+        public const int NameAndMoneyTopPadding = 4;
+        public const int ProfileItemFirstLineTopOffset = 12;
+        public const int ProfileItemFirstParameterLeftOffset = 20;
+        public const int ProfileItemRightButtonLeftOffset = 520;
+        public const int ProfileItemRightLeftButtonLeftOffset = 350;
+        public const int ProfileItemSecondLineTopOffset = 52;
+        public const int ProfileScrollLeft = 20;
+        public const int StatisticsItemBigHeight = 240;
+        public const int StatisticsItemSmallHeight = 62;
+        public const int TopButtonsLabelTopOffset = 12;
+        public const int TopButtonsTop = 2;
     }
 }
