@@ -41,27 +41,19 @@ namespace Assets.Scripts.Utils
         public static string ReplaceDirtyWords(this string text)
         {
             var words = text.Split(WordSeparators);
+            var result = new StringBuilder(text);
+            // Each piece is followed by exactly one separator, so start walks the text piece by piece.
+            var start = 0;
             foreach (var word in words)
             {
-                foreach (var dirtyWord in DirtyWords)
+                if (!string.IsNullOrEmpty(word) && DirtyWords.Any(dirtyWord => word.Equals(dirtyWord, StringComparison.OrdinalIgnoreCase)))
                 {
-                    if (word.Equals(dirtyWord, StringComparison.OrdinalIgnoreCase))
-                    {
-                        // Finds the first occurrence in the whole text, which may sit inside a
-                        // longer word, then Replace masks every case-exact copy of that spelling.
-                        var index = text.IndexOf(dirtyWord, StringComparison.OrdinalIgnoreCase);
-                        var textToHide = text.Substring(index, dirtyWord.Length);
-                        var replaceString = GetHiddenString(textToHide, SymbolToHideDirtyWord);
-                        if (!string.IsNullOrEmpty(textToHide))
-                        {
-                            text = text.Replace(textToHide, replaceString);                            
-                        }
-                        // Stops at the first list entry that matches this word.
-                        break;
-                    }
+                    // Masks the word itself where it stands between separators.
+                    result.Remove(start, word.Length).Insert(start, GetHiddenString(word, SymbolToHideDirtyWord));
                 }
+                start += word.Length + 1;
             }
-            return text;
+            return result.ToString();
         }
 
         private static List<string> GetDirtyWords()
