@@ -11,7 +11,7 @@ namespace Game
     ///   wait N            run N frames (1 when N is left out)
     ///   seconds S         run frames for S seconds of game time
     ///   click TEXT        click the button of the drawn text (the last one drawn with that text):
-    ///                     the smallest click area holding the text's middle, else the nearest one
+    ///                     the smallest click area holding the text, else the nearest one
     ///   clickat X Y       click a screen point (pixels from the top left); on a mobile platform the
     ///                     point is also touched
     ///   key KEY [N]       hold a key (a KeyCode name) for N frames (1 by default)
@@ -104,7 +104,8 @@ namespace Game
                 return;
             }
 
-            Vector2 point = target.Rect.center;
+            // The text's middle as drawn from the left of its rectangle (8 pixels a character, 16 a line).
+            Vector2 point = new Vector2(target.Rect.x + Mathf.Clamp(target.Text.Length * 8f, 0f, target.Rect.width) / 2f, target.Rect.y + Mathf.Min(target.Rect.height, 16f) / 2f);
             Rect area = ButtonHelper.Areas.OrderBy(candidate => Distance(candidate, point)).ThenBy(candidate => candidate.width * candidate.height).FirstOrDefault();
             if (area.width > 0f)
             {

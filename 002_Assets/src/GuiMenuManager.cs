@@ -245,9 +245,10 @@ public class GuiMenuManager : UnityBehaviour
         }
 
         GuiMenuCommon.Draw.DrawRightButtonOnMainWindow(OnNewPilotClick, null, LocalizationManager.ToLocalizedString(LocalizationKey.CreateNewPilot));
-        if (pilotNameBox != null)
+        // The box is left out under an alert, so its keys cannot submit the name again.
+        if (pilotNameBox != null && !AlertHelper.IsActive)
         {
-            ButtonHelper.NeedToDrawButton = !AlertHelper.IsActive;
+            ButtonHelper.NeedToDrawButton = true;
             pilotNameBox.OnGui();
         }
     }

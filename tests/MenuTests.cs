@@ -1,0 +1,187 @@
+using System;
+using System.IO;
+using System.Linq;
+using Assets.Resources.Objects.Helicopters.Scripts;
+using Assets.Scripts.Utils;
+using Game;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The menus as the host joins them: boot, pilots, shop, armament, store, settings (M1-M5, P2-P6)</summary>
+public class MenuTests
+{
+    private Commands commands;
+
+    /// <summary>A fresh profile (with a pilot of that name unless null), the host's boot, and frames until the menu shows</summary>
+    private void Boot(string pilotName, RuntimePlatform platform = RuntimePlatform.LinuxPlayer)
+    {
+        Host.Configure();
+        Application.platform = platform;
+        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "menu-" + Guid.NewGuid() + ".xml");
+        Profile.SynchronizeWithPlayerPrefsOnDemandOnly = false;
+        Profile.Restore(string.Empty);
+        AlertHelper.RemoveAlert();
+        if (pilotName != null)
+        {
+            PilotHelper.CreateNewPilot(pilotName);
+        }
+
+        Host.Boot();
+        commands = new Commands(new StringWriter());
+        Run("wait 160");
+    }
+
+    private void Run(params string[] lines)
+    {
+        foreach (string line in lines)
+        {
+            commands.Run(line);
+        }
+    }
+
+    private static bool Shows(string text)
+    {
+        return GUI.DrawCalls.Any(call => call.Visible && call.Text == text);
+    }
+
+    [Fact]
+    public void FirstBootAsksForThePilotThenShowsTheMainMenu()
+    {
+        Boot(null);
+        Assert.True(Shows("Enter pilot's name"));
+
+        Run("type Ace", "click Create", "wait 15");
+
+        Assert.Equal("Ace", Profile.Pilot.Name);
+        Assert.True(Shows("MULTIPLAYER"));
+        Assert.True(Shows("50,000"));
+        Assert.True(Shows("0"));
+    }
+
+    [Fact]
+    public void EmptyPilotNameIsRefusedUntilTheAlertIsClosed()
+    {
+        Boot(null);
+
+        // Enter submits the empty name; letting the key go must not close the alert it raised.
+        Run("key Return", "wait 2");
+        Assert.True(Shows("Name cannot to be empty."));
+        Assert.True(Profile.NoPilots);
+
+        Run("key Return", "wait 2");
+        Assert.False(AlertHelper.IsActive);
+        Assert.True(Shows("Enter pilot's name"));
+    }
+
+    [Fact]
+    public void RudePilotNameIsRefused()
+    {
+        Boot(null);
+
+        Run("type Shit", "click Create", "wait 2");
+
+        Assert.True(Shows("Pilot's name must not contain the following characters: \"Shit\"."));
+        Assert.True(Profile.NoPilots);
+    }
+
+    [Fact]
+    public void ShopSellsTheHelicopterAfterConfirmation()
+    {
+        Boot("Ace");
+
+        Run("click HANGAR", "wait 15", "click BUY", "wait 2");
+        Assert.True(Shows("Buy Md500 for 45,000 silver?"));
+        Run("click Yes", "wait 15");
+
+        Assert.Equal(5000, Profile.Pilot.Money);
+        Assert.True(ProfileHelicopterHelper.HasHelicopter(HelicopterModelType.Md500));
+        Assert.True(Shows("ARMAMENT"));
+        Assert.True(Shows("5,000"));
+    }
+
+    [Fact]
+    public void PurchaseShortOfMoneyShowsTheNotEnoughMoneyAlert()
+    {
+        Boot("Ace");
+        Profile.Pilot.Money = 1000;
+
+        Run("click HANGAR", "wait 15", "click 45,000", "wait 2");
+
+        Assert.True(Shows("Not enough Silver. It costs 45000 Silver"));
+        Assert.False(ProfileHelicopterHelper.HasHelicopter(HelicopterModelType.Md500));
+        Assert.Equal(1000, Profile.Pilot.Money);
+    }
+
+    [Fact]
+    public void ArmamentBuysTheNextUpgradeLevel()
+    {
+        Boot("Ace");
+        ProfileHelicopterHelper.BuyHelicopter(HelicopterModelType.Md500, false);
+        int price = MoneyHelper.GetCostOfUpgrade(HelicopterModelType.Md500, HelicopterUpgradeType.Speed, HelicopterUpgradeLevel.Level1, true);
+
+        Run("click HANGAR", "wait 15", "click CONTROLS", "click BUY", "wait 2", "click Yes", "wait 2");
+
+        Assert.Equal(HelicopterUpgradeLevel.Level1, UpgradeHelper.GetUpgradeLevel(HelicopterUpgradeType.Speed));
+        Assert.Equal(50000 - price, Profile.Pilot.Money);
+    }
+
+    [Fact]
+    public void DesktopStoreExchangesSilverForGold()
+    {
+        Boot("Ace");
+
+        Run("clickat 800 20", "wait 15", "click Confirm", "wait 2");
+        Assert.True(Shows("Exchange 10,000 silver for 1 gold?"));
+        Run("click Yes", "wait 2");
+
+        Assert.Equal(40000, Profile.Pilot.Money);
+        Assert.Equal(1, Profile.Pilot.Gold);
+    }
+
+    [Fact]
+    public void MobileStoreLocksItsButtonsUntilTheUnpaidAnswer()
+    {
+        Boot("Ace", RuntimePlatform.Android);
+        EngineHost.SendMessageTo("StoreKitManager", "productsReceived", "gold100|0.99|$|1|100");
+
+        Run("clickat 800 20", "wait 15", "click Buy 100");
+        Assert.True(GuiMenuPurchase.IsPurchaseButtonPressed);
+        Assert.True(Shows("..."));
+
+        Run("wait 2");
+        Assert.False(GuiMenuPurchase.IsPurchaseButtonPressed);
+        Assert.Equal(0, Profile.Pilot.Gold);
+    }
+
+    [Fact]
+    public void SettingsSliderWritesTheProfileAndBackReturns()
+    {
+        Boot("Ace");
+
+        Run("click SETTINGS", "wait 15");
+        GuiDrawCall chat = GUI.DrawCalls.Last(call => call.Kind == "HorizontalSlider" && call.Rect.y > 300 && call.Rect.y < 400);
+        Run("clickat " + (chat.Rect.x + 1) + " " + (chat.Rect.y + 5), "key Escape", "wait 15");
+
+        Assert.True(Shows("MULTIPLAYER"));
+        Profile.Restore(PlayerPrefs.GetString("profile"));
+        Assert.True(Profile.ProfileData.HideChat);
+    }
+
+    [Fact]
+    public void NewServerScreenPicksTheMapTouched()
+    {
+        Boot("Ace");
+
+        Run("click MULTIPLAYER", "wait 15", "click NEW SERVER", "wait 15", "click IceCanyon", "wait 1");
+
+        Assert.True(Shows("Players") && Shows("Time") && Shows("Create"));
+        Assert.Equal(Level.IceCanyon, Options.SelectedLevel);
+        Assert.True(Shows("ICE CANYON"));
+    }
+
+    [Fact]
+    public void DirtyWordIsMaskedWhereItStands()
+    {
+        Assert.Equal("Class *** and ***!", DirtyWordService.ReplaceDirtyWords("Class ASS and ass!"));
+    }
+}
