@@ -1,9 +1,10 @@
+using Assets.Scripts.Localization;
 using Irrelevant.Assets.Scripts.GuiMenu;
 
 /// <summary>
 /// The pages shown over a running game: the pause pages (statistics, chat, options) opened by the
-/// HUD's menu button and the round result; the game's GUI is hidden while one shows. Alerts are
-/// drawn here in game.
+/// HUD's menu button, the round result and the wait for the next round; the game is paused and its
+/// GUI hidden while one shows. Alerts are drawn here in game.
 /// </summary>
 public static class GuiMenuInGamePause
 {
@@ -98,6 +99,9 @@ public static class GuiMenuInGamePause
             case GuiMenuInGamePauseDialog.MultiplayerPauseRoundResult:
                 GuiMenuInGameMultiplayerRoundResult.OnGui();
                 break;
+            case GuiMenuInGamePauseDialog.MultiplayerPauseWaitForRound:
+                GuiMenuCommon.Draw.DrawLoadingScreen(0.7f, 1f, LocalizationManager.ToLocalizedString(LocalizationKey.WaitForNextRound));
+                break;
         }
 
         ButtonHelper.NeedToDrawButton = true;
@@ -110,6 +114,12 @@ public static class GuiMenuInGamePause
     /// </summary>
     public static void Update()
     {
+        // A page stays only while the game is paused for it.
+        if (GameContent.Instance != null && !GameContent.Instance.IsPaused)
+        {
+            dialog = null;
+        }
+
         GuiMenuInGameMultiplayerChat.UpdateChatSendMessageTimer();
         AlertHelper.Update();
         bool isPauseMenuPressed = GuiManager.Instance != null && GuiManager.Instance.IsPauseMenuPressed;
