@@ -59,6 +59,16 @@ public class MenuTests
     }
 
     [Fact]
+    public void UnsupportedDeviceGetsItsSceneInsteadOfTheMenu()
+    {
+        Boot("Ace", RuntimePlatform.WindowsEditor);
+
+        Assert.Equal("NotSupportedDevice", EngineHost.LoadedLevelName);
+        Assert.Empty(GUI.DrawCalls);
+        Application.platform = RuntimePlatform.LinuxPlayer;
+    }
+
+    [Fact]
     public void EmptyPilotNameIsRefusedUntilTheAlertIsClosed()
     {
         Boot(null);
@@ -165,6 +175,19 @@ public class MenuTests
         Assert.True(Shows("MULTIPLAYER"));
         Profile.Restore(PlayerPrefs.GetString("profile"));
         Assert.True(Profile.ProfileData.HideChat);
+    }
+
+    [Fact]
+    public void LanguageSliderSwitchesTheMenuTexts()
+    {
+        Boot("Ace");
+
+        Run("click SETTINGS", "wait 15");
+        GuiDrawCall language = GUI.DrawCalls.First(call => call.Kind == "HorizontalSlider");
+        Run("clickat " + (language.Rect.xMax - 1) + " " + (language.Rect.y + 5), "wait 1");
+
+        Assert.Equal(Language.Korean, Profile.ProfileData.Language);
+        Assert.True(Shows("설정"));
     }
 
     [Fact]
