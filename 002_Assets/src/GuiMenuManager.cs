@@ -111,7 +111,8 @@ public class GuiMenuManager : UnityBehaviour
         AnimationManager.Update();
         GuiMenuCameraHelper.Update();
         GuiMenuCommon.Update();
-        bool isKeyTakenByAlert = AlertHelper.Update();
+        // The key that closes an alert does not also go back.
+        bool isKeyTakenByAlert = AlertHelper.IsActive | AlertHelper.Update();
         if (!Input.GetKey(KeyCode.Return) && !Input.GetKey(KeyCode.KeypadEnter))
         {
             GuiMenuMain.IsEnterKeyPressed = false;
