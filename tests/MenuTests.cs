@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Scripts.Utils;
+using Assets.Scripts.World.Players.PilotData.Skins;
+using Assets.Scripts.World.Players.PilotData.UpgradeBonus;
 using Game;
 using UnityEngine;
 using Xunit;
@@ -136,6 +138,35 @@ public class MenuTests
     }
 
     [Fact]
+    public void BoostIsBoughtForGoldAfterConfirmation()
+    {
+        Boot("Ace");
+        ProfileHelicopterHelper.BuyHelicopter(HelicopterModelType.Md500, false);
+        Profile.Pilot.Gold = 10;
+
+        Run("click HANGAR", "wait 15", "click Boosts", "wait 15", "click Day", "wait 2", "click Yes", "wait 2");
+
+        Assert.Equal(5, Profile.Pilot.Gold);
+        Assert.True(UpgradeBonusHelper.IsUpgradeBonusInstalled(UpgradeBonus.Shield));
+    }
+
+    [Fact]
+    public void SkinIsBoughtForGoldAndPutOn()
+    {
+        Boot("Ace");
+        ProfileHelicopterHelper.BuyHelicopter(HelicopterModelType.Md500, false);
+        Profile.Pilot.Gold = 10;
+
+        Run("click HANGAR", "wait 15", "click SKIN", "click BUY", "wait 1");
+
+        Skin bought = Profile.Pilot.Helicopter.SelectedSkin;
+        Assert.NotEqual(Skin.Default, bought);
+        Assert.Equal(10 - SkinHelper.GetPriceForSkin(bought), Profile.Pilot.Gold);
+        Profile.Restore(PlayerPrefs.GetString("profile"));
+        Assert.True(SkinHelper.HasPilotSkin(bought));
+    }
+
+    [Fact]
     public void DesktopStoreExchangesSilverForGold()
     {
         Boot("Ace");
@@ -200,6 +231,21 @@ public class MenuTests
         Assert.True(Shows("Players") && Shows("Time") && Shows("Create"));
         Assert.Equal(Level.IceCanyon, Options.SelectedLevel);
         Assert.True(Shows("ICE CANYON"));
+    }
+
+    [Fact]
+    public void StaffNewsScreenConfirmsTheNewsOfEachLanguage()
+    {
+        Boot("Ace");
+        // Staff only: the menu's own way in stays closed.
+        DialogsHelper.CurrentDialog = GameDialog.SetNews;
+        Run("wait 2");
+        GuiDrawCall russian = GUI.DrawCalls.Where(call => call.Kind == "TextArea").ElementAt(1);
+
+        Run("clickat " + russian.Rect.center.x + " " + russian.Rect.center.y, "type Privet", "click Send News", "wait 2");
+
+        Assert.True(Shows("Do you really want to send news?"));
+        Assert.True(Shows("(English)\nPrivet(Russian)\n(German)\n(French)\n(Spanish)\n"));
     }
 
     [Fact]

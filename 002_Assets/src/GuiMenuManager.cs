@@ -443,7 +443,7 @@ public class GuiMenuManager : UnityBehaviour
     }
 
     /// <summary>
-    /// An owned skin is put on, another one bought.
+    /// An owned skin is put on, another one bought (and put on) if the gold is enough.
     /// </summary>
     private static void OnSkinClick(object[] parameters)
     {
@@ -451,13 +451,14 @@ public class GuiMenuManager : UnityBehaviour
         if (SkinHelper.HasPilotSkin(skin))
         {
             Profile.Pilot.Helicopter.SelectedSkin = skin;
-            Profile.SynchronizeWithPlayerPrefs();
-            GuiMenuCommon.Helicopter.ChangeTexture(skin, Profile.Pilot.HelicopterModelType);
         }
         else
         {
             SkinHelper.BuySkin(skin);
         }
+
+        Profile.SynchronizeWithPlayerPrefs();
+        GuiMenuCommon.Helicopter.ChangeTexture(Profile.Pilot.Helicopter.SelectedSkin, Profile.Pilot.HelicopterModelType);
     }
 
     #endregion
