@@ -14,7 +14,7 @@ public class MenuTests
 {
     private Commands commands;
 
-    /// <summary>A fresh profile (with a pilot of that name unless null), the host's boot, and frames until the menu shows</summary>
+    /// <summary>A fresh profile (with a pilot of that name unless null), the host's boot, and frames until the menu is drawn</summary>
     private void Boot(string pilotName, RuntimePlatform platform = RuntimePlatform.LinuxPlayer)
     {
         Host.Configure();
@@ -30,7 +30,10 @@ public class MenuTests
 
         Host.Boot();
         commands = new Commands(new StringWriter());
-        Run("wait 160");
+        for (int i = 0; i < 300 && !GUI.DrawCalls.Any(call => call.Kind == "Label"); i++)
+        {
+            EngineHost.Tick();
+        }
     }
 
     private void Run(params string[] lines)
