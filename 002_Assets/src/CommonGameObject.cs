@@ -1,5 +1,4 @@
 using Assets.Resources.Objects.Helicopters.Scripts;
-using Irrelevant.Assets.Scripts.World.Players;
 using Scripts.Utils;
 using UnityEngine;
 
@@ -17,6 +16,7 @@ public class CommonGameObject : UnityBehaviour
     private const float InternetCheckInterval = 5f;
     private const int InternetCheckTimeoutSeconds = 10;
 
+    private bool isCalibrated;
     private float timeToCheckInternet;
 
     public static CommonGameObject Instance { get; private set; }
@@ -76,8 +76,6 @@ public class CommonGameObject : UnityBehaviour
     /// level.
     /// </summary>
     public Rank OldRank { get; private set; }
-
-    private bool isCalibrated;
 
     /// <summary>
     /// Brings back the game's GUI hidden by the pause pages and takes the pilot's rank as the
