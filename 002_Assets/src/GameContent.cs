@@ -228,7 +228,7 @@ public class GameContent : UnityBehaviour
     public void ShowWaitForRoundDialog(int leftGameTime)
     {
         IsWaitingForRound = true;
-        ShowPage(GuiMenuInGamePauseDialog.MultiplayerPauseWaitForRound);
+        GuiMenuInGamePause.Show(GuiMenuInGamePauseDialog.MultiplayerPauseWaitForRound);
     }
 
     /// <summary>
@@ -238,12 +238,6 @@ public class GameContent : UnityBehaviour
     {
         InitializeRating(Options.GameTime, null);
         RpcCall(RpcFunction.RpcStartRound, (float)Options.GameTime);
-    }
-
-    internal void ShowPage(GuiMenuInGamePauseDialog dialog)
-    {
-        IsPaused = true;
-        GuiObject.active = false;
     }
 
     #endregion
@@ -342,7 +336,7 @@ public class GameContent : UnityBehaviour
         RewardProdigyGold.CheckAndPresent();
         ProjectileFactory.RemoveProjectiles();
         GuiMenuInGameMultiplayerRoundResult.Initialize(results, PlayersRating.IsUserCustomServer);
-        ShowPage(GuiMenuInGamePauseDialog.MultiplayerPauseRoundResult);
+        GuiMenuInGamePause.Show(GuiMenuInGamePauseDialog.MultiplayerPauseRoundResult);
     }
 
     [RPC]
@@ -352,8 +346,7 @@ public class GameContent : UnityBehaviour
         {
             IsWaitingForRound = false;
             InitializeRating(gameTime, null);
-            IsPaused = false;
-            GuiObject.active = true;
+            GuiMenuInGamePause.Hide();
             PlayerFactory.GetMineHelicopter().Respawn();
         }
     }

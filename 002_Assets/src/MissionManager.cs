@@ -77,6 +77,6 @@ public class MissionManager : UnityBehaviour
         AudioManager.Play(AudioEvent.MissionComplete);
         Profile.Pilot.AddMoneyWithBoost((int)mission.GetMissionEarning());
         Profile.Pilot.AddExperience((int)mission.GetMissionExperience());
-        GameContent.Instance.ShowPage(GuiMenuInGamePauseDialog.SingleplayerComplete);
+        GuiMenuInGamePause.Show(GuiMenuInGamePauseDialog.SingleplayerComplete);
     }
 }
