@@ -1,26 +1,45 @@
-// SKELETON: declared from its callers, to be written for real.
+using Irrelevant.Assets.Scripts.GUI.Elements;
+using UnityEngine;
+
 namespace Irrelevant.Assets.Scripts.GUI
 {
-    /// <summary>In-game Facebook share button.</summary>
+    /// <summary>
+    /// The Facebook button of the iOS HUD, left of the menu button; other platforms have none.
+    /// </summary>
     public class GuiFacebookButton
     {
-        public GuiFacebookButton()
+        private GuiButton button;
+
+        public bool IsFacebookPressed { get; private set; }
+
+        public bool Visible
         {
-            throw new System.NotImplementedException();
+            get { return button != null && button.Visible; }
+            set
+            {
+                if (button != null)
+                {
+                    button.Visible = value;
+                }
+            }
         }
 
         public void Init()
         {
-            throw new System.NotImplementedException();
+            if (Version.IsIOs)
+            {
+                GuiManager.Instance.InitGuiElement(out button, new GuiElementInitParameters
+                {
+                    TexturePath = Texture.Facebook,
+                    Position = new Vector2(-344f, -48.5f),
+                    Align = Vector2.one,
+                });
+            }
         }
-
-        public bool IsFacebookPressed { get; set; }
 
         public void Update()
         {
-            throw new System.NotImplementedException();
+            IsFacebookPressed = button != null && button.IsPressed;
         }
-
-        public bool Visible { get; set; }
     }
 }

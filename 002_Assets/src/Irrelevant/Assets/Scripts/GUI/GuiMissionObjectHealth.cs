@@ -1,27 +1,57 @@
-// SKELETON: declared from its callers, to be written for real.
+using Irrelevant.Assets.Scripts.GUI.Elements;
+using UnityEngine;
+
 namespace Irrelevant.Assets.Scripts.GUI
 {
-    /// <summary>In-game health bar of a mission object.</summary>
+    /// <summary>
+    /// The health of the mission object last reported: a marker with the text above it, green for
+    /// the own team and red for the enemy's, kept over the object on the screen while it is in
+    /// front of the camera (when the object is a scene component).
+    /// </summary>
     public class GuiMissionObjectHealth
     {
-        public GuiMissionObjectHealth()
+        private GuiLabel label;
+
+        private Component target;
+
+        private float scale;
+
+        public void Init(float guiScale)
         {
-            throw new System.NotImplementedException();
+            scale = guiScale;
         }
 
-        public void Init(float p0)
+        public void UpdateHealth(MissionObject missionObject, string text)
         {
-            throw new System.NotImplementedException();
-        }
+            if (label == null)
+            {
+                GuiManager.Instance.InitGuiElement(out label, new GuiElementInitParameters
+                {
+                    TexturePath = Texture.TargetObject,
+                    FontPath = global::Assets.Scripts.Utils.GameFont.Gost24,
+                    TextAnchor = TextAnchor.LowerCenter,
+                });
+            }
 
-        public void UpdateHealth(MissionObject p0, string p1)
-        {
-            throw new System.NotImplementedException();
+            target = (object)missionObject as Component;
+            label.Text = text;
+            label.SetTextureColor(missionObject.PlayerTeam == PlayerFactory.PlayerTeam
+                ? new Color(0.2f, 1f, 0.2f, 0.6f)
+                : new Color(1f, 0.2f, 0.2f, 0.6f));
+            UpdateHealthPosition();
         }
 
         public void UpdateHealthPosition()
         {
-            throw new System.NotImplementedException();
+            if (label == null || target == null || Camera.main == null)
+            {
+                return;
+            }
+
+            Vector3 point = Camera.main.WorldToScreenPoint(target.transform.position);
+            label.Visible = point.z > 0;
+            label.SetElementPosition((Vector2)point / scale, Vector2.zero, scale);
+            label.SetLabelPosition((Vector2)point / scale + new Vector2(0, 24), Vector2.zero, scale);
         }
     }
 }

@@ -247,7 +247,7 @@ namespace Irrelevant.Assets.Scripts.GUI
             {
                 foreach (var indicator in indicatorsArrow)
                 {
-                    UnityEngine.Object.DestroyObject(indicator);
+                    UnityEngine.Object.DestroyObject(indicator.gameObject);
                 }
             }
 
@@ -352,7 +352,7 @@ namespace Irrelevant.Assets.Scripts.GUI
             {
                 foreach (var indicator in radarPoints)
                 {
-                    UnityEngine.Object.DestroyObject(indicator);
+                    UnityEngine.Object.DestroyObject(indicator.gameObject);
                 }
             }
 

@@ -1,14 +1,13 @@
-// SKELETON: declared from its callers, to be written for real.
 namespace Irrelevant.Assets.Scripts.GUI.Elements
 {
-    /// <summary>New-GUI button element.</summary>
-    public class GuiButton : global::Irrelevant.Assets.Scripts.GUI.Elements.GuiElementBase
+    /// <summary>
+    /// A texture that is pressed while the mouse button or a finger is down on it.
+    /// </summary>
+    public class GuiButton : GuiElementBase
     {
-        public bool IsPressed { get; set; }
-
-        public void SetTextureColor(global::UnityEngine.Color p0)
+        public bool IsPressed
         {
-            throw new System.NotImplementedException();
+            get { return IsTouched(); }
         }
     }
 }

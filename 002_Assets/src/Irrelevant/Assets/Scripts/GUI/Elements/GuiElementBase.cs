@@ -1,14 +1,102 @@
-// SKELETON: declared from its callers, to be written for real.
+using UnityEngine;
+
 namespace Irrelevant.Assets.Scripts.GUI.Elements
 {
-    /// <summary>Abstract base of new-GUI elements (prefab-based MonoBehaviour): Init(GuiElementInitParameters), Visible.</summary>
+    /// <summary>
+    /// Base of the HUD elements made from the GUI prefabs: Init builds the element's texture and
+    /// places it, centred on its Align point moved by Position times the scale. Hidden elements are
+    /// neither drawn nor pressed.
+    /// </summary>
     public abstract class GuiElementBase : UnityBehaviour
     {
-        public void Init(global::Irrelevant.Assets.Scripts.GUI.Elements.GuiElementInitParameters p0)
+        private bool visible = true;
+
+        private Vector2 elementPosition;
+
+        private Vector2 elementAlign;
+
+        protected float ElementScale { get; private set; }
+
+        public GuiImageTexture MainTexture { get; private set; }
+
+        public bool Visible
         {
-            throw new System.NotImplementedException();
+            get { return visible; }
+            set
+            {
+                visible = value;
+                OnVisibleChanged();
+            }
         }
 
-        public bool Visible { get; set; }
+        public virtual void Init(GuiElementInitParameters parameters)
+        {
+            MainTexture = new GuiImageTexture(Transform, parameters.TexturePath, parameters.Width, parameters.Height);
+            MainTexture.TextureColor = parameters.TextuteColor;
+            SetElementPosition(parameters.Position, parameters.Align, parameters.Scale);
+        }
+
+        public void SetElementPosition(Vector2 position, Vector2 align, float scale)
+        {
+            elementPosition = position;
+            elementAlign = align;
+            ElementScale = scale;
+            UpdateLayout();
+        }
+
+        public void SetTextureColor(Color color)
+        {
+            MainTexture.TextureColor = color;
+        }
+
+        /// <summary>
+        /// The screen point, in pixels from the bottom left, of a layout position.
+        /// </summary>
+        protected static Vector2 ScreenPoint(Vector2 position, Vector2 align, float scale)
+        {
+            return new Vector2(align.x * Screen.width + position.x * scale, align.y * Screen.height + position.y * scale);
+        }
+
+        protected virtual void UpdateLayout()
+        {
+            MainTexture.Scale = new Vector2(ElementScale, ElementScale);
+            MainTexture.Position = ScreenPoint(elementPosition, elementAlign, ElementScale);
+        }
+
+        protected virtual void OnVisibleChanged()
+        {
+            MainTexture.Visible = visible;
+        }
+
+        /// <summary>
+        /// True while the left mouse button or a finger is down on the rectangle (pixels from the
+        /// top left).
+        /// </summary>
+        public static bool IsTouched(Rect rect)
+        {
+            if (Input.GetMouseButton(0) && rect.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)))
+            {
+                return true;
+            }
+
+            foreach (Touch touch in Input.touches)
+            {
+                if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled &&
+                    rect.Contains(new Vector2(touch.position.x, Screen.height - touch.position.y)))
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// True while the element is visible and pressed.
+        /// </summary>
+        protected bool IsTouched()
+        {
+            return visible && IsTouched(MainTexture.ScreenRect);
+        }
     }
 }

@@ -1,29 +1,24 @@
-// SKELETON: declared from its callers, to be written for real.
+using UnityEngine;
+
 namespace Irrelevant.Assets.Scripts.GUI.Elements
 {
-    /// <summary>New-GUI image element (texture, colour, position; MainTexture sub-object).</summary>
-    public class GuiImage : global::Irrelevant.Assets.Scripts.GUI.Elements.GuiElementBase
+    /// <summary>
+    /// A texture alone; it can also be placed at a screen point, as markers over helicopters are.
+    /// </summary>
+    public class GuiImage : GuiElementBase
     {
-        public GuiImageTexture MainTexture { get; set; }
-
-        public void SetAbsolutePosition(global::UnityEngine.Vector2 p0, float p1)
+        /// <summary>
+        /// Centres the image on the screen point (pixels from the bottom left) at the given scale.
+        /// </summary>
+        public void SetAbsolutePosition(Vector2 position, float scale)
         {
-            throw new System.NotImplementedException();
+            MainTexture.Scale = new Vector2(scale, scale);
+            MainTexture.Position = position;
         }
 
-        public void SetElementPosition(global::UnityEngine.Vector2 p0, global::UnityEngine.Vector2 p1, float p2)
+        public void SetTexture(Texture2D texture)
         {
-            throw new System.NotImplementedException();
-        }
-
-        public void SetTexture(global::UnityEngine.Texture2D p0)
-        {
-            throw new System.NotImplementedException();
-        }
-
-        public void SetTextureColor(global::UnityEngine.Color p0)
-        {
-            throw new System.NotImplementedException();
+            MainTexture.Texture = texture;
         }
     }
 }

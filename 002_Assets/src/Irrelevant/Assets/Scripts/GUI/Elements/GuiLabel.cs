@@ -1,29 +1,74 @@
-// SKELETON: declared from its callers, to be written for real.
+using UnityEngine;
+
 namespace Irrelevant.Assets.Scripts.GUI.Elements
 {
-    /// <summary>New-GUI text label element.</summary>
-    public class GuiLabel : global::Irrelevant.Assets.Scripts.GUI.Elements.GuiElementBase
+    /// <summary>
+    /// A texture with a text beside it. The text is anchored at its own point (TextPosition and
+    /// Align) as TextAnchor says, and is not drawn while empty or fully transparent.
+    /// </summary>
+    public class GuiLabel : GuiElementBase
     {
-        public void SetElementPosition(global::UnityEngine.Vector2 p0, global::UnityEngine.Vector2 p1, float p2)
+        private readonly GUIStyle style = new GUIStyle();
+
+        private readonly GUIContent content = new GUIContent();
+
+        private Vector2 textPoint;
+
+        private Font font;
+
+        public string Text
         {
-            throw new System.NotImplementedException();
+            get { return content.text; }
+            set { content.text = value; }
         }
 
-        public void SetLabelColor(global::UnityEngine.Color p0)
+        public override void Init(GuiElementInitParameters parameters)
         {
-            throw new System.NotImplementedException();
+            base.Init(parameters);
+            style.alignment = parameters.TextAnchor;
+            style.normal.textColor = parameters.TextColor;
+            if (parameters.FontPath != null)
+            {
+                font = (Font)UnityEngine.Resources.Load(parameters.FontPath, typeof(Font));
+            }
+
+            SetLabelPosition(parameters.TextPosition, parameters.Align, parameters.Scale);
         }
 
-        public void SetLabelPosition(global::UnityEngine.Vector2 p0, global::UnityEngine.Vector2 p1, float p2)
+        public void SetLabelColor(Color color)
         {
-            throw new System.NotImplementedException();
+            style.normal.textColor = color;
         }
 
-        public void SetTextureColor(global::UnityEngine.Color p0)
+        public void SetLabelPosition(Vector2 position, Vector2 align, float scale)
         {
-            throw new System.NotImplementedException();
+            textPoint = ScreenPoint(position, align, scale);
         }
 
-        public string Text { get; set; }
+        /// <summary>
+        /// Draws the text with its anchor at the screen point (pixels from the bottom left).
+        /// </summary>
+        public static void DrawText(Vector2 point, GUIContent content, GUIStyle style, Font font)
+        {
+            if (font != null)
+            {
+                UnityEngine.GUI.skin.font = font;
+            }
+
+            // Anchors run left to right, then top to bottom, three to a row.
+            Vector2 size = style.CalcSize(content);
+            int anchor = (int)style.alignment;
+            Rect rect = new Rect(point.x - size.x * (anchor % 3) * 0.5f,
+                Screen.height - point.y - size.y * (anchor / 3) * 0.5f, size.x, size.y);
+            UnityEngine.GUI.Label(rect, content, style);
+        }
+
+        private void OnGUI()
+        {
+            if (Visible && !string.IsNullOrEmpty(Text) && style.normal.textColor.a > 0)
+            {
+                DrawText(textPoint, content, style, font);
+            }
+        }
     }
 }

@@ -1,14 +1,34 @@
-// SKELETON: declared from its callers, to be written for real.
+using UnityEngine;
+
 namespace Irrelevant.Assets.Scripts.GUI.Elements
 {
-    /// <summary>New-GUI slider element.</summary>
-    public class GuiSlider : global::Irrelevant.Assets.Scripts.GUI.Elements.GuiElementBase
+    /// <summary>
+    /// A bar placed by its left end that is drawn Slider times its full width (0 for none).
+    /// </summary>
+    public class GuiSlider : GuiElementBase
     {
-        public void SetElementPosition(global::UnityEngine.Vector2 p0, global::UnityEngine.Vector2 p1, float p2)
+        private float slider = 1f;
+
+        public float Slider
         {
-            throw new System.NotImplementedException();
+            get { return slider; }
+            set
+            {
+                slider = value;
+                UpdateLayout();
+            }
         }
 
-        public float Slider { get; set; }
+        public override void Init(GuiElementInitParameters parameters)
+        {
+            base.Init(parameters);
+            MainTexture.Pivot = new Vector2(0, -1);
+        }
+
+        protected override void UpdateLayout()
+        {
+            base.UpdateLayout();
+            MainTexture.Scale = new Vector2(ElementScale * Mathf.Max(0f, slider), ElementScale);
+        }
     }
 }

@@ -1,27 +1,70 @@
-// SKELETON: declared from its callers, to be written for real.
+using UnityEngine;
+
 namespace Irrelevant.Assets.Scripts.GUI.Elements
 {
-    /// <summary>In-game target marker drawn over an enemy helicopter.</summary>
+    /// <summary>
+    /// Points the crosshair's target cursor at a world object: the cursor moves toward the object's
+    /// screen point and stays inside the bounds; an object behind the camera shows on the opposite
+    /// edge. With a marker, the target texture is also drawn over the object while it is in front.
+    /// </summary>
     public class GuiTarget
     {
-        public GuiTarget(object p0, object p1)
+        /// <summary>
+        /// Half the view's height at the crosshair, 13 units before a camera with a 60-degree field
+        /// of view.
+        /// </summary>
+        private const float CrossHairHalfHeight = 7.5f;
+
+        private readonly Transform target;
+
+        private readonly GuiImage marker;
+
+        private Vector3 screenPoint;
+
+        public GuiTarget(Transform target, bool showMarker)
         {
-            throw new System.NotImplementedException();
+            this.target = target;
+            if (showMarker)
+            {
+                GuiManager.Instance.InitGuiElement(out marker, new GuiElementInitParameters { TexturePath = Texture.Target });
+            }
         }
 
         public void Destroy()
         {
-            throw new System.NotImplementedException();
+            if (marker != null)
+            {
+                Object.Destroy(marker.gameObject);
+            }
         }
 
-        public void MoveToBounds(ref global::UnityEngine.Transform p0, global::UnityEngine.Rect p1)
+        public void MoveToBounds(ref Transform cursor, Rect bounds)
         {
-            throw new System.NotImplementedException();
+            Vector2 offset = (Vector2)screenPoint - bounds.center;
+            if (screenPoint.z < 0)
+            {
+                offset = -offset;
+            }
+
+            offset *= Mathf.Min(1f, Mathf.Min(bounds.width * 0.5f / Mathf.Abs(offset.x), bounds.height * 0.5f / Mathf.Abs(offset.y)));
+            offset *= CrossHairHalfHeight * 2f / bounds.height;
+            cursor.localPosition = new Vector3(offset.x, offset.y, cursor.localPosition.z);
+            cursor.localRotation = Quaternion.Euler(0f, 0f, Mathf.Atan2(offset.y, offset.x) * Mathf.Rad2Deg);
         }
 
         public void Update()
         {
-            throw new System.NotImplementedException();
+            if (target == null || Camera.main == null)
+            {
+                return;
+            }
+
+            screenPoint = Camera.main.WorldToScreenPoint(target.position);
+            if (marker != null)
+            {
+                marker.Visible = screenPoint.z > 0;
+                marker.SetAbsolutePosition(screenPoint, GuiManager.Instance.Scale);
+            }
         }
     }
 }
