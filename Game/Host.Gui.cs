@@ -12,16 +12,6 @@ namespace Game
         public const string JoystickPrefabPath = "GUI/Prefabs/JoystickPrefab";
 
         /// <summary>
-        /// Puts the HUD on a map's GUI object, as the scene would: GuiManager with its stick prefab.
-        /// </summary>
-        public static GuiManager AddGuiManager(GameObject guiObject)
-        {
-            GuiManager guiManager = guiObject.AddComponent<GuiManager>();
-            guiManager.JoystickPrefab = (GameObject)Resources.Load(JoystickPrefabPath);
-            return guiManager;
-        }
-
-        /// <summary>
         /// The HUD's prefabs: one element component each (the elements make their own textures),
         /// the text prefabs, the stick, and the crosshair that hangs before the camera.
         /// </summary>

@@ -22,7 +22,8 @@ public class HudTests
         new GameObject("Main Camera").AddComponent<Camera>();
         SetInstance(Inactive<GameContent>());
         SetInstance(Inactive<CommonGameObject>());
-        GuiManager gui = Host.AddGuiManager(new GameObject("GUI"));
+        GuiManager gui = new GameObject("GUI").AddComponent<GuiManager>();
+        gui.JoystickPrefab = (GameObject)Resources.Load(Host.JoystickPrefabPath);
         EngineHost.Tick();
         return gui;
     }

@@ -69,11 +69,16 @@ namespace Irrelevant.Assets.Scripts.GUI.Elements
         }
 
         /// <summary>
-        /// True while the left mouse button or a finger is down on the rectangle (pixels from the
-        /// top left).
+        /// True while the element is visible and the left mouse button or a finger is down on it.
         /// </summary>
-        public static bool IsTouched(Rect rect)
+        protected bool IsTouched()
         {
+            if (!visible)
+            {
+                return false;
+            }
+
+            Rect rect = MainTexture.ScreenRect;
             if (Input.GetMouseButton(0) && rect.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)))
             {
                 return true;
@@ -89,14 +94,6 @@ namespace Irrelevant.Assets.Scripts.GUI.Elements
             }
 
             return false;
-        }
-
-        /// <summary>
-        /// True while the element is visible and pressed.
-        /// </summary>
-        protected bool IsTouched()
-        {
-            return visible && IsTouched(MainTexture.ScreenRect);
         }
     }
 }

@@ -1,96 +1,39 @@
-using Assets.Scripts.Localization;
-using UnityEngine;
-
+// SKELETON: declared from its callers, to be written for real.
 namespace Irrelevant.Assets.Scripts.GUI.Elements
 {
-    /// <summary>
-    /// Helpers of the tutorial stages: the instructor's message slides down from above the screen
-    /// into a box at the top centre, a Next button at the top right, and the lesson images.
-    /// Sizes are in units of the 960x640 layout.
-    /// </summary>
+    /// <summary>Static helpers for tutorial mission GUI (message slide animation, Next button, tutorial image parameters).</summary>
     public static class MissionDescriptionTutorial
     {
-        private const float MessageTop = 20f;
-
-        private const float MessageWidth = 560f;
-
-        /// <summary>
-        /// Layout units the message slides per second.
-        /// </summary>
-        private const float SlideSpeed = 400f;
-
-        private static GUIStyle style;
-
-        public static GUIStyle textAreaStyle
+        public static bool AnimateGUIMessageSlide(ref global::UnityEngine.Rect p0, ref global::UnityEngine.GUIContent p1, ref float p2)
         {
-            get
-            {
-                if (style == null)
-                {
-                    style = new GUIStyle { alignment = TextAnchor.MiddleCenter, padding = new RectOffset(20, 20, 12, 12) };
-                    style.normal.background = (Texture2D)UnityEngine.Resources.Load(Texture.LearningTextAreaBg, typeof(Texture2D));
-                    style.normal.textColor = Color.white;
-                }
-
-                return style;
-            }
+            throw new System.NotImplementedException();
         }
 
-        /// <summary>
-        /// Slides the message down as its height grows with the distance slid, here
-        /// forceAnimateHeight; true until the message's top reaches its place.
-        /// </summary>
-        public static bool AnimateGUIMessageSlide(ref Rect rect, ref GUIContent content, ref float forceAnimateHeight)
-        {
-            float scale = DeviceMultipliers.SizeMultiplier;
-            rect.height = textAreaStyle.CalcHeight(content, rect.width);
-            forceAnimateHeight += SlideSpeed * scale * Time.deltaTime;
-            rect.y = Mathf.Min(MessageTop * scale, forceAnimateHeight - rect.height);
-            return rect.y < MessageTop * scale;
-        }
-
-        /// <summary>
-        /// Draws the Next button; true while the mouse button or a finger is down on it.
-        /// </summary>
         public static bool ButtonNext()
         {
-            float scale = DeviceMultipliers.SizeMultiplier;
-            Rect rect = new Rect(Screen.width - 150f * scale, 100f * scale, 130f * scale, 60f * scale);
-            UnityEngine.GUI.DrawTexture(rect, (Texture2D)UnityEngine.Resources.Load(Texture.LearningNextButton, typeof(Texture2D)));
-            UnityEngine.GUI.Label(rect, LocalizationManager.ToLocalizedString(LocalizationKey.Next), textAreaStyle);
-            return GuiElementBase.IsTouched(rect);
+            throw new System.NotImplementedException();
         }
 
-        public static GuiElementInitParameters InitTutorialImageParams(string texturePath)
+        public static global::Irrelevant.Assets.Scripts.GUI.Elements.GuiElementInitParameters InitTutorialImageParams(string p0)
         {
-            return new GuiElementInitParameters { TexturePath = texturePath, Align = new Vector2(0.5f, 0.5f), Position = new Vector2(0, -120) };
+            throw new System.NotImplementedException();
         }
 
-        public static GuiElementInitParameters InitTutorialImageParams(string texturePath, Color color)
+        public static global::Irrelevant.Assets.Scripts.GUI.Elements.GuiElementInitParameters InitTutorialImageParams(string p0, global::UnityEngine.Color p1)
         {
-            GuiElementInitParameters parameters = InitTutorialImageParams(texturePath);
-            parameters.TextuteColor = color;
-            return parameters;
+            throw new System.NotImplementedException();
         }
 
-        /// <summary>
-        /// Places the texture relative to itself: its position lies offset half sizes from its
-        /// bottom left corner, so (-1,-1) centres it there.
-        /// </summary>
-        public static void MoveGUITextureRealativeItself(ref GuiImage image, Vector2 offset)
+        public static void MoveGUITextureRealativeItself(ref global::Irrelevant.Assets.Scripts.GUI.Elements.GuiImage p0, global::UnityEngine.Vector2 p1)
         {
-            image.MainTexture.Pivot = offset;
+            throw new System.NotImplementedException();
         }
 
-        /// <summary>
-        /// Puts the message above the screen, to slide in again.
-        /// </summary>
-        public static void ReinitGUIMessage(ref Rect rect, ref bool animate, ref float forceAnimateHeight)
+        public static void ReinitGUIMessage(ref global::UnityEngine.Rect p0, ref bool p1, ref float p2)
         {
-            float width = MessageWidth * DeviceMultipliers.SizeMultiplier;
-            rect = new Rect((Screen.width - width) * 0.5f, -Screen.height, width, 0f);
-            animate = true;
-            forceAnimateHeight = 0f;
+            throw new System.NotImplementedException();
         }
+
+        public static global::UnityEngine.GUIStyle textAreaStyle { get; set; }
     }
 }
