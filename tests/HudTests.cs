@@ -18,6 +18,8 @@ public class HudTests
     {
         Host.Configure();
         PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".xml");
+        Profile.SynchronizeWithPlayerPrefsOnDemandOnly = false;
+        Profile.Restore(string.Empty);
         Application.platform = platform;
         new GameObject("Main Camera").AddComponent<Camera>();
         SetInstance(Inactive<GameContent>());
@@ -184,8 +186,7 @@ public class HudTests
     public void RadarNeedsTheRadarBoost()
     {
         GuiManager gui = CreateHud(RuntimePlatform.Android);
-        Profile.Pilots.Add(new Assets.Scripts.World.Players.PilotData.PilotData("Pilot", false));
-        Profile.Pilot = Profile.Pilots.Last();
+        PilotHelper.CreateNewPilot("Ace");
         List<Helicopter> enemies = new List<Helicopter> { Helicopter(2) };
 
         gui.UpdateRadar(enemies);
