@@ -8,8 +8,15 @@ using Game;
 using UnityEngine;
 using Xunit;
 
-public class HudTests
+public class HudTests : System.IDisposable
 {
+    private readonly RuntimePlatform platform = Application.platform;
+
+    public void Dispose()
+    {
+        Application.platform = platform;
+    }
+
     /// <summary>
     /// A map's HUD as the host builds it: a camera, the round's content and the GUI object, on a
     /// phone (the stick, calibrate and camera buttons exist only there) or the desktop.
@@ -21,6 +28,8 @@ public class HudTests
         Profile.SynchronizeWithPlayerPrefsOnDemandOnly = false;
         Profile.Restore(string.Empty);
         Application.platform = platform;
+        PlayerFactory.ClearGameData();
+        SixtyBeat.IsAttached = false;
         new GameObject("Main Camera").AddComponent<Camera>();
         SetInstance(Inactive<GameContent>());
         SetInstance(Inactive<CommonGameObject>());
