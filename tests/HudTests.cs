@@ -192,6 +192,21 @@ public class HudTests : System.IDisposable
     }
 
     [Fact]
+    public void DesktopFiresWithTheBulletAxisButNotWhileLookingBack()
+    {
+        GuiManager gui = CreateHud(RuntimePlatform.WindowsPlayer);
+        Input.SetAxis("Bullet", 1f);
+
+        EngineHost.Tick();
+        Assert.True(gui.IsFireBulletPressed);
+
+        Input.SetKey(KeyCode.Q, true);
+        EngineHost.Tick();
+        Assert.True(gui.IsBackCamera);
+        Assert.False(gui.IsFireBulletPressed);
+    }
+
+    [Fact]
     public void RadarNeedsTheRadarBoost()
     {
         GuiManager gui = CreateHud(RuntimePlatform.Android);
