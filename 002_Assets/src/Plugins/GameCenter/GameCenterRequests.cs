@@ -1,17 +1,49 @@
-// SKELETON: declared from its callers, to be written for real.
+using System;
+using Plugins.GameCenter.Web;
+using TournamentUtils.Models;
+
 namespace Plugins.GameCenter
 {
-    /// <summary>Web requests to the tournament/game-center server (mark server started, get game details).</summary>
+    /// <summary>
+    /// Web requests to the game center (the tournament and friends service); each answers with a
+    /// JSON model, an error model on failure.
+    /// </summary>
     public static class GameCenterRequests
     {
-        public static void GetGameDetails(int tournamentGameId, global::System.Action<global::Plugins.GameCenter.Web.WwwRequest, string> onLoaded)
+        private const string Address = "http://server.example/GameCenter.ashx?Method=";
+        private const int TimeoutSeconds = 30;
+
+        public static void DeleteAllSentUserCommands(string deviceUniqueId, Action<WwwRequest, string> onLoaded)
         {
-            throw new System.NotImplementedException();
+            Send("DeleteAllSentUserCommands&Id=" + Uri.EscapeDataString(deviceUniqueId), null, onLoaded);
         }
 
-        public static void MarkGameServerAsStarted(int tournamentGameId, string ipAddress, int port, global::System.Action<global::Plugins.GameCenter.Web.WwwRequest, string> onLoaded)
+        public static void GetGameDetails(int tournamentGameId, Action<WwwRequest, string> onLoaded)
         {
-            throw new System.NotImplementedException();
+            Send("GetGameDetails&GameId=" + tournamentGameId, null, onLoaded);
+        }
+
+        public static void MarkGameServerAsStarted(int tournamentGameId, string ipAddress, int port, Action<WwwRequest, string> onLoaded)
+        {
+            Send(string.Format("MarkGameServerAsStarted&GameId={0}&IpAddress={1}&Port={2}", tournamentGameId, Uri.EscapeDataString(ipAddress ?? string.Empty), port), null, onLoaded);
+        }
+
+        /// <summary>
+        /// Posts the game's results in the tournament format (TournamentGame.SerializeResults).
+        /// </summary>
+        public static void SetGameResults(TournamentGame game, Action<WwwRequest, string> onLoaded)
+        {
+            Send("SetGameResults&GameId=" + game.Id, game.SerializeResults(), onLoaded);
+        }
+
+        public static void UpdateUserInfo(string deviceUniqueId, string name, int experience, Action<WwwRequest, string> onLoaded)
+        {
+            Send(string.Format("UpdateUserInfo&Id={0}&Name={1}&Experience={2}", Uri.EscapeDataString(deviceUniqueId), Uri.EscapeDataString(name), experience), null, onLoaded);
+        }
+
+        private static void Send(string query, string postData, Action<WwwRequest, string> onLoaded)
+        {
+            WebRequestManager.AddWebRequest(Address + query, postData, TimeoutSeconds, onLoaded);
         }
     }
 }

@@ -1,12 +1,29 @@
-// SKELETON: declared from its callers, to be written for real.
+using System;
+using System.Security.Cryptography;
+using System.Text;
+
 namespace UnityUtils.Secure
 {
     /// <summary>Security helpers (GenerateSecureToken for server requests).</summary>
     public static class SecureUtils
     {
-        public static string GenerateSecureToken(string p0, string p1, string p2, string p3, string p4)
+        /// <summary>
+        /// The token the server checks a request's values against: the SHA-256 of the values, each
+        /// ended by a line break, in lower-case hex.
+        /// </summary>
+        public static string GenerateSecureToken(params string[] values)
         {
-            throw new System.NotImplementedException();
+            var text = new StringBuilder();
+            foreach (string value in values)
+            {
+                text.Append(value).Append('\n');
+            }
+
+            using (SHA256 sha = SHA256.Create())
+            {
+                byte[] hash = sha.ComputeHash(Encoding.UTF8.GetBytes(text.ToString()));
+                return BitConverter.ToString(hash).Replace("-", string.Empty).ToLowerInvariant();
+            }
         }
     }
 }
