@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using Irrelevant.Assets.Scripts.Utils.Network;
+using Plugins.GameCenter;
+using Plugins.Json;
+using Scripts.Utils;
+using TournamentUtils.Models;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// S4: the tournament server's calls to the game center. AutoLoadedServer reads the game id from the
+/// command line, which a test cannot set, so its id is set and the load started as Initialize does.
+/// </summary>
+public class WebTournamentTests : IDisposable
+{
+    public void Dispose()
+    {
+        Set("IsAutoLoadedServer", false);
+        Set("TournamentGame", null);
+        Set("TournamentGameId", 0);
+    }
+
+    private static void Set(string property, object value)
+    {
+        typeof(AutoLoadedServer).GetProperty(property).SetValue(null, value);
+    }
+
+    private static void LoadDetails(int gameId)
+    {
+        Set("TournamentGameId", gameId);
+        typeof(AutoLoadedServer).GetMethod("LoadTournamentDetails", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+    }
+
+    private static TournamentGame Details(int gameId)
+    {
+        string answer = null;
+        GameCenterRequests.GetGameDetails(gameId, (sender, result) => answer = result);
+        WebServers.PumpUntil(() => answer != null);
+        return JsonUtils.DeserializeJsonBase<TournamentGame>(answer);
+    }
+
+    [Fact]
+    public void TournamentServerReadsItsGameAndReportsItselfStarted()
+    {
+        WebServers.Start();
+
+        LoadDetails(1);
+        WebServers.PumpUntil(() => AutoLoadedServer.IsAutoLoadedServer);
+        Assert.Equal("Tournament1", Options.NewServerName);
+        Assert.Equal(2, Options.MaxPlayersWithoutServerCurrent);
+        Assert.Equal(40012, AutoLoadedServer.ServerPort);
+        Assert.Equal(Level.MexicanGulf, AutoLoadedServer.Map);
+
+        AutoLoadedServer.TournamentServerCreated(new OnlineServerInformation(new ServerInformation { IpAddress = "127.0.0.1", Port = 40012 }));
+        WebServers.PumpUntil(() => AutoLoadedServer.TournamentGame.Server != null);
+
+        TournamentGame stored = Details(1);
+        Assert.Equal(TournamentGameStatus.Started, stored.Status);
+        Assert.Equal(40012, stored.Server.Port);
+        Assert.False(EngineHost.QuitRequested);
+    }
+
+    [Fact]
+    public void ErrorAnswerToTheDetailsStopsTheServer()
+    {
+        WebServers.Start();
+
+        LoadDetails(99);
+        WebServers.PumpUntil(() => EngineHost.QuitRequested);
+
+        Assert.False(AutoLoadedServer.IsAutoLoadedServer);
+        Assert.Null(AutoLoadedServer.TournamentGame);
+    }
+
+    [Fact]
+    public void ErrorAnswerToTheStartStopsTheServer()
+    {
+        string data = WebServers.Start();
+        LoadDetails(1);
+        WebServers.PumpUntil(() => AutoLoadedServer.IsAutoLoadedServer);
+        string game = Path.Combine(data, "Games", "1.json");
+        File.WriteAllText(game, File.ReadAllText(game).Replace("\"Status\":1", "\"Status\":3"));
+
+        AutoLoadedServer.TournamentServerCreated(new OnlineServerInformation(new ServerInformation { IpAddress = "127.0.0.1", Port = 40012 }));
+        WebServers.PumpUntil(() => EngineHost.QuitRequested);
+
+        Assert.Null(AutoLoadedServer.TournamentGame.Server);
+    }
+
+    [Fact]
+    public void ResultsAreWrittenBackInTheTournamentFormat()
+    {
+        WebServers.Start();
+        TournamentGame game = Details(1);
+        game.Results = new List<TournamentGameResult>
+        {
+            new TournamentGameResult { GameId = 1, PlayerId = 2, Frags = 7, Deaths = 3, Place = 1, Rating = 2.5f },
+            new TournamentGameResult { GameId = 1, PlayerId = 1, Frags = 3, Deaths = 7, Crashes = 1, Place = 2, Rating = -1f },
+        };
+
+        string answer = null;
+        GameCenterRequests.SetGameResults(game, (sender, result) => answer = result);
+        WebServers.PumpUntil(() => answer != null);
+
+        TournamentGame stored = Details(1);
+        Assert.False(JsonUtils.DeserializeJsonBase<TournamentGame>(answer).HasError);
+        Assert.Equal(TournamentGameStatus.Finished, stored.Status);
+        Assert.Equal(game.SerializeResults(), stored.SerializeResults());
+    }
+}
