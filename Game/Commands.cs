@@ -10,6 +10,7 @@ namespace Game
     /// Typed commands that play the game:
     ///   wait N            run N frames (1 when N is left out)
     ///   seconds S         run frames for S seconds of game time
+    ///   sleep S           run frames in real time for S seconds (for answers of the servers to come in)
     ///   click TEXT        click the middle of the drawn text (the last one drawn with that text)
     ///   clickat X Y       click a screen point (pixels from the top left)
     ///   key KEY [N]       hold a key (a KeyCode name) for N frames (1 by default)
@@ -47,6 +48,9 @@ namespace Game
                 case "seconds":
                     Frames((int)Math.Ceiling(Number(parts[0]) / EngineHost.FrameSeconds));
                     break;
+                case "sleep":
+                    RealTime(Number(parts[0]));
+                    break;
                 case "click":
                     Click(rest);
                     break;
@@ -82,6 +86,15 @@ namespace Game
             for (int i = 0; i < count && !EngineHost.QuitRequested; i++)
             {
                 EngineHost.Tick();
+            }
+        }
+
+        private static void RealTime(float seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end && !EngineHost.QuitRequested)
+            {
+                Host.RunRealTimeFrame();
             }
         }
 

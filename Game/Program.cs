@@ -24,9 +24,10 @@ namespace Game
                 commands.Run(line);
             }
 
-            if (AutoLoadedServer.IsAutoLoadedServer)
+            if (AutoLoadedServer.IsAutoLoadedServer || AutoLoadedServer.TournamentGameId > 0)
             {
-                // A dedicated server has no player at the keyboard: it runs until it quits.
+                // A dedicated server has no player at the keyboard: it runs until it quits (a tournament
+                // server also while it waits for its game's details).
                 while (!EngineHost.QuitRequested)
                 {
                     Host.RunRealTimeFrame();

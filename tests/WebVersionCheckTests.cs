@@ -8,11 +8,9 @@ using Xunit;
 /// <summary>S1: NetworkManager's version check against LastVersion.ashx</summary>
 public class WebVersionCheckTests
 {
-    private static string Start(string device)
+    private static string Start()
     {
         string data = WebServers.Start();
-        Options.DeviceUniqueId = device;
-        Options.GameVersionTypeByBundle = Assets.Scripts.Device.VersionType.Default;
         PriceManager.QueuePricesReloading();
         SetStatic("isLastNewsLoaded", false);
         AlertHelper.IsActive = false;
@@ -46,7 +44,7 @@ public class WebVersionCheckTests
     [Fact]
     public void PricesThenNewsOnceThenSuccessTurnMultiplayerOn()
     {
-        Start("device-9");
+        Start();
 
         Check();
         Assert.Equal(40000, PriceManager.GetPrice(Product.HelicopterMd500).ValueInSilver);
@@ -71,8 +69,8 @@ public class WebVersionCheckTests
     [Fact]
     public void OlderVersionIsSentToUpdate()
     {
-        string data = Start("device-9");
-        File.WriteAllText(Path.Combine(data, "LastVersion.txt"), "1|5.1|http://game-site.example/download\n");
+        string data = Start();
+        File.WriteAllText(Path.Combine(data, "LastVersion.txt"), (int)Options.GameVersionTypeByBundle + "|5.1|http://game-site.example/download\n");
 
         Check();
         Check();
@@ -85,8 +83,8 @@ public class WebVersionCheckTests
     [Fact]
     public void BlockedAnswerTurnsMultiplayerOff()
     {
-        string data = Start("device-8");
-        File.AppendAllText(Path.Combine(data, "Blocked.txt"), "device-8|Cheating\n");
+        string data = Start();
+        File.AppendAllText(Path.Combine(data, "Blocked.txt"), Options.DeviceUniqueId + "|Cheating\n");
 
         Check(false);
 
