@@ -6,8 +6,16 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>S1: NetworkManager's version check against LastVersion.ashx</summary>
-public class WebVersionCheckTests
+public class WebVersionCheckTests : IDisposable
 {
+    /// <summary>The price table is static: what the server answers here must not reach other tests</summary>
+    private readonly string pricesBefore = PriceManager.GeneratePricesString();
+
+    public void Dispose()
+    {
+        PriceManager.SetPrices(pricesBefore);
+    }
+
     private static string Start()
     {
         string data = WebServers.Start();
@@ -44,12 +52,13 @@ public class WebVersionCheckTests
     [Fact]
     public void PricesThenNewsOnceThenSuccessTurnMultiplayerOn()
     {
-        Start();
+        string data = Start();
+        File.AppendAllText(Path.Combine(data, "Prices.txt"), "180,-889163500,0\n");
 
         Check();
         Assert.Equal(40000, PriceManager.GetPrice(Product.HelicopterMd500).ValueInSilver);
         Assert.Contains("15,40000,0", Profile.GetPricesStringFromProfile());
-        Assert.Equal("203.0.113.10", PriceManager.GetAmericanServerAddress());
+        Assert.Equal("203.0.113.20", PriceManager.GetAmericanServerAddress());
 
         Check();
         Assert.True(AlertHelper.IsActive);
