@@ -62,8 +62,15 @@ namespace Servers
 
                 byte[] bytes = Encoding.UTF8.GetBytes(answer ?? "Not found");
                 context.Response.ContentType = "text/plain; charset=utf-8";
-                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                context.Response.Close();
+                try
+                {
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    context.Response.Close();
+                }
+                catch (Exception)
+                {
+                    // The game gave up waiting (its request timed out) and closed the connection.
+                }
             }
         }
 

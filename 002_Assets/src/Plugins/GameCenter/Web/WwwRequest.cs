@@ -16,7 +16,7 @@ namespace Plugins.GameCenter.Web
         private DateTime deadline;
         private WWW www;
 
-        public WwwRequest(string url, string postData, int timeoutSeconds, Action<WwwRequest, string> onLoaded)
+        internal WwwRequest(string url, string postData, int timeoutSeconds, Action<WwwRequest, string> onLoaded)
         {
             this.url = url;
             this.postData = postData;
@@ -24,13 +24,13 @@ namespace Plugins.GameCenter.Web
             OnLoaded = onLoaded;
         }
 
-        public Action<WwwRequest, string> OnLoaded { get; private set; }
+        internal Action<WwwRequest, string> OnLoaded { get; private set; }
 
         /// <summary>
         /// Starts the request on the first call; then gives null while it runs, else the answer, or
         /// the error text of a failed request or of one past its timeout.
         /// </summary>
-        public string Poll()
+        internal string Poll()
         {
             if (www == null)
             {
