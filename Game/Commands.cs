@@ -10,12 +10,12 @@ namespace Game
     /// Typed commands that play the game:
     ///   wait N            run N frames (1 when N is left out)
     ///   seconds S         run frames for S seconds of game time
-    ///   sleep S           run frames in real time for S seconds (for answers of the servers to come in)
     ///   click TEXT        click the middle of the drawn text (the last one drawn with that text)
     ///   clickat X Y       click a screen point (pixels from the top left)
     ///   key KEY [N]       hold a key (a KeyCode name) for N frames (1 by default)
     ///   axis NAME V [N]   hold an input axis at V for N frames (then back to 0)
     ///   type TEXT         type text into the focused field (\n ends a line)
+    ///   sleep S           run frames in real time for S seconds (for answers of the servers to come in)
     ///   print             print the screen: every recorded draw call as a line
     ///   quit              leave
     /// Lines starting with # are comments.
@@ -48,9 +48,6 @@ namespace Game
                 case "seconds":
                     Frames((int)Math.Ceiling(Number(parts[0]) / EngineHost.FrameSeconds));
                     break;
-                case "sleep":
-                    RealTime(Number(parts[0]));
-                    break;
                 case "click":
                     Click(rest);
                     break;
@@ -67,6 +64,9 @@ namespace Game
                 case "type":
                     GUI.TypeText(rest.Replace("\\n", "\n"));
                     Frames(1);
+                    break;
+                case "sleep":
+                    RealTime(Number(parts[0]));
                     break;
                 case "print":
                     output.WriteLine("--- screen (" + EngineHost.LoadedLevelName + ", " + Time.time.ToString("0.0", CultureInfo.InvariantCulture) + " s) ---");
