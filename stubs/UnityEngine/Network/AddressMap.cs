@@ -53,14 +53,18 @@ namespace UnityEngine
         {
             get
             {
-                if (map == null)
+                // Threads of the network and of web requests ask at once: none may see a half-filled map.
+                lock (typeof(AddressMap))
                 {
-                    map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                    Add(DefaultMap);
-                    Add(Environment.GetEnvironmentVariable("GAME_ADDRESS_MAP"));
-                }
+                    if (map == null)
+                    {
+                        map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                        Add(DefaultMap);
+                        Add(Environment.GetEnvironmentVariable("GAME_ADDRESS_MAP"));
+                    }
 
-                return map;
+                    return map;
+                }
             }
         }
 

@@ -20,7 +20,8 @@ namespace UnityEngine
 
         public WWW(string url, byte[] postData)
         {
-            Task.Run(() => Run(AddressMap.Url(url), postData));
+            string address = AddressMap.Url(url);
+            Task.Run(() => Run(address, postData));
         }
 
         /// <summary>True once the answer (or the failure) came</summary>
