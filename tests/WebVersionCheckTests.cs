@@ -76,6 +76,21 @@ public class WebVersionCheckTests : IDisposable
     }
 
     [Fact]
+    public void PostedNewsIsShownByTheNextCheck()
+    {
+        Start();
+        NetworkManager.SetNews("Hello, pilots", "Привет", "Hallo", "Bonjour", "Hola");
+        WebServers.PumpUntil(() => AlertHelper.IsActive);
+        AlertHelper.IsActive = false;
+
+        Check();
+        Check();
+
+        Assert.True(AlertHelper.IsActive);
+        Assert.Equal("Hello, pilots", ProfileDataLocal.ProfileData.LastReadNews);
+    }
+
+    [Fact]
     public void OlderVersionIsSentToUpdate()
     {
         string data = Start();
