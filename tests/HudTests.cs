@@ -29,6 +29,7 @@ public class HudTests : System.IDisposable
         Profile.Restore(string.Empty);
         Application.platform = platform;
         PlayerFactory.ClearGameData();
+        typeof(PlayerFactory).GetProperty("MissionDescription").SetValue(null, null);
         SixtyBeat.IsAttached = false;
         new GameObject("Main Camera").AddComponent<Camera>();
         SetInstance(Inactive<GameContent>());
