@@ -21,6 +21,7 @@ public class WebTournamentTests : IDisposable
         Set("IsAutoLoadedServer", false);
         Set("TournamentGame", null);
         Set("TournamentGameId", 0);
+        WebServers.Stop();
     }
 
     private static void Set(string property, object value)

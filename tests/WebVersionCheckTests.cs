@@ -14,6 +14,7 @@ public class WebVersionCheckTests : IDisposable
     public void Dispose()
     {
         PriceManager.SetPrices(pricesBefore);
+        WebServers.Stop();
     }
 
     private static string Start()

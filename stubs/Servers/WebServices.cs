@@ -37,14 +37,33 @@ namespace Servers
             webListener = new HttpListener();
             webListener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", WebArgument(args, "--web-port") ?? "18080"));
             webListener.Start();
-            new Thread(ServeWeb) { IsBackground = true }.Start();
+            new Thread(ServeWeb) { IsBackground = true }.Start(webListener);
         }
 
-        private static void ServeWeb()
+        static partial void StopWebServices()
+        {
+            if (webListener != null)
+            {
+                webListener.Close();
+                webListener = null;
+            }
+        }
+
+        private static void ServeWeb(object listener)
         {
             while (true)
             {
-                HttpListenerContext context = webListener.GetContext();
+                HttpListenerContext context;
+                try
+                {
+                    context = ((HttpListener)listener).GetContext();
+                }
+                catch (Exception)
+                {
+                    // Stopped.
+                    return;
+                }
+
                 HttpListenerRequest request = context.Request;
                 Console.WriteLine("web: {0} {1}", request.HttpMethod, request.RawUrl);
                 string answer;
