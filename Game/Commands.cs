@@ -17,6 +17,7 @@ namespace Game
     ///   key KEY [N]       hold a key (a KeyCode name) for N frames (1 by default)
     ///   axis NAME V [N]   hold an input axis at V for N frames (then back to 0)
     ///   type TEXT         type text into the focused field (\n ends a line)
+    ///   sleep S           run frames in real time for S seconds (for answers of the servers to come in)
     ///   print             print the screen: every recorded draw call as a line
     ///   quit              leave
     /// Lines starting with # are comments.
@@ -65,6 +66,9 @@ namespace Game
                     GUI.TypeText(rest.Replace("\\n", "\n"));
                     Frames(1);
                     break;
+                case "sleep":
+                    RealTime(Number(parts[0]));
+                    break;
                 case "print":
                     output.WriteLine("--- screen (" + EngineHost.LoadedLevelName + ", " + Time.time.ToString("0.0", CultureInfo.InvariantCulture) + " s) ---");
                     output.WriteLine(GUI.ScreenText());
@@ -83,6 +87,15 @@ namespace Game
             for (int i = 0; i < count && !EngineHost.QuitRequested; i++)
             {
                 EngineHost.Tick();
+            }
+        }
+
+        private static void RealTime(float seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end && !EngineHost.QuitRequested)
+            {
+                Host.RunRealTimeFrame();
             }
         }
 
