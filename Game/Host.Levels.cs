@@ -28,7 +28,7 @@ namespace Game
 
             // The HUD comes first, so its buttons are read before the content looks at them.
             var gui = new GameObject("GUI");
-            gui.AddComponent<GuiManager>().JoystickPrefab = (GameObject)Resources.Load("GUI/Prefabs/JoystickPrefab");
+            gui.AddComponent<GuiManager>().JoystickPrefab = (GameObject)Resources.Load(JoystickPrefabPath);
 
             var contentObject = new GameObject("GameContent");
             contentObject.AddComponent<NetworkView>();

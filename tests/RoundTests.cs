@@ -4,6 +4,7 @@ using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
 using Assets.Scripts.Localization;
+using Assets.Scripts.World.Players.Rewards;
 using Game;
 using Irrelevant.Assets.Scripts.GUI.Elements;
 using Irrelevant.Assets.Scripts.Utils.Network;
@@ -33,6 +34,7 @@ public class RoundTests
         Profile.Restore(string.Empty);
         PilotHelper.CreateNewPilot("Ace");
         ProfileHelicopterHelper.BuyHelicopter(HelicopterModelType.Md500, false);
+        RewardHelper.ClearRewardsToShow();
         foreach (Helicopter left in PlayerFactory.HelicoptersInScene.ToArray())
         {
             PlayerFactory.HelicopterDestroyed(left);

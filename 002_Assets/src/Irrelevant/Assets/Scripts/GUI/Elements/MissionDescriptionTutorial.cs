@@ -97,12 +97,11 @@ namespace Irrelevant.Assets.Scripts.GUI.Elements
         }
 
         /// <summary>
-        /// Moves the image by half its size in the direction, e.g. (-1, -1) centres it on its position.
+        /// Places the image against its position by half sizes in the direction, e.g. (-1, -1) centres it on it.
         /// </summary>
         public static void MoveGUITextureRealativeItself(ref GuiImage image, Vector2 direction)
         {
-            Texture2D texture = image.MainTexture.Texture;
-            image.MainTexture.Position += new Vector2(direction.x * texture.width, direction.y * texture.height) * 0.5f;
+            image.MainTexture.Pivot = direction;
         }
 
         /// <summary>
