@@ -1,42 +1,20 @@
-using System;
 using Irrelevant.Assets.Scripts.GUI;
-using UnityEngine;
 
 namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 {
     /// <summary>
     /// Teaches the rockets: the rocket fire held.
-    /// The step ends after half a second of it in total.
     /// </summary>
-    public class MissionLearningFire : MissionStateBase
+    public class MissionLearningFire : MissionLearningHeldInput
     {
-        private const float TimeThreshold = 0.5f;
-
-        private bool isCurrentMission;
-        private float time;
-
-        public override void Init(MissionManager manager)
+        protected override bool IsInputHeld
         {
-            base.Init(manager);
-            GuiManager.Instance.ShowLearningMessage(LearningMessageType.Missiles);
-            isCurrentMission = true;
+            get { return GuiManager.Instance.IsFireRocketPressed; }
         }
 
-        public override void OnUpdate()
+        protected override LearningMessageType Message
         {
-            if (isCurrentMission)
-            {
-                if (GuiManager.Instance.IsFireRocketPressed)
-                {
-                    time += Time.deltaTime;
-                }
-
-                if (time >= TimeThreshold)
-                {
-                    isCurrentMission = false;
-                    OnMissionStateEnded(new EventArgs());
-                }
-            }
+            get { return LearningMessageType.Missiles; }
         }
     }
 }

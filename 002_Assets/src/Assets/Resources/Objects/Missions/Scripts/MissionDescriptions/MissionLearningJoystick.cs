@@ -1,4 +1,3 @@
-using System;
 using Irrelevant.Assets.Scripts.GUI;
 using UnityEngine;
 
@@ -6,37 +5,17 @@ namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 {
     /// <summary>
     /// Teaches the altitude: the vertical axis held past 70% either way.
-    /// The step ends after half a second of it in total.
     /// </summary>
-    public class MissionLearningJoystick : MissionStateBase
+    public class MissionLearningJoystick : MissionLearningHeldInput
     {
-        private const float TimeThreshold = 0.5f;
-
-        private bool isCurrentMission;
-        private float time;
-
-        public override void Init(MissionManager manager)
+        protected override bool IsInputHeld
         {
-            base.Init(manager);
-            GuiManager.Instance.ShowLearningMessage(LearningMessageType.Altitude);
-            isCurrentMission = true;
+            get { return Mathf.Abs(GuiManager.Instance.GetAxisY(true)) >= 0.7f; }
         }
 
-        public override void OnUpdate()
+        protected override LearningMessageType Message
         {
-            if (isCurrentMission)
-            {
-                if (Mathf.Abs(GuiManager.Instance.GetAxisY(true)) >= 0.7f)
-                {
-                    time += Time.deltaTime;
-                }
-
-                if (time >= TimeThreshold)
-                {
-                    isCurrentMission = false;
-                    OnMissionStateEnded(new EventArgs());
-                }
-            }
+            get { return LearningMessageType.Altitude; }
         }
     }
 }
