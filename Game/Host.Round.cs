@@ -119,8 +119,7 @@ namespace Game
 
         private static GameObject Child(GameObject parent, string name, Vector3 localPosition)
         {
-            var child = new GameObject(name);
-            child.transform.parent = parent.transform;
+            GameObject child = AddChild(parent, name);
             child.transform.localPosition = localPosition;
             return child;
         }
