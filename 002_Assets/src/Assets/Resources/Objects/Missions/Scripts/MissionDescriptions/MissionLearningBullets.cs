@@ -1,12 +1,20 @@
-// SKELETON: declared from its callers, to be written for real.
+using Irrelevant.Assets.Scripts.GUI;
+
 namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 {
-    /// <summary>Learning-mission step: bullets (MissionStateBase).</summary>
-    public class MissionLearningBullets : MissionStateBase
+    /// <summary>
+    /// Teaches the machine gun: the bullet fire held.
+    /// </summary>
+    public class MissionLearningBullets : MissionLearningHeldInput
     {
-        public MissionLearningBullets()
+        protected override bool IsInputHeld
         {
-            throw new System.NotImplementedException();
+            get { return GuiManager.Instance.IsFireBulletPressed; }
+        }
+
+        protected override LearningMessageType Message
+        {
+            get { return LearningMessageType.Bullets; }
         }
     }
 }

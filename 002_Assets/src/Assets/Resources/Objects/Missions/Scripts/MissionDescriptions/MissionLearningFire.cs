@@ -1,12 +1,20 @@
-// SKELETON: declared from its callers, to be written for real.
+using Irrelevant.Assets.Scripts.GUI;
+
 namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 {
-    /// <summary>Learning-mission step: fire (MissionStateBase).</summary>
-    public class MissionLearningFire : MissionStateBase
+    /// <summary>
+    /// Teaches the rockets: the rocket fire held.
+    /// </summary>
+    public class MissionLearningFire : MissionLearningHeldInput
     {
-        public MissionLearningFire()
+        protected override bool IsInputHeld
         {
-            throw new System.NotImplementedException();
+            get { return GuiManager.Instance.IsFireRocketPressed; }
+        }
+
+        protected override LearningMessageType Message
+        {
+            get { return LearningMessageType.Missiles; }
         }
     }
 }

@@ -1,12 +1,21 @@
-// SKELETON: declared from its callers, to be written for real.
+using Irrelevant.Assets.Scripts.GUI;
+using UnityEngine;
+
 namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 {
-    /// <summary>Learning-mission step: joystick (MissionStateBase).</summary>
-    public class MissionLearningJoystick : MissionStateBase
+    /// <summary>
+    /// Teaches the altitude: the vertical axis held past 70% either way.
+    /// </summary>
+    public class MissionLearningJoystick : MissionLearningHeldInput
     {
-        public MissionLearningJoystick()
+        protected override bool IsInputHeld
         {
-            throw new System.NotImplementedException();
+            get { return Mathf.Abs(GuiManager.Instance.GetAxisY(true)) >= 0.7f; }
+        }
+
+        protected override LearningMessageType Message
+        {
+            get { return LearningMessageType.Altitude; }
         }
     }
 }
