@@ -1,0 +1,56 @@
+using Irrelevant.Assets.Scripts.Utils.Network;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The rules the network jobs rest on: ids and teams of players who join, the server Play chooses.
+/// </summary>
+public class NetworkRulesTests
+{
+    [Fact]
+    public void ANewPlayerTakesTheFirstFreeIdAndTheSmallerTeam()
+    {
+        NetworkGameTests.Boot();
+        NetworkManager.CreateServer(new LocalServerInformation(new ServerInformation { Name = "Local", Map = Level.GreatIndustry, MaxConnections = 4 }));
+        for (int i = 0; i < 300 && (GameContent.Instance == null || !GameContent.Instance.IsHelicopterInstantiated); i++)
+        {
+            EngineHost.Tick();
+        }
+
+        EngineHost.Tick();
+        // The host's helicopter holds 1; a player who left freed 2.
+        PlayerFactory.AddPlayer(new ConnectedPlayer { Id = 3, Team = Team.Team1 });
+        Assert.Equal(2, PlayerFactory.GetFreeUserId());
+
+        PlayerFactory.ClearGameData();
+        Options.GameType = GameType.TeamGame;
+        PlayerFactory.AddPlayer(new ConnectedPlayer { Id = 2, Team = Team.Team1 });
+        Assert.Equal(Team.Team2, PlayerFactory.PlayerTeam);
+        NetworkManager.StopServer();
+    }
+
+    [Fact]
+    public void PlayTakesALowRankToAnEvenPortServerUnderHalfFullPassingLittleUsedDynamicOnes()
+    {
+        NetworkGameTests.Boot();
+        NetworkGameTests.StartServers();
+        // The version check answers and the list is refreshed before these servers are put in it.
+        for (int i = 0; i < 300 && (NetworkManager.UpdatePath != string.Empty || NetworkManager.IsRefreshingServers); i++)
+        {
+            Game.Host.RunRealTimeFrame();
+        }
+
+        NetworkManager.OnlineServers.Clear();
+        NetworkManager.OnlineServers.AddRange(new[] { Online("dynamic 1", 10000, 1), Online("Empty", 10002, 0), Online("Busy", 10004, 3), Online("Odd", 10001, 2) });
+
+        NetworkManager.JoinGame();
+
+        Assert.Equal("Busy", GameContent.ActiveServer.Name);
+    }
+
+    private static OnlineServerInformation Online(string name, int port, int players)
+    {
+        string comment = new ServerInformation { Name = name, Port = port, MaxConnections = 10 }.GenerateInformationString();
+        return new OnlineServerInformation(new HostData { comment = comment, connectedPlayers = players });
+    }
+}
