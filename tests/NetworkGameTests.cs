@@ -50,7 +50,7 @@ public class NetworkGameTests
         // The host clicks Create by its point: the label lies in the last map's click area too.
         Process host = StartGame(
             "sleep 1\nclickat 300 270\ntype Host\nclick Create\nsleep 1\nclick HANGAR\nsleep 1\nclick BUY\nclick Yes\nclick BACK\n" +
-            "sleep 1\nclick MULTIPLAYER\nsleep 2\nclick NEW SERVER\nsleep 2\nclickat 765 515\nsleep 25\n" +
+            "sleep 1\nclick MULTIPLAYER\nsleep 2\nclick NEW SERVER\nsleep 2\nclickat 765 515\nsleep 25\nprint\n" +
             "clickat 708 48\nsleep 1\nclick STATISTICS\nsleep 1\nprint\nclick CHAT\nsleep 1\nprint\nclick MAIN MENU\nsleep 3\n");
         try
         {
@@ -69,8 +69,9 @@ public class NetworkGameTests
             SixtyBeat.IsAttached = true;
             SixtyBeat.Set60BeatEnabled(true);
             GuiManager.Instance.Calibrate();
-            mine.Transform.rotation = hostHelicopter.Transform.rotation;
-            mine.Transform.position = hostHelicopter.Transform.position - hostHelicopter.Transform.forward * 100f;
+            // In front of the host's helicopter, facing it: the host's copy of this one comes into its view.
+            mine.Transform.rotation = hostHelicopter.Transform.rotation * Quaternion.Euler(0f, 180f, 0f);
+            mine.Transform.position = hostHelicopter.Transform.position + hostHelicopter.Transform.forward * 100f;
             SixtyBeat.State.buttonL1 = 1f;
             Seconds(1);
             SixtyBeat.State.buttonL1 = 0f;
@@ -88,6 +89,7 @@ public class NetworkGameTests
                 screens = printed.ToString();
             }
 
+            Assert.Contains("<ggui target>", screens);
             Assert.Contains("\"Bob\"", screens);
             Assert.Contains("\"Bob: oh ****\"", screens);
         }
