@@ -19,6 +19,13 @@ namespace UnityEngine
         private static TcpClient registration;
         private static BinaryWriter registrationWriter;
 
+        /// <summary>Until the game names its own, the engine's default master server: here the stand-in's</summary>
+        static MasterServer()
+        {
+            ipAddress = "127.0.0.1";
+            port = 23466;
+        }
+
         /// <summary>Address of the master server</summary>
         public static string ipAddress { get; set; }
 
@@ -185,7 +192,7 @@ namespace UnityEngine
             TcpClient client = new TcpClient { ReceiveTimeout = 5000 };
             try
             {
-                if (client.ConnectAsync(AddressMap.Host(ipAddress ?? string.Empty), AddressMap.Port(ipAddress ?? string.Empty, port)).Wait(5000))
+                if (client.ConnectAsync(AddressMap.Host(ipAddress), AddressMap.Port(ipAddress, port)).Wait(5000))
                 {
                     return client;
                 }
