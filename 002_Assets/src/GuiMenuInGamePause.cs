@@ -1,10 +1,11 @@
+using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
 using Assets.Scripts.Localization;
 using Irrelevant.Assets.Scripts.GuiMenu;
 
 /// <summary>
 /// The pages shown over a running game: the pause pages (statistics, chat, options) opened by the
-/// HUD's menu button, the round result and the wait for the next round; the game is paused and its
-/// GUI hidden while one shows. Alerts are drawn here in game.
+/// HUD's menu button, the round result, the wait for the next round and the won mission; the game
+/// is paused and its GUI hidden while one shows. Alerts are drawn here in game.
 /// </summary>
 public static class GuiMenuInGamePause
 {
@@ -102,6 +103,9 @@ public static class GuiMenuInGamePause
             case GuiMenuInGamePauseDialog.MultiplayerPauseWaitForRound:
                 GuiMenuCommon.Draw.DrawLoadingScreen(0.7f, 1f, LocalizationManager.ToLocalizedString(LocalizationKey.WaitForNextRound));
                 break;
+            case GuiMenuInGamePauseDialog.SingleplayerComplete:
+                DrawSingleplayerComplete();
+                break;
         }
 
         ButtonHelper.NeedToDrawButton = true;
@@ -144,6 +148,16 @@ public static class GuiMenuInGamePause
                 GuiMenuInGameMultiplayerRoundResult.Update();
                 break;
         }
+    }
+
+    /// <summary>
+    /// The won mission's pay (already added) and the rank it brought; the way on is the missions.
+    /// </summary>
+    private static void DrawSingleplayerComplete()
+    {
+        MissionDescriptionBase mission = PlayerFactory.MissionDescription;
+        GuiMenuCommon.Draw.DrawMissionCompleteBox(true, null, 0, 0, null, 0, 0, (int)mission.GetMissionEarning(), 1, (int)mission.GetMissionExperience(), CommonGameObject.Instance.OldRank, Profile.Pilot.Rank, null);
+        GuiMenuCommon.Draw.DrawIcon(CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuIconNext"], LocalizationManager.ToLocalizedString(LocalizationKey.Missions).ToUpper(), PlayerFactory.GoToChooseMission, 0, 1);
     }
 
     private static void SetGameGuiActive(bool isActive)

@@ -42,15 +42,16 @@ public static class GuiMenuMain
         Texture logoTexture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuLogo"];
         ButtonHelper.Button(RectHelper.CreateScaledRect(ScaleType.ScalePosition, 73, 8, logoTexture.width, logoTexture.height, -1, -1), GuiMenuCommon.Click.GoToSetNewsDialog, null);
 
-        int iconsCount = Version.IsStandalone ? 5 : 4;
-        DrawIcon("GUI/Textures/Menu3/MenuIconMultiplayer", LocalizationKey.Multiplayer, GameDialog.Multiplayer, 0, iconsCount);
+        int iconsCount = Version.IsStandalone ? 6 : 5;
+        DrawIcon("GUI/Textures/Menu3/MenuMissionFreeFlyIcon", LocalizationKey.Training, GameDialog.Training, 0, iconsCount);
+        DrawIcon("GUI/Textures/Menu3/MenuIconMultiplayer", LocalizationKey.Multiplayer, GameDialog.Multiplayer, 1, iconsCount);
         // With no helicopter yet the hangar opens at the shop.
-        DrawIcon("GUI/Textures/Menu3/MenuIconHangar", LocalizationKey.Hangar, Profile.Pilot.NoHelicopters ? GameDialog.Shop : GameDialog.Helicopter, 1, iconsCount);
-        DrawIcon("GUI/Textures/Menu3/MenuIconProfile", LocalizationKey.Profile, GameDialog.Profile, 2, iconsCount);
-        DrawIcon("GUI/Textures/Menu3/MenuIconOptions", LocalizationKey.Settings, GameDialog.Settings, 3, iconsCount);
+        DrawIcon("GUI/Textures/Menu3/MenuIconHangar", LocalizationKey.Hangar, Profile.Pilot.NoHelicopters ? GameDialog.Shop : GameDialog.Helicopter, 2, iconsCount);
+        DrawIcon("GUI/Textures/Menu3/MenuIconProfile", LocalizationKey.Profile, GameDialog.Profile, 3, iconsCount);
+        DrawIcon("GUI/Textures/Menu3/MenuIconOptions", LocalizationKey.Settings, GameDialog.Settings, 4, iconsCount);
         if (Version.IsStandalone)
         {
-            GuiMenuCommon.Draw.DrawIcon(GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuIconExit"], LocalizationManager.ToLocalizedString(LocalizationKey.Quit).ToUpper(), Back, 4, iconsCount);
+            GuiMenuCommon.Draw.DrawIcon(GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuIconExit"], LocalizationManager.ToLocalizedString(LocalizationKey.Quit).ToUpper(), Back, 5, iconsCount);
         }
     }
 

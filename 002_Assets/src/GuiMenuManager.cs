@@ -3,17 +3,19 @@ using System.Collections.Generic;
 using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
+using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
 using Assets.Scripts.GuiMenu;
 using Assets.Scripts.Localization;
 using Assets.Scripts.Utils;
 using Assets.Scripts.World.Players.PilotData.Skins;
+using Irrelevant.Assets.Scripts.GUI.Elements;
 using Irrelevant.Assets.Scripts.GuiMenu;
 using UnityEngine;
 
 /// <summary>
 /// The menu scene's screen: wakes, updates and draws the dialog shown (DialogsHelper) with the
 /// status bar and the alerts over it. It also draws the dialogs the game has no class for: the
-/// pilots, the armament of the owned helicopters and the multiplayer choice.
+/// pilots, the armament of the owned helicopters, the multiplayer choice and the missions.
 /// </summary>
 public class GuiMenuManager : UnityBehaviour
 {
@@ -29,6 +31,8 @@ public class GuiMenuManager : UnityBehaviour
         {
             { GameDialog.MainMenu, new Action[] { GuiMenuMain.Awake, GuiMenuMain.OnGui, GuiMenuMain.Update, GuiMenuMain.Back } },
             { GameDialog.Profile, new Action[] { ProfileAwake, ProfileOnGui, NoAction, ProfileBack } },
+            { GameDialog.Training, new Action[] { MissionsAwake, MissionsOnGui, GuiMenuCommon.Draw.UpdateDescriptionSlider, GoBack } },
+            { GameDialog.ChooseMission, new Action[] { MissionsAwake, MissionsOnGui, GuiMenuCommon.Draw.UpdateDescriptionSlider, GoBack } },
             { GameDialog.Multiplayer, new Action[] { NoAction, MultiplayerOnGui, NoAction, GoBack } },
             { GameDialog.Settings, new Action[] { GuiMenuSettings.Awake, GuiMenuSettings.OnGui, GuiMenuSettings.Update, GuiMenuSettings.Back } },
             { GameDialog.Helicopter, new Action[] { ArmamentAwake, ArmamentOnGui, GuiMenuCommon.RotateHelicopterTouch.UpdateTouchForRotation, GoToMainMenu } },
@@ -46,6 +50,8 @@ public class GuiMenuManager : UnityBehaviour
     private static readonly Action[] NoScreen = { NoAction, DrawBackButton, NoAction, GoBack };
 
     private static int armamentIconIndex;
+    private static int missionIndex;
+    private static MissionDescriptionBase[] missions;
     private static InputBox pilotNameBox;
 
     private GameDialog awokenDialog = GameDialog.Game;
@@ -64,7 +70,7 @@ public class GuiMenuManager : UnityBehaviour
 
     /// <summary>
     /// Wakes the current dialog. A first run has no pilot yet, so it starts at the pilots; the
-    /// first main menu after a game may be replaced by the dialog the game asked for.
+    /// first dialog after a game is the one the game asked for, once.
     /// </summary>
     public void AwakeDialog()
     {
@@ -72,7 +78,7 @@ public class GuiMenuManager : UnityBehaviour
         {
             DialogsHelper.CurrentDialog = GameDialog.Profile;
         }
-        else if (DialogsHelper.CurrentDialog == GameDialog.MainMenu && CommonGameObject.Instance.MenuToLoadOnAwake != GameDialog.MainMenu)
+        else if (CommonGameObject.Instance.MenuToLoadOnAwake != GameDialog.MainMenu)
         {
             DialogsHelper.CurrentDialog = CommonGameObject.Instance.MenuToLoadOnAwake;
             CommonGameObject.Instance.MenuToLoadOnAwake = GameDialog.MainMenu;
@@ -459,6 +465,56 @@ public class GuiMenuManager : UnityBehaviour
 
         Profile.SynchronizeWithPlayerPrefs();
         GuiMenuCommon.Helicopter.ChangeTexture(Profile.Pilot.Helicopter.SelectedSkin, Profile.Pilot.HelicopterModelType);
+    }
+
+    #endregion
+
+    #region Missions
+
+    /// <summary>
+    /// The missions flown alone, made anew for each flight (a mission keeps who waits for its
+    /// win). The obsolete learning mission gave way to the tutorial.
+    /// </summary>
+    private static void MissionsAwake()
+    {
+        missions = new MissionDescriptionBase[] { new MissionDescriptionTrainingFreeFly(), new MissionDescriptionTutorial() };
+    }
+
+    /// <summary>
+    /// The chosen mission's name and description with its Play button, and one icon per mission.
+    /// </summary>
+    private static void MissionsOnGui()
+    {
+        DrawDialogName(DialogsHelper.CurrentDialog == GameDialog.Training ? LocalizationKey.Training : LocalizationKey.SelectMission, GoBack);
+        MissionDescriptionBase mission = missions[missionIndex];
+        GuiMenuCommon.Draw.DrawMainWindowSmall(mission.FullName);
+        GuiMenuCommon.Draw.DrawDescriptionAtWindowSmall(mission.Description);
+        GuiMenuCommon.Draw.DrawRightButtonOnMainWindowSmall(OnPlayMissionClick, new object[] { mission }, LocalizationManager.ToLocalizedString(LocalizationKey.Play));
+        for (int i = 0; i < missions.Length; i++)
+        {
+            GuiMenuCommon.Draw.DrawIcon(missions[i].Icon, missions[i].ShortName, OnMissionIconClick, new object[] { i }, i, missions.Length, i == missionIndex);
+        }
+    }
+
+    private static void OnMissionIconClick(object[] parameters)
+    {
+        missionIndex = (int)parameters[0];
+        GuiMenuCommon.Draw.ResetDescriptionScroll();
+    }
+
+    /// <summary>
+    /// A flight needs a helicopter: without one the pilot is told to buy it, as in the shop.
+    /// </summary>
+    private static void OnPlayMissionClick(object[] parameters)
+    {
+        if (Profile.Pilot.NoHelicopters)
+        {
+            AlertHelper.AddNotification(LocalizationManager.ToLocalizedString(LocalizationKey.YouShouldBuyHelicopter), true, 5f);
+        }
+        else
+        {
+            PlayerFactory.LoadTraining((MissionDescriptionBase)parameters[0]);
+        }
     }
 
     #endregion
