@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Scripts.Utils;
+using Assets.Scripts.Utils.Price;
 using Assets.Scripts.World.Players.PilotData.Skins;
 using Assets.Scripts.World.Players.PilotData.UpgradeBonus;
 using Game;
@@ -42,6 +43,12 @@ public class MenuTests
         {
             commands.Run(line);
         }
+    }
+
+    /// <summary>Money as the menus write it; the price table may hold a server's prices kept in an earlier profile</summary>
+    private static string Silver(int money)
+    {
+        return money.ToString("N0", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     private static bool Shows(string text)
@@ -103,15 +110,16 @@ public class MenuTests
     public void ShopSellsTheHelicopterAfterConfirmation()
     {
         Boot("Ace");
+        int price = PriceManager.GetPrice(Product.HelicopterMd500).ValueInSilver;
 
         Run("click HANGAR", "wait 15", "click BUY", "wait 2");
-        Assert.True(Shows("Buy Md500 for 45,000 silver?"));
+        Assert.True(Shows("Buy Md500 for " + Silver(price) + " silver?"));
         Run("click Yes", "wait 15");
 
-        Assert.Equal(5000, Profile.Pilot.Money);
+        Assert.Equal(50000 - price, Profile.Pilot.Money);
         Assert.True(ProfileHelicopterHelper.HasHelicopter(HelicopterModelType.Md500));
         Assert.True(Shows("ARMAMENT"));
-        Assert.True(Shows("5,000"));
+        Assert.True(Shows(Silver(50000 - price)));
     }
 
     [Fact]
@@ -119,10 +127,11 @@ public class MenuTests
     {
         Boot("Ace");
         Profile.Pilot.Money = 1000;
+        int price = PriceManager.GetPrice(Product.HelicopterMd500).ValueInSilver;
 
-        Run("click HANGAR", "wait 15", "click 45,000", "wait 2");
+        Run("click HANGAR", "wait 15", "click " + Silver(price), "wait 2");
 
-        Assert.True(Shows("Not enough Silver. It costs 45000 Silver"));
+        Assert.True(Shows("Not enough Silver. It costs " + price + " Silver"));
         Assert.False(ProfileHelicopterHelper.HasHelicopter(HelicopterModelType.Md500));
         Assert.Equal(1000, Profile.Pilot.Money);
     }

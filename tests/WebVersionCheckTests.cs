@@ -8,13 +8,14 @@ using Xunit;
 /// <summary>S1: NetworkManager's version check against LastVersion.ashx</summary>
 public class WebVersionCheckTests : IDisposable
 {
-    /// <summary>The price table is static: what the server answers here must not reach other tests</summary>
+    /// <summary>The price table as it was before the test</summary>
     private readonly string pricesBefore = PriceManager.GeneratePricesString();
 
+    /// <summary>The price table is static: what the server answers here must not reach other tests</summary>
     public void Dispose()
     {
-        PriceManager.SetPrices(pricesBefore);
         WebServers.Stop();
+        PriceManager.SetPrices(pricesBefore);
     }
 
     private static string Start()
