@@ -50,8 +50,8 @@ public class NetworkGameTests
         // The host clicks Create by its point: the label lies in the last map's click area too.
         Process host = StartGame(
             "sleep 1\nclickat 300 270\ntype Host\nclick Create\nsleep 1\nclick HANGAR\nsleep 1\nclick BUY\nclick Yes\nclick BACK\n" +
-            "sleep 1\nclick MULTIPLAYER\nsleep 2\nclick NEW SERVER\nsleep 2\nclickat 765 515\nsleep 25\nprint\n" +
-            "clickat 708 48\nsleep 1\nclick STATISTICS\nsleep 1\nprint\nclick CHAT\nsleep 1\nprint\nclick MAIN MENU\nsleep 3\n");
+            "sleep 1\nclick MULTIPLAYER\nsleep 2\nclick NEW SERVER\nsleep 2\nclickat 765 515\nsleep 15\n" +
+            string.Concat(Enumerable.Repeat("sleep 2\nprint\n", 15)) + "clickat 708 48\nsleep 1\nclick STATISTICS\nsleep 1\nprint\nclick CHAT\nsleep 1\nprint\nclick MAIN MENU\nsleep 3\n");
         try
         {
             Boot();
@@ -70,26 +70,27 @@ public class NetworkGameTests
             SixtyBeat.Set60BeatEnabled(true);
             GuiManager.Instance.Calibrate();
             // In front of the host's helicopter, facing it: the host's copy of this one comes into its view.
-            mine.Transform.rotation = hostHelicopter.Transform.rotation * Quaternion.Euler(0f, 180f, 0f);
-            mine.Transform.position = hostHelicopter.Transform.position + hostHelicopter.Transform.forward * 100f;
+            Func<bool> face = () =>
+            {
+                mine.Transform.rotation = hostHelicopter.Transform.rotation * Quaternion.Euler(0f, 180f, 0f);
+                mine.Transform.position = hostHelicopter.Transform.position + hostHelicopter.Transform.forward * 100f;
+                return true;
+            };
+            face();
             SixtyBeat.State.buttonL1 = 1f;
             Seconds(1);
             SixtyBeat.State.buttonL1 = 0f;
             // Hits count on the server only; its rating comes back with their sum after the '|'.
             Frames(() => !GameContent.Instance.PlayersRating.GetRatingString().EndsWith("|0"), 10);
+            // Held there until the host has printed its screen with this helicopter in its sight.
+            Frames(() => face() && Printed().Contains("<ggui target>"), 40);
 
             GuiMenuInGamePause.OnMultiplayerChatClick();
             EngineHost.Tick();
             GUI.TypeText("oh damn\n");
             Frames(() => EngineHost.LoadedLevelName == "Menu", 40);
 
-            string screens;
-            lock (printed)
-            {
-                screens = printed.ToString();
-            }
-
-            Assert.Contains("<ggui target>", screens);
+            string screens = Printed();
             Assert.Contains("\"Bob\"", screens);
             Assert.Contains("\"Bob: oh ****\"", screens);
         }
@@ -173,7 +174,7 @@ public class NetworkGameTests
     /// </summary>
     internal static void StartServers()
     {
-        Servers.Program.StartAll(new[] { "--web-data", Directory.CreateTempSubdirectory("net").FullName });
+        Servers.Program.StartAll(new[] { "--web-data", Directory.CreateTempSubdirectory("net").FullName, "--web-port", AddressMap.Port("server.example", 80).ToString(), "--master-port", AddressMap.Port("203.0.113.10", 23466).ToString() });
     }
 
     /// <summary>
@@ -251,6 +252,14 @@ public class NetworkGameTests
         game.StandardInput.Write(commands);
         game.StandardInput.Close();
         return game;
+    }
+
+    private string Printed()
+    {
+        lock (printed)
+        {
+            return printed.ToString();
+        }
     }
 
     private static void Stop(Process game)
