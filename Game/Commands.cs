@@ -14,6 +14,8 @@ namespace Game
     ///                     the smallest click area holding the text, else the nearest one
     ///   clickat X Y       click a screen point (pixels from the top left); on a mobile platform the
     ///                     point is also touched
+    ///   touch X Y         put a finger on a screen point and keep it there (the stick of the touch
+    ///                     screens, a HUD button) until the next "touch" alone lifts it
     ///   key KEY [N]       hold a key (a KeyCode name) for N frames (1 by default)
     ///   axis NAME V [N]   hold an input axis at V for N frames (then back to 0)
     ///   type TEXT         type text into the focused field (\n ends a line)
@@ -55,6 +57,9 @@ namespace Game
                     break;
                 case "clickat":
                     ClickAt(new Vector2(Number(parts[0]), Number(parts[1])));
+                    break;
+                case "touch":
+                    Touch(parts.Length > 1 ? new Vector2(Number(parts[0]), Screen.height - Number(parts[1])) : (Vector2?)null);
                     break;
                 case "key":
                     Hold(() => Input.SetKey(Key(parts[0]), true), () => Input.SetKey(Key(parts[0]), false), parts.Length > 1 ? int.Parse(parts[1]) : 1);
@@ -138,6 +143,22 @@ namespace Game
 
             Frames(1);
             Input.SetTouches();
+        }
+
+        private static void Touch(Vector2? point)
+        {
+            if (point.HasValue)
+            {
+                Input.SetTouches(new Touch(0, point.Value, TouchPhase.Began));
+                Frames(1);
+                Input.SetTouches(new Touch(0, point.Value, TouchPhase.Stationary));
+            }
+            else if (Input.touchCount > 0)
+            {
+                Input.SetTouches(new Touch(0, Input.touches[0].position, TouchPhase.Ended));
+                Frames(1);
+                Input.SetTouches();
+            }
         }
 
         private static float Distance(Rect area, Vector2 point)
