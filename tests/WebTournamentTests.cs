@@ -90,25 +90,4 @@ public class WebTournamentTests : IDisposable
 
         Assert.Null(AutoLoadedServer.TournamentGame.Server);
     }
-
-    [Fact]
-    public void ResultsAreWrittenBackInTheTournamentFormat()
-    {
-        WebServers.Start();
-        TournamentGame game = Details(1);
-        game.Results = new List<TournamentGameResult>
-        {
-            new TournamentGameResult { GameId = 1, PlayerId = 2, Frags = 7, Deaths = 3, Place = 1, Rating = 2.5f },
-            new TournamentGameResult { GameId = 1, PlayerId = 1, Frags = 3, Deaths = 7, Crashes = 1, Place = 2, Rating = -1f },
-        };
-
-        string answer = null;
-        GameCenterRequests.SetGameResults(game, (sender, result) => answer = result);
-        WebServers.PumpUntil(() => answer != null);
-
-        TournamentGame stored = Details(1);
-        Assert.False(JsonUtils.DeserializeJsonBase<TournamentGame>(answer).HasError);
-        Assert.Equal(TournamentGameStatus.Finished, stored.Status);
-        Assert.Equal(game.SerializeResults(), stored.SerializeResults());
-    }
 }

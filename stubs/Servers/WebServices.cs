@@ -104,7 +104,7 @@ namespace Servers
                 case "GetTopScores.ashx":
                     return GetTopScores(query);
                 case "GameCenter.ashx":
-                    return GameCenter(query, body);
+                    return GameCenter(query);
             }
 
             return null;
@@ -197,7 +197,7 @@ namespace Servers
         /// Tournament games are kept as Games/(id).json; users as "device id|name|experience" and the
         /// commands users sent each other as "from device id|to device id|command".
         /// </summary>
-        private static string GameCenter(NameValueCollection query, string body)
+        private static string GameCenter(NameValueCollection query)
         {
             string id = query["Id"];
             switch (query["Method"])
@@ -237,10 +237,6 @@ namespace Servers
 
                     game.Server = new TournamentServer { IpAddress = query["IpAddress"], Port = Parser.To<int>(query["Port"]) };
                     game.Status = TournamentGameStatus.Started;
-                    break;
-                case "SetGameResults":
-                    game.DeserializeResults(body);
-                    game.Status = TournamentGameStatus.Finished;
                     break;
                 default:
                     return null;

@@ -1,6 +1,5 @@
 using System;
 using Plugins.GameCenter.Web;
-using TournamentUtils.Models;
 
 namespace Plugins.GameCenter
 {
@@ -26,14 +25,6 @@ namespace Plugins.GameCenter
         public static void MarkGameServerAsStarted(int tournamentGameId, string ipAddress, int port, Action<WwwRequest, string> onLoaded)
         {
             Send(string.Format("MarkGameServerAsStarted&GameId={0}&IpAddress={1}&Port={2}", tournamentGameId, Uri.EscapeDataString(ipAddress ?? string.Empty), port), null, onLoaded);
-        }
-
-        /// <summary>
-        /// Posts the game's results in the tournament format (TournamentGame.SerializeResults).
-        /// </summary>
-        public static void SetGameResults(TournamentGame game, Action<WwwRequest, string> onLoaded)
-        {
-            Send("SetGameResults&GameId=" + game.Id, game.SerializeResults(), onLoaded);
         }
 
         public static void UpdateUserInfo(string deviceUniqueId, string name, int experience, Action<WwwRequest, string> onLoaded)
