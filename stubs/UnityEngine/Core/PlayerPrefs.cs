@@ -65,15 +65,6 @@ namespace UnityEngine
             return Values.ContainsKey(key);
         }
 
-        /// <summary>Forgets the key and writes the file</summary>
-        public static void DeleteKey(string key)
-        {
-            if (Values.Remove(key))
-            {
-                Save();
-            }
-        }
-
         /// <summary>Writes the file</summary>
         public static void Save()
         {

@@ -73,12 +73,6 @@ namespace UnityEngine
             get { return new Color(1f, 0.92f, 0.016f, 1f); }
         }
 
-        /// <summary>Opaque mid grey.</summary>
-        public static Color gray
-        {
-            get { return new Color(0.5f, 0.5f, 0.5f, 1f); }
-        }
-
         /// <summary>Fully transparent black.</summary>
         public static Color clear
         {

@@ -149,12 +149,6 @@ namespace UnityEngine
             get { return textures; }
         }
 
-        /// <summary>Texture offsets set, by property name (for the host)</summary>
-        public IReadOnlyDictionary<string, Vector2> TextureOffsets
-        {
-            get { return textureOffsets; }
-        }
-
         /// <summary>Vectors set, by property name (for the host)</summary>
         public IReadOnlyDictionary<string, Vector4> Vectors
         {
