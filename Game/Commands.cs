@@ -16,6 +16,7 @@ namespace Game
     ///                     point is also touched
     ///   touch X Y         put a finger on a screen point and keep it there (the stick of the touch
     ///                     screens, a HUD button) until the next "touch" alone lifts it
+    ///   tilt X Y Z        hold the device at that gravity vector (Input.acceleration) until the next tilt
     ///   key KEY [N]       hold a key (a KeyCode name) for N frames (1 by default)
     ///   axis NAME V [N]   hold an input axis at V for N frames (then back to 0)
     ///   type TEXT         type text into the focused field (\n ends a line)
@@ -60,6 +61,10 @@ namespace Game
                     break;
                 case "touch":
                     Touch(parts.Length > 1 ? new Vector2(Number(parts[0]), Screen.height - Number(parts[1])) : (Vector2?)null);
+                    break;
+                case "tilt":
+                    Input.acceleration = new Vector3(Number(parts[0]), Number(parts[1]), Number(parts[2]));
+                    Frames(1);
                     break;
                 case "key":
                     Hold(() => Input.SetKey(Key(parts[0]), true), () => Input.SetKey(Key(parts[0]), false), parts.Length > 1 ? int.Parse(parts[1]) : 1);
