@@ -225,6 +225,10 @@ namespace Servers
                 game = (TournamentGame)serializer.ReadObject(file);
             }
 
+            // A game's results are kept beside it in the tournament format (the results column of a database).
+            string results = Path.ChangeExtension(path, ".results");
+            game.DeserializeResults(File.Exists(results) ? File.ReadAllText(results) : null);
+
             switch (query["Method"])
             {
                 case "GetGameDetails":
@@ -242,6 +246,8 @@ namespace Servers
                     return null;
             }
 
+            File.WriteAllText(results, game.SerializeResults());
+            game.Results = null;
             File.WriteAllText(path, WebJson(game));
             return WebJson(new JsonBase());
         }
