@@ -182,7 +182,16 @@ public class NetworkGameTests
     /// </summary>
     private static void Relay(TcpClient client, TcpClient server)
     {
-        new Thread(() => server.GetStream().CopyTo(client.GetStream())) { IsBackground = true }.Start();
+        new Thread(() =>
+        {
+            try
+            {
+                server.GetStream().CopyTo(client.GetStream());
+            }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException)
+            {
+            }
+        }) { IsBackground = true }.Start();
         BinaryReader reader = new BinaryReader(client.GetStream());
         BinaryWriter writer = new BinaryWriter(server.GetStream());
         try
@@ -197,7 +206,7 @@ public class NetworkGameTests
                 }
             }
         }
-        catch (IOException)
+        catch (Exception e) when (e is IOException || e is ObjectDisposedException)
         {
         }
     }
