@@ -1,3 +1,5 @@
+// Placeholder values: the menu's own figures are not in these sources; these are chosen to fit its 960x640
+// layout.
 namespace Irrelevant.Assets.Scripts.GuiMenu
 {
     /// <summary>
