@@ -28,7 +28,7 @@ public class NetworkGameTests
             Boot();
             Frames(() => NetworkManager.OnlineServers.Any(s => s.Name == "NetTest"), 20);
             // The server registers before it loads its map; a player who comes earlier finds no round.
-            Seconds(3);
+            Seconds(5);
 
             NetworkManager.JoinGame();
             Frames(() => GameContent.Instance != null && GameContent.Instance.PlayersRating != null, 20);
@@ -129,7 +129,7 @@ public class NetworkGameTests
         {
             Boot();
             Frames(() => NetworkManager.OnlineServers.Any(s => s.Name == "Silent"), 20);
-            Seconds(3);
+            Seconds(5);
             // Between this player and the server every instantiation this player sends is lost.
             TcpListener relay = new TcpListener(IPAddress.Loopback, 0);
             relay.Start();
