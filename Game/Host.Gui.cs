@@ -35,20 +35,13 @@ namespace Game
         /// </summary>
         private static void BuildCrossHair(GameObject root)
         {
-            AddChild(root, "cursor h");
-            AddChild(root, "cursor s");
-            AddChild(AddChild(root, "cursor t"), "mark");
-            AddChild(root, "locked").AddComponent<MeshRenderer>();
-            AddChild(root, "energy").AddComponent<MeshRenderer>();
-            AddChild(root, "bg_alt").AddComponent<MeshRenderer>();
-            AddChild(root, "bg_static").AddComponent<MeshRenderer>().sharedMaterials = new[] { new Material(), new Material(), new Material() };
-        }
-
-        private static GameObject AddChild(GameObject parent, string name)
-        {
-            GameObject child = new GameObject(name);
-            child.transform.parent = parent.transform;
-            return child;
+            Child(root, "cursor h");
+            Child(root, "cursor s");
+            Child(Child(root, "cursor t"), "mark");
+            Child(root, "locked").AddComponent<MeshRenderer>();
+            Child(root, "energy").AddComponent<MeshRenderer>();
+            Child(root, "bg_alt").AddComponent<MeshRenderer>();
+            Child(root, "bg_static").AddComponent<MeshRenderer>().sharedMaterials = new[] { new Material(), new Material(), new Material() };
         }
     }
 }

@@ -19,8 +19,8 @@ namespace Game
 
         private static void BuildMap(Level map)
         {
-            // The game's main camera follows the helicopter in every map.
-            GameObject cameraObject = Camera.main != null ? Camera.main.gameObject : NewMainCamera();
+            // The main camera the start made follows the helicopter in every map.
+            GameObject cameraObject = Camera.main.gameObject;
             if (cameraObject.GetComponent<CameraThirdPerson>() == null)
             {
                 cameraObject.AddComponent<CameraThirdPerson>();
@@ -89,7 +89,7 @@ namespace Game
                         barrel.AddComponent<SphereCollider>().radius = 1.5f;
                         barrel.AddComponent<Rigidbody>();
                         barrel.AddComponent<NetworkView>();
-                        Child(barrel, "fire", Vector3.zero).AddComponent<ParticleSystem>().duration = 2f;
+                        Child(barrel, "fire").AddComponent<ParticleSystem>().duration = 2f;
                         barrel.AddComponent<Barrel>();
                     }
 
@@ -133,18 +133,6 @@ namespace Game
             box.transform.position = center;
             box.AddComponent<BoxCollider>().size = size;
             return box;
-        }
-
-        /// <summary>
-        /// A main camera that outlives the map, as the one the start makes does.
-        /// </summary>
-        private static GameObject NewMainCamera()
-        {
-            var camera = new GameObject("Main Camera");
-            camera.AddComponent<Camera>();
-            camera.AddComponent<AudioListener>();
-            Object.DontDestroyOnLoad(camera);
-            return camera;
         }
     }
 }

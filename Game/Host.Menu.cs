@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Reflection;
-using Assets.Resources.Objects.Helicopters.Scripts;
 using UnityEngine;
 
 namespace Game
@@ -29,8 +27,7 @@ namespace Game
 
         /// <summary>
         /// The menu scene (its screen and the store plugin's callback object), the loading scene,
-        /// the scene of an unsupported device, the hangar's display helicopters and the sizes of
-        /// the menu textures.
+        /// the scene of an unsupported device and the sizes of the menu textures.
         /// </summary>
         static partial void RegisterMenuScenes()
         {
@@ -50,15 +47,6 @@ namespace Game
             });
             EngineHost.RegisterScene(Level.Loading.ToString(), () => new GameObject("GuiMenuLoadingLevel").AddComponent<GuiMenuLoadingLevel>());
             EngineHost.RegisterScene(Level.NotSupportedDevice.ToString(), () => { });
-
-            foreach (FieldInfo field in typeof(HelicopterPrefab).GetFields())
-            {
-                string path = (string)field.GetValue(null);
-                if (path.EndsWith(" sh"))
-                {
-                    EngineHost.RegisterPrefab(path, BuildHangarHelicopter);
-                }
-            }
         }
 
         /// <summary>
@@ -66,15 +54,10 @@ namespace Game
         /// </summary>
         private static void BuildHangarHelicopter(GameObject root)
         {
-            GameObject bodyObject = new GameObject("bodyObject");
-            bodyObject.transform.parent = root.transform;
-            GameObject body = new GameObject("body");
-            body.transform.parent = bodyObject.transform;
+            GameObject body = Child(Child(root, "bodyObject"), "body");
             body.AddComponent<MeshRenderer>();
-            foreach (string rotor in new[] { "rotor", "rotor_back" })
-            {
-                new GameObject(rotor).transform.parent = body.transform;
-            }
+            Child(body, "rotor");
+            Child(body, "rotor_back");
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Game
     /// </summary>
     public static partial class Host
     {
-        public const string PlayerHelicopterPrefab = "Objects/Helicopters/Prefabs/helicopter";
+        private const string PlayerHelicopterPrefab = "Objects/Helicopters/Prefabs/helicopter";
 
         static partial void RegisterRoundPrefabs()
         {
@@ -25,7 +25,7 @@ namespace Game
                 root.AddComponent<Helicopter>();
             });
 
-            // Every flying model and cockpit path of the helicopter prefabs (the hangar models are the menus').
+            // Every path of the helicopter prefabs: cockpits, the hangar's display models and the flying models.
             foreach (FieldInfo field in typeof(HelicopterPrefab).GetFields())
             {
                 var path = (string)field.GetValue(null);
@@ -33,14 +33,14 @@ namespace Game
                 {
                     EngineHost.RegisterPrefab(path, root =>
                     {
-                        GameObject cockpit = Child(root, "cockpit", Vector3.zero);
+                        GameObject cockpit = Child(root, "cockpit");
                         cockpit.AddComponent<MeshRenderer>();
                         cockpit.AddComponent<BoxCollider>();
                     });
                 }
-                else if (!path.EndsWith(" sh"))
+                else
                 {
-                    EngineHost.RegisterPrefab(path, BuildHelicopterModel);
+                    EngineHost.RegisterPrefab(path, path.EndsWith(" sh") ? BuildHangarHelicopter : BuildHelicopterModel);
                 }
             }
 
@@ -55,7 +55,7 @@ namespace Game
             });
             EngineHost.RegisterPrefab("Prefabs/rocket", root =>
             {
-                Child(root, "body", Vector3.zero).AddComponent<MeshRenderer>();
+                Child(root, "body").AddComponent<MeshRenderer>();
                 Child(root, "tail", Vector3.back).AddComponent<MeshRenderer>();
                 root.AddComponent<Rocket>();
             });
@@ -86,7 +86,7 @@ namespace Game
                 drops.MaxDistances = new List<float> { 10f, 12f };
                 drops.DropsSpeed = new List<float> { 10f, 14f };
                 drops.Phase = new List<float> { 0f, 0.5f };
-                Child(root, "drops near", Vector3.zero);
+                Child(root, "drops near");
                 Child(root, "drops far", Vector3.forward * 5f);
             });
             EngineHost.RegisterPrefab("Prefabs/lod", root =>
@@ -102,26 +102,19 @@ namespace Game
         /// </summary>
         private static void BuildHelicopterModel(GameObject root)
         {
-            Child(root, "cameraObject", Vector3.zero);
+            Child(root, "cameraObject");
             Child(root, "frontCamera", new Vector3(0f, 1f, 8f));
-            GameObject body = Child(Child(root, "bodyObject", Vector3.zero), "body", Vector3.zero);
+            GameObject body = Child(Child(root, "bodyObject"), "body");
             body.layer = 8;
             body.AddComponent<MeshRenderer>();
             body.AddComponent<BoxCollider>().size = new Vector3(8f, 4f, 14f);
-            Child(Child(body, "rotor", Vector3.up * 2f), "vint", Vector3.zero).AddComponent<MeshRenderer>();
+            Child(Child(body, "rotor", Vector3.up * 2f), "vint").AddComponent<MeshRenderer>();
             Child(body, "rotor_back", new Vector3(0f, 1f, -7f)).AddComponent<MeshRenderer>();
-            Child(body, "level2", Vector3.zero).AddComponent<MeshRenderer>();
+            Child(body, "level2").AddComponent<MeshRenderer>();
             Child(body, "bullet_left", new Vector3(-1.5f, -1f, 4f));
             Child(body, "bullet_right", new Vector3(1.5f, -1f, 4f));
             Child(body, "rocket_left", new Vector3(-2.5f, -1f, 3f));
             Child(body, "rocket_right", new Vector3(2.5f, -1f, 3f));
-        }
-
-        private static GameObject Child(GameObject parent, string name, Vector3 localPosition)
-        {
-            GameObject child = AddChild(parent, name);
-            child.transform.localPosition = localPosition;
-            return child;
         }
 
         private static void Effect<T>(GameObject root, float duration) where T : Component
@@ -139,7 +132,7 @@ namespace Game
             root.AddComponent<ExplosionNew>();
             if (damage > 0)
             {
-                GameObject wave = Child(root, "ExplosionWave", Vector3.zero);
+                GameObject wave = Child(root, "ExplosionWave");
                 wave.layer = 12;
                 wave.AddComponent<SphereCollider>().radius = 25f;
                 wave.AddComponent<ExplosionNew>().Damage = damage;

@@ -52,9 +52,7 @@ namespace Game
             UnityEngine.Object.DontDestroyOnLoad(camera);
 
             GameObject loader = new GameObject("PcLoader");
-            GameObject image = new GameObject("image");
-            image.transform.parent = loader.transform;
-            image.AddComponent<GUITexture>();
+            Child(loader, "image").AddComponent<GUITexture>();
             loader.AddComponent<PcLoader>();
 
             GameObject common = new GameObject("CommonGameObject");
@@ -82,6 +80,14 @@ namespace Game
             {
                 Thread.Sleep(left);
             }
+        }
+
+        private static GameObject Child(GameObject parent, string name, Vector3 localPosition = default(Vector3))
+        {
+            GameObject child = new GameObject(name);
+            child.transform.parent = parent.transform;
+            child.transform.localPosition = localPosition;
+            return child;
         }
 
         static partial void RegisterMenuScenes();

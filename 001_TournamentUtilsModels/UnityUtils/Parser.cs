@@ -30,19 +30,7 @@ public static class Parser
 
             return (T)Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
-        catch (FormatException)
-        {
-            return defaultValue;
-        }
-        catch (InvalidCastException)
-        {
-            return defaultValue;
-        }
-        catch (OverflowException)
-        {
-            return defaultValue;
-        }
-        catch (ArgumentException)
+        catch (Exception exception) when (exception is FormatException || exception is InvalidCastException || exception is OverflowException || exception is ArgumentException)
         {
             return defaultValue;
         }

@@ -19,20 +19,14 @@ public static class DelayHelper
     /// </summary>
     public static void Update()
     {
-        var due = new List<DelayedCall>();
-        foreach (DelayedCall call in Calls)
+        foreach (DelayedCall call in Calls.ToArray())
         {
             call.TimeLeft -= Time.deltaTime;
             if (call.TimeLeft <= 0f)
             {
-                due.Add(call);
+                Calls.Remove(call);
+                call.Action(call.Parameters);
             }
-        }
-
-        foreach (DelayedCall call in due)
-        {
-            Calls.Remove(call);
-            call.Action(call.Parameters);
         }
     }
 

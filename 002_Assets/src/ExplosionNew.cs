@@ -7,8 +7,9 @@ using UnityEngine;
 /// </summary>
 public class ExplosionNew : UnityBehaviour
 {
+    private const float LifeTime = 3f;
+
     public int Damage;
-    public float LifeTime = 3f;
 
     public int PlayerId { get; private set; }
 

@@ -284,7 +284,7 @@ public class GameContent : UnityBehaviour
             PlayersRating.Tick(Time.deltaTime);
         }
 
-        if (NetworkManager.IsServerStarted && PlayersRating != null && synkRatingTimer.Tick(Time.deltaTime))
+        if (NetworkManager.IsServerStarted && synkRatingTimer.Tick(Time.deltaTime))
         {
             RpcCall(RpcFunction.RpcSynkRating, PlayersRating.GetRatingString(), PlayersRating.LeftGameTime);
             synkRatingTimer.ResetTimer();

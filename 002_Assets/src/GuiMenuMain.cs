@@ -55,18 +55,9 @@ public static class GuiMenuMain
         }
     }
 
-    public static void Update()
-    {
-    }
-
     private static void DrawIcon(string texturePath, LocalizationKey label, GameDialog dialog, int index, int iconsCount)
     {
-        GuiMenuCommon.Draw.DrawIcon(GuiMenuManager.Instance.MainMenuTextures[texturePath], LocalizationManager.ToLocalizedString(label).ToUpper(), OnIconClick, new object[] { dialog }, index, iconsCount, false);
-    }
-
-    private static void OnIconClick(object[] parameters)
-    {
-        GuiMenuCommon.Click.OnNextDialogClick((GameDialog)parameters[0], AnimationManager.AnimationDuration.DialogExit);
+        GuiMenuCommon.Draw.DrawIcon(GuiMenuManager.Instance.MainMenuTextures[texturePath], LocalizationManager.ToLocalizedString(label).ToUpper(), GuiMenuCommon.Click.OnNextDialogClick, new object[] { dialog, AnimationManager.AnimationDuration.DialogExit }, index, iconsCount, false);
     }
 
     private static void OnQuitConfirm(object[] parameters)

@@ -29,7 +29,7 @@ public class GuiMenuManager : UnityBehaviour
     /// </summary>
     private static readonly Dictionary<GameDialog, Action[]> Screens = new Dictionary<GameDialog, Action[]>
         {
-            { GameDialog.MainMenu, new Action[] { GuiMenuMain.Awake, GuiMenuMain.OnGui, GuiMenuMain.Update, GuiMenuMain.Back } },
+            { GameDialog.MainMenu, new Action[] { GuiMenuMain.Awake, GuiMenuMain.OnGui, NoAction, GuiMenuMain.Back } },
             { GameDialog.Profile, new Action[] { ProfileAwake, ProfileOnGui, NoAction, ProfileBack } },
             { GameDialog.Training, new Action[] { MissionsAwake, MissionsOnGui, GuiMenuCommon.Draw.UpdateDescriptionSlider, GoBack } },
             { GameDialog.ChooseMission, new Action[] { MissionsAwake, MissionsOnGui, GuiMenuCommon.Draw.UpdateDescriptionSlider, GoBack } },
@@ -385,7 +385,7 @@ public class GuiMenuManager : UnityBehaviour
     }
 
     /// <summary>
-    /// What a sale gives back for the selected helicopter (its upgrades are sold with it).
+    /// What a sale gives back for the selected helicopter itself; its upgrades are refunded on top of it.
     /// </summary>
     private static int HelicopterSalePrice
     {
@@ -528,17 +528,12 @@ public class GuiMenuManager : UnityBehaviour
     {
         DrawDialogName(LocalizationKey.Multiplayer, GoBack);
         GuiMenuCommon.Draw.DrawIcon(GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuIconMultiplayer"], LocalizationManager.ToLocalizedString(LocalizationKey.Play).ToUpper(), OnPlayClick, 0, 2);
-        GuiMenuCommon.Draw.DrawIcon(GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPersonalServer"], LocalizationManager.ToLocalizedString(LocalizationKey.NewServer).ToUpper(), OnNewServerClick, 1, 2);
+        GuiMenuCommon.Draw.DrawIcon(GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPersonalServer"], LocalizationManager.ToLocalizedString(LocalizationKey.NewServer).ToUpper(), GuiMenuCommon.Click.OnNextDialogClick, new object[] { GameDialog.NewServer, AnimationManager.AnimationDuration.DialogExit }, 1, 2, false);
     }
 
     private static void OnPlayClick()
     {
         NetworkManager.JoinGame();
-    }
-
-    private static void OnNewServerClick()
-    {
-        GuiMenuCommon.Click.OnNextDialogClick(GameDialog.NewServer, AnimationManager.AnimationDuration.DialogExit);
     }
 
     #endregion

@@ -24,16 +24,11 @@ public class GuiMenuSlider
         set { scrollPosition.y = Mathf.Clamp(value, 0, MaxScrollPositionY); }
     }
 
-    public void BeginSlider(int left, int top, int width, int height, int leftNotScaleFrom, int topNotScaleFrom, int contentLeft, int contentTop, int contentWidth, int contentHeight, GuiMenuSliderType sliderType)
-    {
-        BeginSlider(left, top, width, height, leftNotScaleFrom, topNotScaleFrom, contentLeft, contentTop, contentWidth, contentHeight, sliderType, ScaleType.ScalePosition, ScaleType.ScalePosition);
-    }
-
     /// <summary>
     /// The visible area is placed like other menu rectangles; the content is measured from its top
     /// left. Only vertical scrolling is kept.
     /// </summary>
-    public void BeginSlider(int left, int top, int width, int height, int leftNotScaleFrom, int topNotScaleFrom, int contentLeft, int contentTop, int contentWidth, int contentHeight, GuiMenuSliderType sliderType, ScaleType scaleType, ScaleType contentScaleType)
+    public void BeginSlider(int left, int top, int width, int height, int leftNotScaleFrom, int topNotScaleFrom, int contentLeft, int contentTop, int contentWidth, int contentHeight, GuiMenuSliderType sliderType, ScaleType scaleType = ScaleType.ScalePosition, ScaleType contentScaleType = ScaleType.ScalePosition)
     {
         Rect rect = RectHelper.CreateScaledRect(scaleType, left, top, width, height, leftNotScaleFrom, topNotScaleFrom);
         Rect contentRect = RectHelper.CreateScaledRect(contentScaleType, contentLeft, contentTop, contentWidth, contentHeight, 0, 0);

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class IRCM
 {
-    public const float BurnTime = 3f;
+    private const float BurnTime = 3f;
     private const float FallSpeed = 20f;
 
     private readonly Vector3 startPosition;

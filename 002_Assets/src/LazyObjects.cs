@@ -6,14 +6,12 @@ using UnityEngine;
 /// </summary>
 public class LazyObjects<T> where T : Object
 {
-    private readonly Dictionary<string, T> objects = new Dictionary<string, T>();
+    private readonly HashSet<string> keys;
+    private readonly ResourcesCache<T> objects = new ResourcesCache<T>();
 
     public LazyObjects(string[] keys)
     {
-        foreach (string key in keys)
-        {
-            objects[key] = null;
-        }
+        this.keys = new HashSet<string>(keys);
     }
 
     /// <summary>
@@ -21,21 +19,6 @@ public class LazyObjects<T> where T : Object
     /// </summary>
     public T this[string key]
     {
-        get
-        {
-            T value;
-            if (!objects.TryGetValue(key, out value))
-            {
-                return null;
-            }
-
-            if (value == null)
-            {
-                value = (T)Resources.Load(key, typeof(T));
-                objects[key] = value;
-            }
-
-            return value;
-        }
+        get { return keys.Contains(key) ? objects[key] : null; }
     }
 }

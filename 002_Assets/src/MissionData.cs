@@ -63,12 +63,12 @@ public class MissionData
     public static string Serialize(List<MissionData> missions)
     {
         var xml = new StringBuilder(100);
-        xml.Append(string.Format("<{0}>", TagMissions));
+        xml.AppendFormat("<{0}>", TagMissions);
         foreach (MissionData mission in missions)
         {
-            xml.Append(string.Format("<{0} {1}=\"{2}\" {3}=\"{4}\"></{0}>", TagMission, AttributeKey, mission.key, AttributeLevel, mission.level));
+            xml.AppendFormat("<{0} {1}=\"{2}\" {3}=\"{4}\"></{0}>", TagMission, AttributeKey, mission.key, AttributeLevel, mission.level);
         }
-        xml.Append(string.Format("</{0}>", TagMissions));
+        xml.AppendFormat("</{0}>", TagMissions);
         return xml.ToString();
     }
 

@@ -36,8 +36,7 @@ public static class Options
         {
             if (!PlayerPrefs.HasKey(KeyDeviceUniqueId))
             {
-                PlayerPrefs.SetString(KeyDeviceUniqueId, Guid.NewGuid().ToString("N"));
-                PlayerPrefs.Save();
+                PlayerPrefsHelper.SetString(KeyDeviceUniqueId, Guid.NewGuid().ToString("N"), true);
             }
 
             return PlayerPrefs.GetString(KeyDeviceUniqueId);

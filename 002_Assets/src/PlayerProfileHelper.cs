@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Security;
 using System.Text;
 using System.Xml;
-using Assets.Scripts.Localization;
 using Assets.Scripts.World.Players.PilotData;
 using Scripts.Utils;
 
@@ -107,23 +106,13 @@ public static class PlayerProfileHelper
     }
 
     /// <summary>
-    /// Replaces the profile with the copy AutoStoreProfile stored; progress since then is lost, so
-    /// with needToConfirm the player is asked first. Nothing happens when no copy is stored.
+    /// Replaces the profile with the copy AutoStoreProfile stored; nothing happens when no copy is
+    /// stored. The game asks it only without confirmation (needToConfirm false).
     /// </summary>
     public static void RestoreProfile(bool needToConfirm)
     {
         string storedProfile = PlayerPrefsHelper.GetString(KeyStoredProfile, string.Empty, true);
-        if (string.IsNullOrEmpty(storedProfile))
-        {
-            return;
-        }
-        if (needToConfirm)
-        {
-            AlertHelper.AddAlert(LocalizationManager.ToLocalizedString(LocalizationKey.WouldYouLikeToRestore1),
-                string.Format(LocalizationManager.ToLocalizedString(LocalizationKey.WouldYouLikeToRestore2), Profile.ProfileData.ProfileLastTimeSynchronized),
-                true, parameters => Profile.Restore(storedProfile));
-        }
-        else
+        if (!string.IsNullOrEmpty(storedProfile))
         {
             Profile.Restore(storedProfile);
         }

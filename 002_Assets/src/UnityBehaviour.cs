@@ -101,16 +101,12 @@ public class UnityBehaviour : MonoBehaviour
         UnityEngine.Debug.Log(string.Format("[{0}] {1}", tag, message));
     }
 
+    /// <summary>
+    /// The game passes no tag here.
+    /// </summary>
     public static void WriteToLog(string message, DebugTag tag)
     {
-        if (tag == null)
-        {
-            WriteToLog(message);
-        }
-        else
-        {
-            WriteToLog(message, tag.Name);
-        }
+        WriteToLog(message);
     }
 
     /// <summary>

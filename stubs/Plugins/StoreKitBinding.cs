@@ -1,7 +1,6 @@
 // Stand-in for the app store (StoreKit) plugin binding: there is no store here, so product requests fail
-// and every purchase answers unpaid (cancelled). Only a test's own call (AnswerNextPurchasePaidForTest) may
-// make one purchase succeed. Answers reach the game as the native plugin's would: a message by name to
-// the "StoreKitManager" game object, on the frame after the request.
+// and every purchase answers unpaid (cancelled). Answers reach the game as the native plugin's would: a
+// message by name to the "StoreKitManager" game object, on the frame after the request.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -10,7 +9,6 @@ using UnityEngine;
 public static class StoreKitBinding
 {
     private const string CallbackObject = "StoreKitManager";
-    private static bool nextPurchasePaid;
 
     /// <summary>Writes an analytics event to the log</summary>
     public static void LogEvent(string eventName)
@@ -38,23 +36,10 @@ public static class StoreKitBinding
         Answer("productsRequestDidFail", "No store on this machine");
     }
 
-    /// <summary>Buys a product: answered as cancelled (unpaid) unless a test asked for one paid answer</summary>
+    /// <summary>Buys a product: there is no store, so it is answered as cancelled (unpaid)</summary>
     public static void purchaseProduct(string productIdentifier, int quantity)
     {
-        if (nextPurchasePaid)
-        {
-            nextPurchasePaid = false;
-            Answer("productPurchased", productIdentifier);
-            return;
-        }
-
         Answer("productPurchaseCancelled", "Purchases are not available");
-    }
-
-    /// <summary>Test only: the next purchase is answered as paid</summary>
-    public static void AnswerNextPurchasePaidForTest()
-    {
-        nextPurchasePaid = true;
     }
 
     private static void Answer(string message, string argument)

@@ -10,15 +10,6 @@ using System.Threading;
 
 namespace Servers
 {
-    public static partial class Program
-    {
-        static partial void StartMasterServer(string[] args)
-        {
-            int at = Array.IndexOf(args, "--master-port");
-            MasterServer.Start(at >= 0 && at + 1 < args.Length ? int.Parse(args[at + 1]) : 23466);
-        }
-    }
-
     /// <summary>The master server: registrations and host lists</summary>
     internal static class MasterServer
     {

@@ -26,21 +26,21 @@ namespace Servers
         private static HttpListener webListener;
         private static string webData;
 
-        static partial void StartWebServices(string[] args)
+        private static void StartWebServices(string[] args)
         {
-            webData = WebArgument(args, "--web-data") ?? Path.Combine(AppContext.BaseDirectory, "Data");
+            webData = Argument(args, "--web-data") ?? Path.Combine(AppContext.BaseDirectory, "Data");
             if (webListener != null)
             {
                 return;
             }
 
             webListener = new HttpListener();
-            webListener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", WebArgument(args, "--web-port") ?? "18080"));
+            webListener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", Argument(args, "--web-port") ?? "18080"));
             webListener.Start();
             new Thread(ServeWeb) { IsBackground = true }.Start(webListener);
         }
 
-        static partial void StopWebServices()
+        private static void StopWebServices()
         {
             if (webListener != null)
             {
@@ -213,7 +213,6 @@ namespace Servers
             }
 
             string path = WebFile(Path.Combine("Games", Parser.To<int>(query["GameId"]) + ".json"));
-            var serializer = new DataContractJsonSerializer(typeof(TournamentGame));
             if (!File.Exists(path))
             {
                 return WebJson(new JsonBase { Error = "No game " + query["GameId"] });
@@ -222,7 +221,7 @@ namespace Servers
             TournamentGame game;
             using (FileStream file = File.OpenRead(path))
             {
-                game = (TournamentGame)serializer.ReadObject(file);
+                game = (TournamentGame)new DataContractJsonSerializer(typeof(TournamentGame)).ReadObject(file);
             }
 
             // A game's results are kept beside it in the tournament format (the results column of a database).
@@ -267,12 +266,6 @@ namespace Servers
         private static string ScoreEntry(int place, string id, string name, float score)
         {
             return string.Format(CultureInfo.InvariantCulture, "{0}|{1}|{2}|{3}", place, id, name, score);
-        }
-
-        private static string WebArgument(string[] args, string name)
-        {
-            int index = Array.IndexOf(args, name);
-            return index >= 0 && index + 1 < args.Length ? args[index + 1] : null;
         }
 
         private static string WebFile(string name)

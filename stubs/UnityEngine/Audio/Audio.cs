@@ -7,31 +7,21 @@ namespace UnityEngine
     /// <summary>A sound: here only its length</summary>
     public class AudioClip : Object
     {
-        /// <summary>A blank clip that lasts one second</summary>
-        public AudioClip()
-        {
-        }
-
-        /// <summary>Seconds the clip lasts; set by the host for sounds that last otherwise</summary>
-        public float length { get; set; } = 1f;
+        /// <summary>Seconds the clip lasts: one for every clip</summary>
+        public float length { get; } = 1f;
     }
 
     /// <summary>Plays a clip; each Play is recorded in PlayLog</summary>
     public class AudioSource : Behaviour
     {
         /// <summary>How many entries PlayLog keeps</summary>
-        public const int PlayLogLimit = 200;
-
-        private static readonly List<string> playLog = new List<string>();
+        private const int PlayLogLimit = 200;
 
         private bool playing;
         private float startedAt;
 
         /// <summary>The last sounds played, oldest first, as "clip on object" (for the host)</summary>
-        public static List<string> PlayLog
-        {
-            get { return playLog; }
-        }
+        public static List<string> PlayLog { get; } = new List<string>();
 
         /// <summary>The clip to play</summary>
         public AudioClip clip { get; set; }
@@ -93,10 +83,10 @@ namespace UnityEngine
             startedAt = Time.time;
             string clipName = string.IsNullOrEmpty(clip.name) ? "(unnamed clip)" : clip.name;
             string objectName = gameObject != null ? gameObject.name : "(no object)";
-            playLog.Add(clipName + " on " + objectName);
-            if (playLog.Count > PlayLogLimit)
+            PlayLog.Add(clipName + " on " + objectName);
+            if (PlayLog.Count > PlayLogLimit)
             {
-                playLog.RemoveRange(0, playLog.Count - PlayLogLimit);
+                PlayLog.RemoveRange(0, PlayLog.Count - PlayLogLimit);
             }
         }
 
@@ -118,7 +108,6 @@ namespace UnityEngine
     public enum AudioRolloffMode
     {
         Logarithmic,
-        Linear,
-        Custom
+        Linear
     }
 }

@@ -7,17 +7,11 @@ namespace UnityEngine
     /// <summary>The running program</summary>
     public static class Application
     {
-        static Application()
-        {
-            platform = RuntimePlatform.LinuxPlayer;
-            systemLanguage = SystemLanguage.English;
-        }
-
         /// <summary>Platform the game runs on; a setting of the stand-in (this machine is a standalone desktop)</summary>
-        public static RuntimePlatform platform { get; set; }
+        public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
 
         /// <summary>Language of the operating system; a setting of the stand-in</summary>
-        public static SystemLanguage systemLanguage { get; set; }
+        public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
 
         /// <summary>Loads a level by name; the operation is done at the end of the frame</summary>
         public static AsyncOperation LoadLevelAsync(string levelName)
@@ -69,7 +63,6 @@ namespace UnityEngine
         Russian,
         SerboCroatian,
         Spanish,
-        Ukrainian,
-        Unknown
+        Ukrainian
     }
 }

@@ -58,18 +58,6 @@ namespace UnityEngine
             get { return GetComponent<Rigidbody>(); }
         }
 
-        /// <summary>The game object's first audio source</summary>
-        public AudioSource audio
-        {
-            get { return GetComponent<AudioSource>(); }
-        }
-
-        /// <summary>The game object's first animation</summary>
-        public Animation animation
-        {
-            get { return GetComponent<Animation>(); }
-        }
-
         /// <summary>The game object's first network view</summary>
         public NetworkView networkView
         {
@@ -86,12 +74,6 @@ namespace UnityEngine
         public T GetComponent<T>() where T : Component
         {
             return owner != null ? owner.GetComponent<T>() : null;
-        }
-
-        /// <summary>The first component of the given type on the same game object</summary>
-        public Component GetComponent(Type type)
-        {
-            return owner != null ? owner.GetComponent(type) : null;
         }
 
         internal void Attach(GameObject gameObject)
@@ -112,26 +94,15 @@ namespace UnityEngine
     /// <summary>A component that can be switched on and off</summary>
     public class Behaviour : Component
     {
-        private bool isEnabled = true;
-
         /// <summary>Whether the behaviour is updated (and, for renderers of GUI, drawn)</summary>
-        public bool enabled
-        {
-            get { return isEnabled; }
-            set { isEnabled = value; }
-        }
+        public bool enabled { get; set; } = true;
     }
 
     /// <summary>Base of the game's scripts: the frame loop calls their messages by name</summary>
     public class MonoBehaviour : Behaviour
     {
-        private readonly List<Coroutine> coroutines = new List<Coroutine>();
-
         /// <summary>Coroutines of this script still running</summary>
-        internal List<Coroutine> Coroutines
-        {
-            get { return coroutines; }
-        }
+        internal List<Coroutine> Coroutines { get; } = new List<Coroutine>();
 
         /// <summary>Set once Start has run</summary>
         internal bool Started { get; set; }
@@ -143,7 +114,7 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             Coroutine coroutine = new Coroutine(routine);
-            coroutines.Add(coroutine);
+            Coroutines.Add(coroutine);
             try
             {
                 coroutine.Step();
@@ -151,18 +122,17 @@ namespace UnityEngine
             catch (Exception exception)
             {
                 EngineHost.Report(exception);
-                coroutines.Remove(coroutine);
+                Coroutines.Remove(coroutine);
                 return coroutine;
             }
 
             if (coroutine.Finished)
             {
-                coroutines.Remove(coroutine);
+                Coroutines.Remove(coroutine);
             }
 
             return coroutine;
         }
-
     }
 
     /// <summary>Base of what a coroutine can wait on</summary>
@@ -172,22 +142,6 @@ namespace UnityEngine
         internal virtual bool KeepWaiting
         {
             get { return false; }
-        }
-    }
-
-    /// <summary>Makes a coroutine wait for the given seconds of game time</summary>
-    public sealed class WaitForSeconds : YieldInstruction
-    {
-        private readonly float until;
-
-        public WaitForSeconds(float seconds)
-        {
-            until = Time.time + seconds;
-        }
-
-        internal override bool KeepWaiting
-        {
-            get { return Time.time < until; }
         }
     }
 

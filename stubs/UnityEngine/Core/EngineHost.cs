@@ -19,19 +19,13 @@ namespace UnityEngine
         private static readonly List<KeyValuePair<Object, float>> pendingDestroys = new List<KeyValuePair<Object, float>>();
         private static readonly List<MonoBehaviour> deferredAwakes = new List<MonoBehaviour>();
         private static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo> messages = new Dictionary<KeyValuePair<Type, string>, MethodInfo>();
-        private static readonly List<Exception> errors = new List<Exception>();
         private static int batchDepth;
         private static bool inFrame;
         private static string pendingLevel;
         private static AsyncOperation pendingLevelOperation;
 
-        static EngineHost()
-        {
-            FrameSeconds = 1f / 30f;
-        }
-
         /// <summary>Game time each frame lasts</summary>
-        public static float FrameSeconds { get; set; }
+        public static float FrameSeconds { get; set; } = 1f / 30f;
 
         /// <summary>Name of the level loaded last</summary>
         public static string LoadedLevelName { get; private set; }
@@ -40,10 +34,7 @@ namespace UnityEngine
         public static bool QuitRequested { get; internal set; }
 
         /// <summary>Exceptions the scripts threw; the engine logs them and goes on, as the real one does</summary>
-        public static List<Exception> Errors
-        {
-            get { return errors; }
-        }
+        public static List<Exception> Errors { get; } = new List<Exception>();
 
         /// <summary>True while a prefab is being built: its objects are held by the resources, not put in the scene</summary>
         internal static bool BuildingAsset { get; private set; }
@@ -68,7 +59,7 @@ namespace UnityEngine
         }
 
         /// <summary>Loads a level now: every object not kept by DontDestroyOnLoad goes, the level's objects come</summary>
-        public static void LoadLevel(string name)
+        private static void LoadLevel(string name)
         {
             Action build;
             if (!scenes.TryGetValue(name, out build))
@@ -96,7 +87,7 @@ namespace UnityEngine
             try
             {
                 Time.Advance(FrameSeconds);
-                foreach (MonoBehaviour behaviour in LiveBehaviours())
+                foreach (MonoBehaviour behaviour in FindAll<MonoBehaviour>())
                 {
                     if (!behaviour.Awoken && IsLive(behaviour))
                     {
@@ -104,7 +95,7 @@ namespace UnityEngine
                     }
                 }
 
-                foreach (MonoBehaviour behaviour in LiveBehaviours())
+                foreach (MonoBehaviour behaviour in FindAll<MonoBehaviour>())
                 {
                     if (!behaviour.Started && behaviour.enabled && IsLive(behaviour))
                     {
@@ -117,7 +108,7 @@ namespace UnityEngine
                 Physics.Step(FrameSeconds);
                 RunMessage("FixedUpdate");
                 RunMessage("Update");
-                foreach (MonoBehaviour behaviour in LiveBehaviours())
+                foreach (MonoBehaviour behaviour in FindAll<MonoBehaviour>())
                 {
                     if (behaviour.Coroutines.Count > 0 && IsLive(behaviour))
                     {
@@ -218,7 +209,7 @@ namespace UnityEngine
             assets.Clear();
             pendingDestroys.Clear();
             deferredAwakes.Clear();
-            errors.Clear();
+            Errors.Clear();
             pendingLevel = null;
             pendingLevelOperation = null;
             LoadedLevelName = null;
@@ -337,41 +328,32 @@ namespace UnityEngine
         }
 
         /// <summary>Calls a message on a script by name: the most-derived declaration, private ones too</summary>
-        internal static object SendEngineMessage(Component component, string methodName, object argument)
+        internal static void SendEngineMessage(Component component, string methodName, object argument)
         {
-            return SendEngineMessage(component, methodName, argument == null ? null : new[] { argument });
+            SendEngineMessage(component, methodName, argument == null ? null : new[] { argument });
         }
 
         /// <summary>Calls a message with several arguments; a method that takes none is called without them</summary>
-        internal static object SendEngineMessage(Component component, string methodName, object[] arguments)
+        internal static void SendEngineMessage(Component component, string methodName, object[] arguments)
         {
             MonoBehaviour behaviour = component as MonoBehaviour;
-            if (behaviour == null)
-            {
-                return null;
-            }
-
-            MethodInfo method = FindMessage(behaviour.GetType(), methodName);
+            MethodInfo method = behaviour == null ? null : FindMessage(behaviour.GetType(), methodName);
             if (method == null)
             {
-                return null;
+                return;
             }
 
             try
             {
-                object result = method.Invoke(behaviour, method.GetParameters().Length == 0 ? null : arguments);
-                IEnumerator routine = result as IEnumerator;
+                IEnumerator routine = method.Invoke(behaviour, method.GetParameters().Length == 0 ? null : arguments) as IEnumerator;
                 if (routine != null)
                 {
                     behaviour.StartCoroutine(routine);
                 }
-
-                return result;
             }
             catch (TargetInvocationException exception)
             {
                 Report(exception.InnerException);
-                return null;
             }
         }
 
@@ -409,7 +391,7 @@ namespace UnityEngine
         /// <summary>Logs a script's exception and keeps it for the host</summary>
         internal static void Report(Exception exception)
         {
-            errors.Add(exception);
+            Errors.Add(exception);
             Debug.LogError(exception.ToString());
         }
 
@@ -573,14 +555,9 @@ namespace UnityEngine
             return !behaviour.IsDestroyed && behaviour.gameObject != null && !behaviour.gameObject.IsDestroyed && behaviour.gameObject.active;
         }
 
-        private static List<MonoBehaviour> LiveBehaviours()
-        {
-            return FindAll<MonoBehaviour>();
-        }
-
         private static void RunMessage(string methodName)
         {
-            foreach (MonoBehaviour behaviour in LiveBehaviours())
+            foreach (MonoBehaviour behaviour in FindAll<MonoBehaviour>())
             {
                 if (behaviour.Started && behaviour.enabled && IsLive(behaviour))
                 {

@@ -7,9 +7,6 @@ namespace UnityEngine
     /// <summary>An object of the scene; its components give it behaviour</summary>
     public sealed class GameObject : Object
     {
-        private readonly List<Component> components = new List<Component>();
-        private bool isActive = true;
-
         /// <summary>Creates an empty game object with the given name in the scene</summary>
         public GameObject(string name)
         {
@@ -17,7 +14,7 @@ namespace UnityEngine
             IsAsset = EngineHost.BuildingAsset;
             transform = new Transform();
             transform.Attach(this);
-            components.Add(transform);
+            Components.Add(transform);
             EngineHost.Register(this);
         }
 
@@ -25,20 +22,13 @@ namespace UnityEngine
         internal bool IsAsset { get; private set; }
 
         /// <summary>The components, transform first</summary>
-        internal List<Component> Components
-        {
-            get { return components; }
-        }
+        internal List<Component> Components { get; } = new List<Component>();
 
         /// <summary>The object's transform</summary>
         public Transform transform { get; private set; }
 
         /// <summary>Whether the object takes part in the frame; each object has its own flag</summary>
-        public bool active
-        {
-            get { return isActive; }
-            set { isActive = value; }
-        }
+        public bool active { get; set; } = true;
 
         /// <summary>Layer of the object, used by ray casts' layer masks</summary>
         public int layer { get; set; }
@@ -66,7 +56,7 @@ namespace UnityEngine
         {
             Component component = (Component)Activator.CreateInstance(componentType, true);
             component.Attach(this);
-            components.Add(component);
+            Components.Add(component);
             EngineHost.ComponentAdded(component);
             return component;
         }
@@ -80,7 +70,7 @@ namespace UnityEngine
         /// <summary>The first component of the given type, or null</summary>
         public Component GetComponent(Type type)
         {
-            foreach (Component component in components)
+            foreach (Component component in Components)
             {
                 if (!component.IsDestroyed && type.IsInstanceOfType(component))
                 {
@@ -93,12 +83,12 @@ namespace UnityEngine
 
         internal void RemoveComponent(Component component)
         {
-            components.Remove(component);
+            Components.Remove(component);
         }
 
         internal override void OnDestroyed()
         {
-            foreach (Component component in components.ToArray())
+            foreach (Component component in Components.ToArray())
             {
                 if (!component.IsDestroyed)
                 {

@@ -139,35 +139,22 @@ namespace UnityEngine
     /// <summary>One finger on a touch screen</summary>
     public struct Touch
     {
-        private readonly int finger;
-        private readonly Vector2 where;
-        private readonly TouchPhase touchPhase;
-
         /// <summary>Host: a touch of the given finger at a position in pixels from the bottom left</summary>
         public Touch(int fingerId, Vector2 position, TouchPhase phase)
         {
-            finger = fingerId;
-            where = position;
-            touchPhase = phase;
+            this.fingerId = fingerId;
+            this.position = position;
+            this.phase = phase;
         }
 
         /// <summary>Which finger this is</summary>
-        public int fingerId
-        {
-            get { return finger; }
-        }
+        public int fingerId { get; }
 
         /// <summary>Position in pixels from the bottom left</summary>
-        public Vector2 position
-        {
-            get { return where; }
-        }
+        public Vector2 position { get; }
 
         /// <summary>What the finger is doing</summary>
-        public TouchPhase phase
-        {
-            get { return touchPhase; }
-        }
+        public TouchPhase phase { get; }
     }
 
     /// <summary>What a finger is doing</summary>

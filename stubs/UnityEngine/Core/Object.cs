@@ -8,17 +8,11 @@ namespace UnityEngine
     /// <summary>Base of every engine object</summary>
     public class Object
     {
-        private string objectName;
-
         /// <summary>True once the object has been destroyed</summary>
         internal bool IsDestroyed { get; set; }
 
         /// <summary>Name of the object</summary>
-        public virtual string name
-        {
-            get { return objectName; }
-            set { objectName = value; }
-        }
+        public virtual string name { get; set; }
 
         /// <summary>How the object is kept by the editor and scene saving; held only</summary>
         public HideFlags hideFlags { get; set; }
@@ -49,13 +43,8 @@ namespace UnityEngine
         /// <summary>Keeps the object (its game object for a component) when another level loads</summary>
         public static void DontDestroyOnLoad(Object target)
         {
-            GameObject gameObject = target as GameObject;
             Component component = target as Component;
-            if (component != null)
-            {
-                gameObject = component.gameObject;
-            }
-
+            GameObject gameObject = component != null ? component.gameObject : target as GameObject;
             if (gameObject != null)
             {
                 gameObject.transform.Root.KeepOnLoad = true;

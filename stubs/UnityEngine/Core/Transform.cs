@@ -8,16 +8,10 @@ namespace UnityEngine
     /// <summary>Position, rotation, scale and place in the hierarchy of a game object</summary>
     public sealed class Transform : Component, IEnumerable
     {
-        private readonly List<Transform> children = new List<Transform>();
         private Transform parentTransform;
-        private Quaternion rotationInParent = Quaternion.identity;
-        private Vector3 scaleInParent = new Vector3(1f, 1f, 1f);
 
         /// <summary>The children, in the order they were attached</summary>
-        internal List<Transform> Children
-        {
-            get { return children; }
-        }
+        internal List<Transform> Children { get; } = new List<Transform>();
 
         /// <summary>The top of this transform's hierarchy</summary>
         internal Transform Root
@@ -32,24 +26,16 @@ namespace UnityEngine
         public Vector3 localPosition { get; set; }
 
         /// <summary>Rotation relative to the parent</summary>
-        public Quaternion localRotation
-        {
-            get { return rotationInParent; }
-            set { rotationInParent = value; }
-        }
+        public Quaternion localRotation { get; set; } = Quaternion.identity;
 
         /// <summary>Scale relative to the parent</summary>
-        public Vector3 localScale
-        {
-            get { return scaleInParent; }
-            set { scaleInParent = value; }
-        }
+        public Vector3 localScale { get; set; } = Vector3.one;
 
         /// <summary>Rotation relative to the parent as Euler angles in degrees</summary>
         public Vector3 localEulerAngles
         {
-            get { return rotationInParent.eulerAngles; }
-            set { rotationInParent = Quaternion.Euler(value); }
+            get { return localRotation.eulerAngles; }
+            set { localRotation = Quaternion.Euler(value); }
         }
 
         /// <summary>Position in the world</summary>
@@ -62,8 +48,8 @@ namespace UnityEngine
         /// <summary>Rotation in the world</summary>
         public Quaternion rotation
         {
-            get { return parentTransform == null ? rotationInParent : parentTransform.rotation * rotationInParent; }
-            set { rotationInParent = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
+            get { return parentTransform == null ? localRotation : parentTransform.rotation * localRotation; }
+            set { localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
         }
 
         /// <summary>The object's forward (z) axis in the world; setting it turns the object to face that way</summary>
@@ -100,13 +86,13 @@ namespace UnityEngine
                 Quaternion worldRotation = rotation;
                 if (parentTransform != null)
                 {
-                    parentTransform.children.Remove(this);
+                    parentTransform.Children.Remove(this);
                 }
 
                 parentTransform = value;
                 if (value != null)
                 {
-                    value.children.Add(this);
+                    value.Children.Add(this);
                 }
 
                 position = worldPosition;
@@ -117,13 +103,13 @@ namespace UnityEngine
         /// <summary>Number of children</summary>
         public int childCount
         {
-            get { return children.Count; }
+            get { return Children.Count; }
         }
 
         /// <summary>The child at the index</summary>
         public Transform GetChild(int index)
         {
-            return children[index];
+            return Children[index];
         }
 
         /// <summary>The child of that name; a path "a/b" goes down several levels; null when there is none</summary>
@@ -133,7 +119,7 @@ namespace UnityEngine
             foreach (string part in name.Split('/'))
             {
                 Transform next = null;
-                foreach (Transform child in current.children)
+                foreach (Transform child in current.Children)
                 {
                     if (child.gameObject.name == part)
                     {
@@ -186,8 +172,8 @@ namespace UnityEngine
         /// <summary>A point of this transform's space in the world</summary>
         internal Vector3 TransformPoint(Vector3 point)
         {
-            Vector3 scaled = new Vector3(point.x * scaleInParent.x, point.y * scaleInParent.y, point.z * scaleInParent.z);
-            Vector3 inParent = localPosition + rotationInParent * scaled;
+            Vector3 scaled = new Vector3(point.x * localScale.x, point.y * localScale.y, point.z * localScale.z);
+            Vector3 inParent = localPosition + localRotation * scaled;
             return parentTransform == null ? inParent : parentTransform.TransformPoint(inParent);
         }
 
@@ -195,13 +181,13 @@ namespace UnityEngine
         internal Vector3 InverseTransformPoint(Vector3 point)
         {
             Vector3 inParent = parentTransform == null ? point : parentTransform.InverseTransformPoint(point);
-            Vector3 unrotated = Quaternion.Inverse(rotationInParent) * (inParent - localPosition);
-            return new Vector3(Divide(unrotated.x, scaleInParent.x), Divide(unrotated.y, scaleInParent.y), Divide(unrotated.z, scaleInParent.z));
+            Vector3 unrotated = Quaternion.Inverse(localRotation) * (inParent - localPosition);
+            return new Vector3(Divide(unrotated.x, localScale.x), Divide(unrotated.y, localScale.y), Divide(unrotated.z, localScale.z));
         }
 
         public IEnumerator GetEnumerator()
         {
-            return children.ToArray().GetEnumerator();
+            return Children.ToArray().GetEnumerator();
         }
 
         private static float Divide(float value, float scale)

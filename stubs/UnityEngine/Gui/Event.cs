@@ -4,20 +4,15 @@ namespace UnityEngine
     /// <summary>The input event the GUI is handling</summary>
     public sealed class Event
     {
-        private readonly KeyCode key;
-
         internal Event(KeyCode keyCode)
         {
-            key = keyCode;
+            this.keyCode = keyCode;
         }
 
         /// <summary>The event of this OnGUI call; null outside OnGUI</summary>
         public static Event current { get; internal set; }
 
         /// <summary>The key that went down this frame, else KeyCode.None</summary>
-        public KeyCode keyCode
-        {
-            get { return key; }
-        }
+        public KeyCode keyCode { get; }
     }
 }

@@ -143,9 +143,9 @@ namespace UnityEngine
         public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue, GUIStyle slider, GUIStyle thumb)
         {
             nextControlName = null;
-            if (inFrame && Hit(Absolute(position)))
+            Rect track = Absolute(position);
+            if (inFrame && Hit(track))
             {
-                Rect track = Absolute(position);
                 float trackLeft = track.x;
                 float trackWidth = track.width;
                 if (slider != null)
@@ -201,7 +201,7 @@ namespace UnityEngine
             areas.Clear();
             fieldIds.Clear();
             offset = new Vector2(0f, 0f);
-            clip = new Rect(0f, 0f, Screen.width, Screen.height);
+            clip = ScreenRect();
             nextControlName = null;
             clickThisFrame = clickPending;
             clickPoint = pendingClickPoint;
@@ -392,7 +392,7 @@ namespace UnityEngine
 
         private static string Background(GUIStyle style)
         {
-            return style != null && style.normal != null ? TextureName(style.normal.background) : null;
+            return style != null ? TextureName(style.normal.background) : null;
         }
 
         /// <summary>Placement and clipping saved by a group or scroll view</summary>

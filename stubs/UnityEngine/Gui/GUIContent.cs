@@ -23,13 +23,6 @@ namespace UnityEngine
     /// <summary>The set of styles and the font the GUI draws with</summary>
     public sealed class GUISkin : Object
     {
-        /// <summary>A skin with the default font</summary>
-        public GUISkin()
-        {
-            name = "Default";
-            font = new Font { name = "Arial" };
-        }
-
         /// <summary>Font of the text</summary>
         public Font font { get; set; }
     }

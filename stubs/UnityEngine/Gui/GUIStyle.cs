@@ -1,6 +1,4 @@
 // Stand-in for the Unity engine's GUIStyle and GUIStyleState: how GUI text is laid out, with a plain text metric.
-using System.Collections.Generic;
-
 namespace UnityEngine
 {
     /// <summary>Look and layout of a GUI control; sizes use a plain metric of 8 pixels a character and 16 a line</summary>
@@ -8,9 +6,6 @@ namespace UnityEngine
     {
         private const float CharacterWidth = 8f;
         private const float LineHeight = 16f;
-
-        private GUIStyleState normalState = new GUIStyleState();
-        private RectOffset paddingOffset = new RectOffset();
 
         /// <summary>A default style</summary>
         public GUIStyle()
@@ -20,24 +15,19 @@ namespace UnityEngine
         /// <summary>A copy of another style</summary>
         public GUIStyle(GUIStyle other)
         {
-            Name = other.Name;
             alignment = other.alignment;
-            normalState = new GUIStyleState(other.normal);
+            normal = new GUIStyleState(other.normal);
             fixedWidth = other.fixedWidth;
             fixedHeight = other.fixedHeight;
             RectOffset source = other.padding;
-            paddingOffset = new RectOffset(source.left, source.right, source.top, source.bottom);
+            padding = new RectOffset(source.left, source.right, source.top, source.bottom);
         }
 
         /// <summary>Where text sits in its rectangle</summary>
         public TextAnchor alignment { get; set; }
 
         /// <summary>Look when the control is not hovered or pressed</summary>
-        public GUIStyleState normal
-        {
-            get { return normalState; }
-            set { normalState = value ?? new GUIStyleState(); }
-        }
+        public GUIStyleState normal { get; } = new GUIStyleState();
 
         /// <summary>Width the control always takes, 0 for none</summary>
         public float fixedWidth { get; set; }
@@ -46,21 +36,12 @@ namespace UnityEngine
         public float fixedHeight { get; set; }
 
         /// <summary>Space between the edges and the content</summary>
-        public RectOffset padding
-        {
-            get { return paddingOffset; }
-            set { paddingOffset = value ?? new RectOffset(); }
-        }
+        public RectOffset padding { get; } = new RectOffset();
 
-        /// <summary>Name the style was asked for by</summary>
-        internal string Name { get; private set; }
-
-        /// <summary>The skin's style of that name: here a new default style so named</summary>
+        /// <summary>The skin's style of that name: here a new default style</summary>
         public static implicit operator GUIStyle(string str)
         {
-            GUIStyle style = new GUIStyle();
-            style.Name = str;
-            return style;
+            return new GUIStyle();
         }
 
         /// <summary>Size of the content on one line per line break: the longest line's width and all lines' height, padding included</summary>
@@ -73,8 +54,8 @@ namespace UnityEngine
                 longest = Mathf.Max(longest, line.Length);
             }
 
-            float width = fixedWidth > 0f ? fixedWidth : longest * CharacterWidth + paddingOffset.left + paddingOffset.right;
-            float height = fixedHeight > 0f ? fixedHeight : lines.Length * LineHeight + paddingOffset.top + paddingOffset.bottom;
+            float width = fixedWidth > 0f ? fixedWidth : longest * CharacterWidth + padding.left + padding.right;
+            float height = fixedHeight > 0f ? fixedHeight : lines.Length * LineHeight + padding.top + padding.bottom;
             return new Vector2(width, height);
         }
 
@@ -86,14 +67,14 @@ namespace UnityEngine
                 return fixedHeight;
             }
 
-            int perLine = Mathf.Max(1, Mathf.FloorToInt((width - paddingOffset.left - paddingOffset.right) / CharacterWidth));
+            int perLine = Mathf.Max(1, Mathf.FloorToInt((width - padding.left - padding.right) / CharacterWidth));
             int count = 0;
             foreach (string line in Lines(content))
             {
                 count += WrappedLines(line, perLine);
             }
 
-            return count * LineHeight + paddingOffset.top + paddingOffset.bottom;
+            return count * LineHeight + padding.top + padding.bottom;
         }
 
         private static string[] Lines(GUIContent content)
@@ -105,10 +86,9 @@ namespace UnityEngine
         /// <summary>Lines one paragraph takes when words go on while they fit; a word longer than a line is cut</summary>
         private static int WrappedLines(string paragraph, int perLine)
         {
-            List<string> words = new List<string>(paragraph.Split(' '));
             int lines = 1;
             int used = 0;
-            foreach (string word in words)
+            foreach (string word in paragraph.Split(' '))
             {
                 int length = word.Length;
                 int needed = used == 0 ? length : used + 1 + length;

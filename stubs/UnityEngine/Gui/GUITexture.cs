@@ -1,16 +1,9 @@
-// Stand-in for the Unity engine's GUIElement and GUITexture: a flat image on the screen, recorded with the GUI each frame.
+// Stand-in for the Unity engine's GUITexture: a flat image on the screen, recorded with the GUI each frame.
 namespace UnityEngine
 {
-    /// <summary>Base of the components drawn flat on the screen</summary>
-    public class GUIElement : Behaviour
-    {
-    }
-
     /// <summary>A texture drawn flat on the screen; GUI.EndFrame records it while it is enabled and its object active</summary>
-    public sealed class GUITexture : GUIElement
+    public sealed class GUITexture : Behaviour
     {
-        private Color tint = new Color(0.5f, 0.5f, 0.5f, 0.5f);
-
         /// <summary>The image drawn</summary>
         public Texture texture { get; set; }
 
@@ -18,10 +11,6 @@ namespace UnityEngine
         public Rect pixelInset { get; set; }
 
         /// <summary>Tint of the image; half grey draws it unchanged</summary>
-        public Color color
-        {
-            get { return tint; }
-            set { tint = value; }
-        }
+        public Color color { get; set; } = new Color(0.5f, 0.5f, 0.5f, 0.5f);
     }
 }

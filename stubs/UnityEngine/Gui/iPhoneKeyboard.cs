@@ -5,20 +5,15 @@ namespace UnityEngine
     public sealed class iPhoneKeyboard
     {
         private static iPhoneKeyboard opened;
-        private string currentText;
 
         private iPhoneKeyboard(string text)
         {
-            currentText = text ?? string.Empty;
+            this.text = text ?? string.Empty;
             active = true;
         }
 
         /// <summary>The text typed so far, starting with the text it was opened with</summary>
-        public string text
-        {
-            get { return currentText; }
-            set { currentText = value ?? string.Empty; }
-        }
+        public string text { get; set; }
 
         /// <summary>Whether the keyboard is shown</summary>
         public bool active { get; set; }
@@ -42,7 +37,7 @@ namespace UnityEngine
             }
 
             bool ends = typed.EndsWith("\n");
-            opened.currentText += typed.TrimEnd('\n', '\r');
+            opened.text += typed.TrimEnd('\n', '\r');
             if (ends)
             {
                 opened.done = true;

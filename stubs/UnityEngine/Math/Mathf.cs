@@ -15,9 +15,6 @@ namespace UnityEngine
         /// <summary>Multiply radians by this to get degrees.</summary>
         public const float Rad2Deg = 180f / PI;
 
-        /// <summary>The smallest positive float.</summary>
-        public const float Epsilon = float.Epsilon;
-
         /// <summary>Absolute value.</summary>
         public static float Abs(float f)
         {
@@ -100,12 +97,6 @@ namespace UnityEngine
             return (float)Math.Sin(f);
         }
 
-        /// <summary>Square root.</summary>
-        public static float Sqrt(float f)
-        {
-            return (float)Math.Sqrt(f);
-        }
-
         /// <summary>Angle in radians whose tangent is y/x.</summary>
         public static float Atan2(float y, float x)
         {
@@ -132,12 +123,6 @@ namespace UnityEngine
 
         /// <summary>The smaller of two values.</summary>
         public static float Min(float a, float b)
-        {
-            return a < b ? a : b;
-        }
-
-        /// <summary>The smaller of two values.</summary>
-        public static int Min(int a, int b)
         {
             return a < b ? a : b;
         }

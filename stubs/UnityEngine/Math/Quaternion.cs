@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine's Quaternion: a rotation with its maths computed for real.
 using System;
-using System.Globalization;
 
 namespace UnityEngine
 {
@@ -234,47 +233,6 @@ namespace UnityEngine
                 point.x + qw * tx + (qy * tz - qz * ty),
                 point.y + qw * ty + (qz * tx - qx * tz),
                 point.z + qw * tz + (qx * ty - qy * tx));
-        }
-
-        /// <summary>True when both describe nearly the same rotation (q and -q count as equal).</summary>
-        public static bool operator ==(Quaternion lhs, Quaternion rhs)
-        {
-            float dx = lhs.x - rhs.x, dy = lhs.y - rhs.y, dz = lhs.z - rhs.z, dw = lhs.w - rhs.w;
-            if (dx * dx + dy * dy + dz * dz + dw * dw < 1e-10f)
-            {
-                return true;
-            }
-            float sx = lhs.x + rhs.x, sy = lhs.y + rhs.y, sz = lhs.z + rhs.z, sw = lhs.w + rhs.w;
-            return sx * sx + sy * sy + sz * sz + sw * sw < 1e-10f;
-        }
-
-        /// <summary>True when the rotations differ.</summary>
-        public static bool operator !=(Quaternion lhs, Quaternion rhs)
-        {
-            return !(lhs == rhs);
-        }
-
-        /// <summary>Exact component equality.</summary>
-        public override bool Equals(object other)
-        {
-            if (!(other is Quaternion))
-            {
-                return false;
-            }
-            Quaternion q = (Quaternion)other;
-            return x.Equals(q.x) && y.Equals(q.y) && z.Equals(q.z) && w.Equals(q.w);
-        }
-
-        /// <summary>Hash of the components.</summary>
-        public override int GetHashCode()
-        {
-            return HashCode.Combine(x, y, z, w);
-        }
-
-        /// <summary>Text like "(0.0, 0.0, 0.0, 1.0)".</summary>
-        public override string ToString()
-        {
-            return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w);
         }
 
         private static float ToDegrees0To360(double radians)

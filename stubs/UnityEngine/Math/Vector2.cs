@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine's Vector2: a 2-D vector with its maths computed for real.
 using System;
-using System.Globalization;
 
 namespace UnityEngine
 {
@@ -141,12 +140,6 @@ namespace UnityEngine
         public override int GetHashCode()
         {
             return HashCode.Combine(x, y);
-        }
-
-        /// <summary>Text like "(1.0, 2.0)".</summary>
-        public override string ToString()
-        {
-            return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1})", x, y);
         }
     }
 }

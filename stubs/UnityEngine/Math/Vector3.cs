@@ -66,12 +66,6 @@ namespace UnityEngine
             get { return new Vector3(1f, 0f, 0f); }
         }
 
-        /// <summary>(-1, 0, 0).</summary>
-        public static Vector3 left
-        {
-            get { return new Vector3(-1f, 0f, 0f); }
-        }
-
         /// <summary>Length of the vector.</summary>
         public float magnitude
         {

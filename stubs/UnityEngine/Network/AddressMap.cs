@@ -11,32 +11,20 @@ namespace UnityEngine
     public static class AddressMap
     {
         private const string DefaultMap = "203.0.113.10=127.0.0.1,203.0.113.20=127.0.0.1,server.example=127.0.0.1:18080,server.scores.example=127.0.0.1:18080";
-        private static Dictionary<string, string> map;
+        private static readonly Dictionary<string, string> Map = Read(DefaultMap + "," + Environment.GetEnvironmentVariable("GAME_ADDRESS_MAP"));
 
         /// <summary>The address to use for the named one; an address not in the map is kept</summary>
         public static string Host(string host)
         {
             string target;
-            if (!Map.TryGetValue(host, out target))
-            {
-                return host;
-            }
-
-            int colon = target.IndexOf(':');
-            return colon < 0 ? target : target.Substring(0, colon);
+            return Map.TryGetValue(host, out target) ? target.Split(':')[0] : host;
         }
 
         /// <summary>The port to use for the named address and port</summary>
         public static int Port(string host, int port)
         {
             string target;
-            if (!Map.TryGetValue(host, out target))
-            {
-                return port;
-            }
-
-            int colon = target.IndexOf(':');
-            return colon < 0 ? port : int.Parse(target.Substring(colon + 1));
+            return Map.TryGetValue(host, out target) && target.Contains(":") ? int.Parse(target.Split(':')[1]) : port;
         }
 
         /// <summary>An http address with its host and port mapped</summary>
@@ -49,37 +37,16 @@ namespace UnityEngine
             return builder.Uri.ToString();
         }
 
-        private static Dictionary<string, string> Map
+        private static Dictionary<string, string> Read(string text)
         {
-            get
-            {
-                // Threads of the network and of web requests ask at once: none may see a half-filled map.
-                lock (typeof(AddressMap))
-                {
-                    if (map == null)
-                    {
-                        map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                        Add(DefaultMap);
-                        Add(Environment.GetEnvironmentVariable("GAME_ADDRESS_MAP"));
-                    }
-
-                    return map;
-                }
-            }
-        }
-
-        private static void Add(string text)
-        {
-            if (string.IsNullOrEmpty(text))
-            {
-                return;
-            }
-
+            Dictionary<string, string> map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             foreach (string entry in text.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] pair = entry.Split('=');
                 map[pair[0].Trim()] = pair[1].Trim();
             }
+
+            return map;
         }
     }
 }

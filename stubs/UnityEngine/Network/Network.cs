@@ -320,9 +320,7 @@ namespace UnityEngine
 
             string key = KeyOf(view);
             double stamp = time;
-            bool local = target >= 0 ? target == me.Index : mode == RPCMode.All || mode == RPCMode.AllBuffered || (mode == RPCMode.Server && isServer);
-            bool remote = target >= 0 ? target != me.Index : mode != RPCMode.Server || isClient;
-            if (remote && !MutedGroups.Contains(view.group))
+            if (target != me.Index && !MutedGroups.Contains(view.group))
             {
                 byte[] frame = Frame(Call, writer =>
                 {
@@ -349,7 +347,7 @@ namespace UnityEngine
                 }
             }
 
-            if (local)
+            if (target < 0 || target == me.Index)
             {
                 Invoke(view, name, args, new NetworkMessageInfo(me, stamp));
             }
@@ -499,13 +497,13 @@ namespace UnityEngine
         {
             foreach (Peer peer in Peers)
             {
-                if (target >= 0 ? peer.Player.Index == target : mode != RPCMode.Server && peer.Player.Index != origin)
+                if (target >= 0 ? peer.Player.Index == target : peer.Player.Index != origin)
                 {
                     peer.Send(frame);
                 }
             }
 
-            if (target < 0 && (mode == RPCMode.AllBuffered || mode == RPCMode.OthersBuffered))
+            if (target < 0 && mode == RPCMode.AllBuffered)
             {
                 Buffer.Add(new Buffered(frame, origin, group));
             }

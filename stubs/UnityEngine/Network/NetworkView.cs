@@ -25,7 +25,7 @@ namespace UnityEngine
         /// <summary>Calls a method marked [RPC] on the scripts of the view's object, on one peer</summary>
         public void RPC(string name, NetworkPlayer target, params object[] args)
         {
-            Network.SendRpc(this, name, RPCMode.Server, target.Index, args);
+            Network.SendRpc(this, name, RPCMode.All, target.Index, args);
         }
     }
 
@@ -86,12 +86,9 @@ namespace UnityEngine
         public double timestamp { get; private set; }
     }
 
-    /// <summary>Whom a remote call goes to; buffered calls also go to peers that connect later</summary>
+    /// <summary>A remote call goes to every peer; buffered calls also go to peers that connect later</summary>
     public enum RPCMode
     {
-        Server,
-        Others,
-        OthersBuffered,
         All,
         AllBuffered
     }

@@ -3,36 +3,19 @@ using System;
 
 namespace UnityEngine
 {
-    /// <summary>A shape of a game object that ray casts and contacts test; a bare collider has no shape</summary>
-    public class Collider : Component
+    /// <summary>A shape of a game object, centred on its position, that ray casts and contacts test</summary>
+    public abstract class Collider : Component
     {
         private static int lastId;
 
-        // Readonly, so a clone made by Instantiate gets its own number
-        private readonly int id = ++lastId;
-        private bool isEnabled = true;
-
         /// <summary>Whether ray casts and contacts see the collider</summary>
-        public bool enabled
-        {
-            get { return isEnabled; }
-            set { isEnabled = value; }
-        }
+        public bool enabled { get; set; } = true;
 
         /// <summary>Whether the collider is a trigger; ray casts still see it, contacts do not</summary>
         public bool isTrigger { get; set; }
 
-        /// <summary>A number that tells this collider from every other one</summary>
-        internal int Id
-        {
-            get { return id; }
-        }
-
-        /// <summary>Centre of the shape in the world</summary>
-        internal virtual Vector3 WorldCenter
-        {
-            get { return transform.position; }
-        }
+        /// <summary>A number that tells this collider from every other one (read-only, so a clone made by Instantiate gets its own)</summary>
+        internal int Id { get; } = ++lastId;
 
         /// <summary>The first rigid body on the collider's game object or on one of its parents, or null</summary>
         internal Rigidbody AttachedRigidbody
@@ -58,7 +41,7 @@ namespace UnityEngine
             get
             {
                 GameObject owner = gameObject;
-                return isEnabled && !IsDestroyed && owner != null && !owner.IsDestroyed && owner.active;
+                return enabled && !IsDestroyed && owner != null && !owner.IsDestroyed && owner.active;
             }
         }
 
@@ -66,25 +49,17 @@ namespace UnityEngine
         /// Where a ray from a world origin along a unit direction first enters the shape grown by the given
         /// margin; a ray that starts inside does not hit
         /// </summary>
-        internal virtual bool IntersectRay(Vector3 origin, Vector3 direction, float margin, out float distance, out Vector3 normal)
-        {
-            distance = 0f;
-            normal = Vector3.zero;
-            return false;
-        }
+        internal abstract bool IntersectRay(Vector3 origin, Vector3 direction, float margin, out float distance, out Vector3 normal);
 
         /// <summary>The point of the shape (surface or inside) nearest a world point</summary>
-        internal virtual Vector3 ClosestPoint(Vector3 point)
-        {
-            return WorldCenter;
-        }
+        internal abstract Vector3 ClosestPoint(Vector3 point);
 
         /// <summary>Scale in the world: the product of the local scales up the parents</summary>
         internal Vector3 LossyScale
         {
             get
             {
-                Vector3 scale = new Vector3(1f, 1f, 1f);
+                Vector3 scale = Vector3.one;
                 for (Transform current = transform; current != null; current = current.parent)
                 {
                     Vector3 local = current.localScale;
@@ -98,39 +73,16 @@ namespace UnityEngine
         /// <summary>True when the two colliders' shapes touch or overlap</summary>
         internal static bool Overlap(Collider a, Collider b)
         {
-            SphereCollider sphereA = a as SphereCollider;
-            SphereCollider sphereB = b as SphereCollider;
-            BoxCollider boxA = a as BoxCollider;
-            BoxCollider boxB = b as BoxCollider;
-            if (sphereA != null && sphereB != null)
+            SphereCollider sphere = a as SphereCollider ?? b as SphereCollider;
+            if (sphere == null)
             {
-                float reach = sphereA.WorldRadius + sphereB.WorldRadius;
-                return (sphereA.WorldCenter - sphereB.WorldCenter).sqrMagnitude <= reach * reach;
+                return BoxesOverlap((BoxCollider)a, (BoxCollider)b);
             }
 
-            if (sphereA != null && boxB != null)
-            {
-                return SphereTouchesBox(sphereA, boxB);
-            }
-
-            if (boxA != null && sphereB != null)
-            {
-                return SphereTouchesBox(sphereB, boxA);
-            }
-
-            if (boxA != null && boxB != null)
-            {
-                return BoxesOverlap(boxA, boxB);
-            }
-
-            return false;
-        }
-
-        private static bool SphereTouchesBox(SphereCollider sphere, BoxCollider box)
-        {
-            Vector3 center = sphere.WorldCenter;
+            Vector3 center = sphere.transform.position;
             float radius = sphere.WorldRadius;
-            return (box.ClosestPoint(center) - center).sqrMagnitude <= radius * radius;
+            Collider other = ReferenceEquals(sphere, a) ? b : a;
+            return (other.ClosestPoint(center) - center).sqrMagnitude <= radius * radius;
         }
 
         /// <summary>Separating-axis test of two oriented boxes</summary>
@@ -144,7 +96,7 @@ namespace UnityEngine
             Vector3[] axesB = { rotationB * Vector3.right, rotationB * Vector3.up, rotationB * Vector3.forward };
             Vector3[] edgesA = { axesA[0] * halfA.x, axesA[1] * halfA.y, axesA[2] * halfA.z };
             Vector3[] edgesB = { axesB[0] * halfB.x, axesB[1] * halfB.y, axesB[2] * halfB.z };
-            Vector3 between = b.WorldCenter - a.WorldCenter;
+            Vector3 between = b.transform.position - a.transform.position;
 
             for (int i = 0; i < 3; i++)
             {
@@ -187,14 +139,6 @@ namespace UnityEngine
         /// <summary>Radius in the game object's space</summary>
         public float radius { get; set; } = 0.5f;
 
-        /// <summary>Centre in the game object's space</summary>
-        public Vector3 center { get; set; }
-
-        internal override Vector3 WorldCenter
-        {
-            get { return transform.TransformPoint(center); }
-        }
-
         /// <summary>Radius in the world: scaled by the largest axis of the lossy scale</summary>
         internal float WorldRadius
         {
@@ -209,7 +153,7 @@ namespace UnityEngine
         {
             distance = 0f;
             normal = Vector3.zero;
-            Vector3 centre = WorldCenter;
+            Vector3 centre = transform.position;
             float reach = WorldRadius + margin;
             Vector3 offset = origin - centre;
             float along = Vector3.Dot(offset, direction);
@@ -226,18 +170,13 @@ namespace UnityEngine
             }
 
             distance = -along - (float)Math.Sqrt(discriminant);
-            if (distance < 0f)
-            {
-                distance = 0f;
-            }
-
             normal = (origin + direction * distance - centre).normalized;
             return true;
         }
 
         internal override Vector3 ClosestPoint(Vector3 point)
         {
-            Vector3 centre = WorldCenter;
+            Vector3 centre = transform.position;
             float reach = WorldRadius;
             Vector3 offset = point - centre;
             if (offset.sqrMagnitude <= reach * reach)
@@ -253,15 +192,7 @@ namespace UnityEngine
     public class BoxCollider : Collider
     {
         /// <summary>Size along the game object's axes, in its space</summary>
-        public Vector3 size { get; set; } = new Vector3(1f, 1f, 1f);
-
-        /// <summary>Centre in the game object's space</summary>
-        public Vector3 center { get; set; }
-
-        internal override Vector3 WorldCenter
-        {
-            get { return transform.TransformPoint(center); }
-        }
+        public Vector3 size { get; set; } = Vector3.one;
 
         /// <summary>Half the size in the world, along the box's own axes</summary>
         internal Vector3 WorldHalfExtents
@@ -282,7 +213,7 @@ namespace UnityEngine
             Quaternion unrotate = Quaternion.Inverse(rotation);
             Vector3 half = WorldHalfExtents;
             float[] halves = { half.x + margin, half.y + margin, half.z + margin };
-            Vector3 localOrigin = unrotate * (origin - WorldCenter);
+            Vector3 localOrigin = unrotate * (origin - transform.position);
             Vector3 localDirection = unrotate * direction;
             float[] start = { localOrigin.x, localOrigin.y, localOrigin.z };
             float[] step = { localDirection.x, localDirection.y, localDirection.z };
@@ -331,7 +262,7 @@ namespace UnityEngine
                 }
             }
 
-            if (enterAxis < 0 || leave < 0f || enter < 0f)
+            if (enter < 0f)
             {
                 return false;
             }
@@ -345,7 +276,7 @@ namespace UnityEngine
         internal override Vector3 ClosestPoint(Vector3 point)
         {
             Quaternion rotation = transform.rotation;
-            Vector3 centre = WorldCenter;
+            Vector3 centre = transform.position;
             Vector3 half = WorldHalfExtents;
             Vector3 local = Quaternion.Inverse(rotation) * (point - centre);
             Vector3 clamped = new Vector3(

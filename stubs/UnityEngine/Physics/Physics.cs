@@ -10,7 +10,8 @@ namespace UnityEngine
         /// <summary>Every layer but 2 ("Ignore Raycast")</summary>
         private const int DefaultLayers = ~(1 << 2);
 
-        private static List<Contact> contacts = new List<Contact>();
+        /// <summary>Pairs of colliders (PairKey) that touched in the last step</summary>
+        private static HashSet<long> touchingBefore = new HashSet<long>();
 
         /// <summary>The nearest collider the ray hits within the distance, on the default layers</summary>
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)
@@ -56,7 +57,7 @@ namespace UnityEngine
 
         /// <summary>
         /// One physics step: rigid bodies move by their velocity, then each collider of a rigid body is tested
-        /// against every other collider and the scripts get OnCollisionEnter, OnCollisionStay or OnCollisionExit
+        /// against every other collider and the scripts get OnCollisionEnter or OnCollisionStay
         /// </summary>
         internal static void Step(float deltaTime)
         {
@@ -102,30 +103,16 @@ namespace UnityEngine
                     }
 
                     seen.Add(key);
-                    Vector3 point = (collider.ClosestPoint(other.WorldCenter) + other.ClosestPoint(collider.WorldCenter)) * 0.5f;
+                    Vector3 point = (collider.ClosestPoint(other.transform.position) + other.ClosestPoint(collider.transform.position)) * 0.5f;
                     touching.Add(new Contact(key, collider, other, point));
                 }
             }
 
-            HashSet<long> before = new HashSet<long>();
-            foreach (Contact contact in contacts)
-            {
-                before.Add(contact.Key);
-            }
-
-            List<Contact> previous = contacts;
-            contacts = touching;
+            HashSet<long> before = touchingBefore;
+            touchingBefore = seen;
             foreach (Contact contact in touching)
             {
                 Notify(contact, before.Contains(contact.Key) ? "OnCollisionStay" : "OnCollisionEnter");
-            }
-
-            foreach (Contact contact in previous)
-            {
-                if (!seen.Contains(contact.Key))
-                {
-                    Notify(contact, "OnCollisionExit");
-                }
             }
         }
 
@@ -140,13 +127,7 @@ namespace UnityEngine
         private static List<RaycastHit> CastAll(Vector3 origin, Vector3 direction, float radius, float distance, int layerMask)
         {
             List<RaycastHit> hits = new List<RaycastHit>();
-            if (direction.sqrMagnitude < 1e-12f || distance < 0f || float.IsNaN(distance))
-            {
-                return hits;
-            }
-
             Vector3 unit = direction.normalized;
-            float margin = Math.Max(0f, radius);
             foreach (Collider collider in EngineHost.FindAll<Collider>())
             {
                 if (!collider.IsLive || (layerMask & (1 << collider.gameObject.layer)) == 0)
@@ -156,12 +137,11 @@ namespace UnityEngine
 
                 float along;
                 Vector3 normal;
-                if (collider.IntersectRay(origin, unit, margin, out along, out normal) && along <= distance)
+                if (collider.IntersectRay(origin, unit, radius, out along, out normal) && along <= distance)
                 {
                     RaycastHit hit = new RaycastHit();
-                    hit.point = origin + unit * along - normal * margin;
+                    hit.point = origin + unit * along - normal * radius;
                     hit.distance = along;
-                    hit.normal = normal;
                     hit.collider = collider;
                     hits.Add(hit);
                 }
@@ -220,8 +200,13 @@ namespace UnityEngine
         }
 
         /// <summary>Two colliders touching in a step</summary>
-        private sealed class Contact
+        private struct Contact
         {
+            public readonly long Key;
+            public readonly Collider First;
+            public readonly Collider Second;
+            public readonly Vector3 Point;
+
             public Contact(long key, Collider first, Collider second, Vector3 point)
             {
                 Key = key;
@@ -229,14 +214,6 @@ namespace UnityEngine
                 Second = second;
                 Point = point;
             }
-
-            public long Key { get; private set; }
-
-            public Collider First { get; private set; }
-
-            public Collider Second { get; private set; }
-
-            public Vector3 Point { get; private set; }
         }
     }
 
@@ -248,9 +225,6 @@ namespace UnityEngine
 
         /// <summary>Distance from the ray's origin along the ray</summary>
         public float distance { get; set; }
-
-        /// <summary>The surface's normal where it was hit</summary>
-        public Vector3 normal { get; set; }
 
         /// <summary>The collider hit</summary>
         public Collider collider { get; internal set; }

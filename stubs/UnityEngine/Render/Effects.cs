@@ -34,7 +34,6 @@ namespace UnityEngine
     /// <summary>Kinds of light</summary>
     public enum LightType
     {
-        Spot,
         Directional,
         Point
     }
@@ -108,29 +107,21 @@ namespace UnityEngine
         public bool emit { get; set; } = true;
     }
 
-    /// <summary>Plays animation clips by name: here it records the clip playing</summary>
+    /// <summary>Plays animation clips by name: here nothing plays</summary>
     public class Animation : Behaviour
     {
-        /// <summary>Name of the clip last faded to, or null (for the host)</summary>
-        public string PlayingClip { get; private set; }
-
         /// <summary>Fades to the named clip</summary>
         public void CrossFade(string animation)
         {
-            PlayingClip = animation;
         }
     }
 
     /// <summary>Handheld devices</summary>
     public static class Handheld
     {
-        /// <summary>How many times Vibrate was called (for the host)</summary>
-        public static int VibrationCount { get; set; }
-
-        /// <summary>Vibrates the device: here it is counted</summary>
+        /// <summary>Vibrates the device: here nothing happens</summary>
         public static void Vibrate()
         {
-            VibrationCount++;
         }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine's renderers, materials, shaders, meshes and render settings: plain holders of the values set on them (nothing is drawn).
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -10,21 +9,16 @@ namespace UnityEngine
         // Readonly, so a clone made by Instantiate starts without copies of its own
         private readonly HashSet<Material> ownMaterials = new HashSet<Material>(ReferenceEqualityComparer.Instance);
         private Material[] materials = new Material[0];
-        private bool isEnabled = true;
 
         /// <summary>Whether the object is drawn</summary>
-        public bool enabled
-        {
-            get { return isEnabled; }
-            set { isEnabled = value; }
-        }
+        public bool enabled { get; set; } = true;
 
         /// <summary>True when the renderer is enabled, its object active and its position inside the main camera's view</summary>
         public bool isVisible
         {
             get
             {
-                if (!isEnabled || IsDestroyed || gameObject == null || !gameObject.active)
+                if (!enabled || IsDestroyed || gameObject == null || !gameObject.active)
                 {
                     return false;
                 }
@@ -88,11 +82,8 @@ namespace UnityEngine
     {
         private const string MainTextureProperty = "_MainTex";
 
-        private readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
-        private readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-        private readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
-        private readonly Dictionary<string, Vector2> textureOffsets = new Dictionary<string, Vector2>();
-        private readonly Dictionary<string, Vector4> vectors = new Dictionary<string, Vector4>();
+        // Values by property name; a texture offset under the name followed by "_Offset"
+        private readonly Dictionary<string, object> properties = new Dictionary<string, object>();
 
         /// <summary>A blank material</summary>
         public Material()
@@ -102,18 +93,9 @@ namespace UnityEngine
         /// <summary>A copy of another material, named after it</summary>
         public Material(Material source)
         {
-            if (ReferenceEquals(source, null))
-            {
-                throw new ArgumentNullException("source");
-            }
-
             name = source.name + " (Instance)";
             shader = source.shader;
-            colors = new Dictionary<string, Color>(source.colors);
-            floats = new Dictionary<string, float>(source.floats);
-            textures = new Dictionary<string, Texture>(source.textures);
-            textureOffsets = new Dictionary<string, Vector2>(source.textureOffsets);
-            vectors = new Dictionary<string, Vector4>(source.vectors);
+            properties = new Dictionary<string, object>(source.properties);
         }
 
         /// <summary>The shader</summary>
@@ -124,65 +106,41 @@ namespace UnityEngine
         {
             get
             {
-                Texture texture;
-                return textures.TryGetValue(MainTextureProperty, out texture) ? texture : null;
+                object texture;
+                return properties.TryGetValue(MainTextureProperty, out texture) ? texture as Texture : null;
             }
 
-            set { textures[MainTextureProperty] = value; }
-        }
-
-        /// <summary>Colours set, by property name (for the host)</summary>
-        public IReadOnlyDictionary<string, Color> Colors
-        {
-            get { return colors; }
-        }
-
-        /// <summary>Numbers set, by property name (for the host)</summary>
-        public IReadOnlyDictionary<string, float> Floats
-        {
-            get { return floats; }
-        }
-
-        /// <summary>Textures set, by property name (for the host)</summary>
-        public IReadOnlyDictionary<string, Texture> Textures
-        {
-            get { return textures; }
-        }
-
-        /// <summary>Vectors set, by property name (for the host)</summary>
-        public IReadOnlyDictionary<string, Vector4> Vectors
-        {
-            get { return vectors; }
+            set { properties[MainTextureProperty] = value; }
         }
 
         /// <summary>Sets a colour property</summary>
         public void SetColor(string propertyName, Color color)
         {
-            colors[propertyName] = color;
+            properties[propertyName] = color;
         }
 
         /// <summary>Sets a number property</summary>
         public void SetFloat(string propertyName, float value)
         {
-            floats[propertyName] = value;
+            properties[propertyName] = value;
         }
 
         /// <summary>Sets a texture property</summary>
         public void SetTexture(string propertyName, Texture texture)
         {
-            textures[propertyName] = texture;
+            properties[propertyName] = texture;
         }
 
         /// <summary>Sets the offset of a texture property</summary>
         public void SetTextureOffset(string propertyName, Vector2 offset)
         {
-            textureOffsets[propertyName] = offset;
+            properties[propertyName + "_Offset"] = offset;
         }
 
         /// <summary>Sets a vector property</summary>
         public void SetVector(string propertyName, Vector4 vector)
         {
-            vectors[propertyName] = vector;
+            properties[propertyName] = vector;
         }
     }
 
@@ -190,11 +148,6 @@ namespace UnityEngine
     public class Shader : Object
     {
         private static readonly Dictionary<string, Shader> found = new Dictionary<string, Shader>();
-
-        /// <summary>A blank shader</summary>
-        public Shader()
-        {
-        }
 
         /// <summary>The shader of that name (the same object each time)</summary>
         public static Shader Find(string name)
@@ -215,11 +168,6 @@ namespace UnityEngine
     /// <summary>A mesh: only its texture coordinates</summary>
     public class Mesh : Object
     {
-        /// <summary>A blank mesh</summary>
-        public Mesh()
-        {
-        }
-
         /// <summary>First set of texture coordinates</summary>
         public Vector2[] uv { get; set; } = new Vector2[0];
 
@@ -259,13 +207,8 @@ namespace UnityEngine
     /// <summary>Scene-wide rendering settings</summary>
     public static class RenderSettings
     {
-        static RenderSettings()
-        {
-            ambientLight = new Color(0.2f, 0.2f, 0.2f, 1f);
-        }
-
         /// <summary>Colour of the ambient light</summary>
-        public static Color ambientLight { get; set; }
+        public static Color ambientLight { get; set; } = new Color(0.2f, 0.2f, 0.2f, 1f);
 
         /// <summary>The scene's sky material, or null</summary>
         public static Material skybox { get; set; }

@@ -1,34 +1,22 @@
 // Stand-in for the Unity engine's textures: a size and a filter mode, no pixels (missing art is a blank 64×64 placeholder).
 namespace UnityEngine
 {
-    /// <summary>A picture: here only its size</summary>
-    public class Texture : Object
+    /// <summary>A picture: here only its size, 64×64 unless set</summary>
+    public abstract class Texture : Object
     {
-        /// <summary>A blank 64×64 texture</summary>
-        protected Texture()
-        {
-            width = 64;
-            height = 64;
-            filterMode = FilterMode.Bilinear;
-        }
-
         /// <summary>Width in pixels</summary>
-        public int width { get; set; }
+        public int width { get; set; } = 64;
 
         /// <summary>Height in pixels</summary>
-        public int height { get; set; }
+        public int height { get; set; } = 64;
 
         /// <summary>How the texture is sampled</summary>
-        public FilterMode filterMode { get; set; }
+        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
     }
 
     /// <summary>A texture loaded from an image; the host sets its size</summary>
     public class Texture2D : Texture
     {
-        /// <summary>A blank 64×64 texture</summary>
-        public Texture2D()
-        {
-        }
     }
 
     /// <summary>A texture a camera draws into</summary>
@@ -40,17 +28,12 @@ namespace UnityEngine
             this.width = width;
             this.height = height;
         }
-
-        private RenderTexture()
-        {
-        }
     }
 
     /// <summary>How a texture is sampled</summary>
     public enum FilterMode
     {
         Point,
-        Bilinear,
-        Trilinear
+        Bilinear
     }
 }

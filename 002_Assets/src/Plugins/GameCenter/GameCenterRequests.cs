@@ -14,27 +14,27 @@ namespace Plugins.GameCenter
 
         public static void DeleteAllSentUserCommands(string deviceUniqueId, Action<WwwRequest, string> onLoaded)
         {
-            Send("DeleteAllSentUserCommands&Id=" + Uri.EscapeDataString(deviceUniqueId), null, onLoaded);
+            Send("DeleteAllSentUserCommands&Id=" + Uri.EscapeDataString(deviceUniqueId), onLoaded);
         }
 
         public static void GetGameDetails(int tournamentGameId, Action<WwwRequest, string> onLoaded)
         {
-            Send("GetGameDetails&GameId=" + tournamentGameId, null, onLoaded);
+            Send("GetGameDetails&GameId=" + tournamentGameId, onLoaded);
         }
 
         public static void MarkGameServerAsStarted(int tournamentGameId, string ipAddress, int port, Action<WwwRequest, string> onLoaded)
         {
-            Send(string.Format("MarkGameServerAsStarted&GameId={0}&IpAddress={1}&Port={2}", tournamentGameId, Uri.EscapeDataString(ipAddress ?? string.Empty), port), null, onLoaded);
+            Send(string.Format("MarkGameServerAsStarted&GameId={0}&IpAddress={1}&Port={2}", tournamentGameId, Uri.EscapeDataString(ipAddress ?? string.Empty), port), onLoaded);
         }
 
         public static void UpdateUserInfo(string deviceUniqueId, string name, int experience, Action<WwwRequest, string> onLoaded)
         {
-            Send(string.Format("UpdateUserInfo&Id={0}&Name={1}&Experience={2}", Uri.EscapeDataString(deviceUniqueId), Uri.EscapeDataString(name), experience), null, onLoaded);
+            Send(string.Format("UpdateUserInfo&Id={0}&Name={1}&Experience={2}", Uri.EscapeDataString(deviceUniqueId), Uri.EscapeDataString(name), experience), onLoaded);
         }
 
-        private static void Send(string query, string postData, Action<WwwRequest, string> onLoaded)
+        private static void Send(string query, Action<WwwRequest, string> onLoaded)
         {
-            WebRequestManager.AddWebRequest(Address + query, postData, TimeoutSeconds, onLoaded);
+            WebRequestManager.AddWebRequest(Address + query, TimeoutSeconds, onLoaded);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace Assets.Scripts.Utils
             var start = 0;
             foreach (var word in words)
             {
-                if (!string.IsNullOrEmpty(word) && DirtyWords.Any(dirtyWord => word.Equals(dirtyWord, StringComparison.OrdinalIgnoreCase)))
+                if (word.IsDirty())
                 {
                     // Masks the word itself where it stands between separators.
                     result.Remove(start, word.Length).Insert(start, GetHiddenString(word, SymbolToHideDirtyWord));

@@ -1,15 +1,9 @@
 namespace Irrelevant.Assets.Scripts.Debug
 {
     /// <summary>
-    /// A tag written before a log line, naming the part of the game it comes from.
+    /// A tag for a log line, naming the part of the game it comes from; the game passes none.
     /// </summary>
     public class DebugTag
     {
-        public DebugTag(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; private set; }
     }
 }

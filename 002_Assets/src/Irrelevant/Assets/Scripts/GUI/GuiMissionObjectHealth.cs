@@ -6,13 +6,13 @@ namespace Irrelevant.Assets.Scripts.GUI
     /// <summary>
     /// The health of the mission object last reported: a marker with the text above it, green for
     /// the own team and red for the enemy's, kept over the object on the screen while it is in
-    /// front of the camera (when the object is a scene component).
+    /// front of the camera.
     /// </summary>
     public class GuiMissionObjectHealth
     {
         private GuiLabel label;
 
-        private Component target;
+        private MissionObject target;
 
         private float scale;
 
@@ -33,7 +33,7 @@ namespace Irrelevant.Assets.Scripts.GUI
                 });
             }
 
-            target = (object)missionObject as Component;
+            target = missionObject;
             label.Text = text;
             label.SetTextureColor(missionObject.PlayerTeam == PlayerFactory.PlayerTeam
                 ? new Color(0.2f, 1f, 0.2f, 0.6f)

@@ -5,9 +5,5 @@ namespace Irrelevant.Assets.Scripts.GUI.Elements
     /// </summary>
     public class GuiButton : GuiElementBase
     {
-        public bool IsPressed
-        {
-            get { return IsTouched(); }
-        }
     }
 }

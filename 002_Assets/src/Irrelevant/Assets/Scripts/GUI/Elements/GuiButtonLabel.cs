@@ -12,11 +12,6 @@ namespace Irrelevant.Assets.Scripts.GUI.Elements
 
         private float fill = 1f;
 
-        public bool IsPressed
-        {
-            get { return IsTouched(); }
-        }
-
         public override void Init(GuiElementInitParameters parameters)
         {
             base.Init(parameters);

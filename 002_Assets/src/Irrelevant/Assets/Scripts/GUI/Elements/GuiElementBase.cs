@@ -17,6 +17,36 @@ namespace Irrelevant.Assets.Scripts.GUI.Elements
 
         protected float ElementScale { get; private set; }
 
+        /// <summary>
+        /// True while the element is visible and the left mouse button or a finger is down on it.
+        /// </summary>
+        public bool IsPressed
+        {
+            get
+            {
+                if (!visible)
+                {
+                    return false;
+                }
+
+                Rect rect = MainTexture.ScreenRect;
+                if (Input.GetMouseButton(0) && RectHelper.IsMouseInRect(Input.mousePosition, rect))
+                {
+                    return true;
+                }
+
+                foreach (Touch touch in Input.touches)
+                {
+                    if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled && RectHelper.IsTouchInRect(touch, rect))
+                    {
+                        return true;
+                    }
+                }
+
+                return false;
+            }
+        }
+
         public GuiImageTexture MainTexture { get; private set; }
 
         public bool Visible
@@ -66,34 +96,6 @@ namespace Irrelevant.Assets.Scripts.GUI.Elements
         protected virtual void OnVisibleChanged()
         {
             MainTexture.Visible = visible;
-        }
-
-        /// <summary>
-        /// True while the element is visible and the left mouse button or a finger is down on it.
-        /// </summary>
-        protected bool IsTouched()
-        {
-            if (!visible)
-            {
-                return false;
-            }
-
-            Rect rect = MainTexture.ScreenRect;
-            if (Input.GetMouseButton(0) && rect.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)))
-            {
-                return true;
-            }
-
-            foreach (Touch touch in Input.touches)
-            {
-                if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled &&
-                    rect.Contains(new Vector2(touch.position.x, Screen.height - touch.position.y)))
-                {
-                    return true;
-                }
-            }
-
-            return false;
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Irrelevant.Assets.Scripts.GUI.Elements
     /// <summary>
     /// Points the crosshair's target cursor at a world object: the cursor moves toward the object's
     /// screen point and stays inside the bounds; an object behind the camera shows on the opposite
-    /// edge. With a marker, the target texture is also drawn over the object while it is in front.
+    /// edge. The game asks for no marker over the object (showMarker false), so none is drawn.
     /// </summary>
     public class GuiTarget
     {
@@ -17,25 +17,18 @@ namespace Irrelevant.Assets.Scripts.GUI.Elements
 
         private readonly Transform target;
 
-        private readonly GuiImage marker;
-
         private Vector3 screenPoint;
 
         public GuiTarget(Transform target, bool showMarker)
         {
             this.target = target;
-            if (showMarker)
-            {
-                GuiManager.Instance.InitGuiElement(out marker, new GuiElementInitParameters { TexturePath = Texture.Target });
-            }
         }
 
+        /// <summary>
+        /// Nothing to take away: the cursor belongs to the crosshair.
+        /// </summary>
         public void Destroy()
         {
-            if (marker != null)
-            {
-                Object.Destroy(marker.gameObject);
-            }
         }
 
         public void MoveToBounds(ref Transform cursor, Rect bounds)
@@ -60,11 +53,6 @@ namespace Irrelevant.Assets.Scripts.GUI.Elements
             }
 
             screenPoint = Camera.main.WorldToScreenPoint(target.position);
-            if (marker != null)
-            {
-                marker.Visible = screenPoint.z > 0;
-                marker.SetAbsolutePosition(screenPoint, GuiManager.Instance.Scale);
-            }
         }
     }
 }

@@ -7,14 +7,9 @@ namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
     /// </summary>
     public class MissionLearningBullets : MissionLearningHeldInput
     {
-        protected override bool IsInputHeld
+        public MissionLearningBullets()
+            : base(LearningMessageType.Bullets, () => GuiManager.Instance.IsFireBulletPressed)
         {
-            get { return GuiManager.Instance.IsFireBulletPressed; }
-        }
-
-        protected override LearningMessageType Message
-        {
-            get { return LearningMessageType.Bullets; }
         }
     }
 }

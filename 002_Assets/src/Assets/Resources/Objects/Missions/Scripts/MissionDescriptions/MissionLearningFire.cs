@@ -7,14 +7,9 @@ namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
     /// </summary>
     public class MissionLearningFire : MissionLearningHeldInput
     {
-        protected override bool IsInputHeld
+        public MissionLearningFire()
+            : base(LearningMessageType.Missiles, () => GuiManager.Instance.IsFireRocketPressed)
         {
-            get { return GuiManager.Instance.IsFireRocketPressed; }
-        }
-
-        protected override LearningMessageType Message
-        {
-            get { return LearningMessageType.Missiles; }
         }
     }
 }

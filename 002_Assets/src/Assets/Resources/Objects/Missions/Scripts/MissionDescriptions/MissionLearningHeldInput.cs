@@ -12,17 +12,21 @@ namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
     {
         private const float TimeThreshold = 0.5f;
 
+        private readonly Func<bool> isInputHeld;
+        private readonly LearningMessageType message;
         private bool isCurrentMission;
         private float time;
 
-        protected abstract bool IsInputHeld { get; }
-
-        protected abstract LearningMessageType Message { get; }
+        protected MissionLearningHeldInput(LearningMessageType message, Func<bool> isInputHeld)
+        {
+            this.message = message;
+            this.isInputHeld = isInputHeld;
+        }
 
         public override void Init(MissionManager manager)
         {
             base.Init(manager);
-            GuiManager.Instance.ShowLearningMessage(Message);
+            GuiManager.Instance.ShowLearningMessage(message);
             isCurrentMission = true;
         }
 
@@ -30,7 +34,7 @@ namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
         {
             if (isCurrentMission)
             {
-                if (IsInputHeld)
+                if (isInputHeld())
                 {
                     time += Time.deltaTime;
                 }

@@ -8,14 +8,9 @@ namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
     /// </summary>
     public class MissionLearningJoystick : MissionLearningHeldInput
     {
-        protected override bool IsInputHeld
+        public MissionLearningJoystick()
+            : base(LearningMessageType.Altitude, () => Mathf.Abs(GuiManager.Instance.GetAxisY(true)) >= 0.7f)
         {
-            get { return Mathf.Abs(GuiManager.Instance.GetAxisY(true)) >= 0.7f; }
-        }
-
-        protected override LearningMessageType Message
-        {
-            get { return LearningMessageType.Altitude; }
         }
     }
 }

@@ -178,7 +178,7 @@ namespace Assets.Scripts.World.Players.PilotData.UpgradeBonus
 					return new UpgradeBonusRadar();
 
 				default:
-					throw new ArgumentOutOfRangeException("no class for UpgradeBonus " + upgradeBonus);
+					throw new NotImplementedException("no class for UpgradeBonus " + upgradeBonus);
 			}
 		}
 
@@ -217,7 +217,7 @@ namespace Assets.Scripts.World.Players.PilotData.UpgradeBonus
 					return new UpgradeBonusRadar(leftSeconds);
 
 				default:
-					throw new ArgumentOutOfRangeException("no class for UpgradeBonus " + upgradeBonus);
+					throw new NotImplementedException("no class for UpgradeBonus " + upgradeBonus);
 			}
 		}
 
