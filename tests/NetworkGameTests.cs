@@ -69,11 +69,13 @@ public class NetworkGameTests
             SixtyBeat.IsAttached = true;
             SixtyBeat.Set60BeatEnabled(true);
             GuiManager.Instance.Calibrate();
-            // In front of the host's helicopter, facing it: the host's copy of this one comes into its view.
+            // In front of the host's helicopter, facing it: the host's copy of this one comes into its view. The
+            // helicopter is looked up each time, as one the server was slow to confirm is made again.
             Func<bool> face = () =>
             {
-                mine.Transform.rotation = hostHelicopter.Transform.rotation * Quaternion.Euler(0f, 180f, 0f);
-                mine.Transform.position = hostHelicopter.Transform.position + hostHelicopter.Transform.forward * 100f;
+                Helicopter me = PlayerFactory.GetMineHelicopter();
+                me.Transform.rotation = hostHelicopter.Transform.rotation * Quaternion.Euler(0f, 180f, 0f);
+                me.Transform.position = hostHelicopter.Transform.position + hostHelicopter.Transform.forward * 100f;
                 return true;
             };
             face();
