@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
@@ -17,9 +18,11 @@ public class MenuTests
     /// <summary>A fresh profile (with a pilot of that name unless null), the host's boot, and frames until the menu is drawn</summary>
     private void Boot(string pilotName, RuntimePlatform platform = RuntimePlatform.LinuxPlayer)
     {
-        ProfileTests.NewProfile();
         Host.Configure();
         Application.platform = platform;
+        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "menu-" + Guid.NewGuid() + ".xml");
+        Profile.SynchronizeWithPlayerPrefsOnDemandOnly = false;
+        Profile.Restore(string.Empty);
         AlertHelper.RemoveAlert();
         if (pilotName != null)
         {
@@ -48,7 +51,7 @@ public class MenuTests
         return money.ToString("N0", System.Globalization.CultureInfo.InvariantCulture);
     }
 
-    internal static bool Shows(string text)
+    private static bool Shows(string text)
     {
         return GUI.DrawCalls.Any(call => call.Visible && call.Text == text);
     }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
@@ -27,9 +28,10 @@ public class RoundTests
     private static void BootToMenu(int gameTime, RuntimePlatform platform = RuntimePlatform.IPhonePlayer)
     {
         Application.platform = platform;
-        ProfileTests.NewProfile();
         Host.Configure();
         UnityEngine.Random.seed = 1;
+        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "round-" + Guid.NewGuid() + ".xml");
+        Profile.Restore(string.Empty);
         PilotHelper.CreateNewPilot("Ace");
         ProfileHelicopterHelper.BuyHelicopter(HelicopterModelType.Md500, false);
         RewardHelper.ClearRewardsToShow();
@@ -72,7 +74,7 @@ public class RoundTests
         return helicopter;
     }
 
-    internal static void Frames(Func<bool> done, int limit = 900)
+    private static void Frames(Func<bool> done, int limit = 900)
     {
         for (int i = 0; i < limit && !done(); i++)
         {
