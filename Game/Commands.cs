@@ -15,7 +15,8 @@ namespace Game
     ///   clickat X Y       click a screen point (pixels from the top left); on a mobile platform the
     ///                     point is also touched
     ///   touch X Y         put a finger on a screen point and keep it there (the stick of the touch
-    ///                     screens, a HUD button) until the next "touch" alone lifts it
+    ///                     screens, a HUD button) until the next "touch" alone lifts it; while a finger
+    ///                     is down it moves that finger there (a swipe: touch 480 400, touch 480 200, touch)
     ///   tilt X Y Z        hold the device at that gravity vector (Input.acceleration) until the next tilt
     ///   key KEY [N]       hold a key (a KeyCode name) for N frames (1 by default)
     ///   axis NAME V [N]   hold an input axis at V for N frames (then back to 0)
@@ -154,7 +155,7 @@ namespace Game
         {
             if (point.HasValue)
             {
-                Input.SetTouches(new Touch(0, point.Value, TouchPhase.Began));
+                Input.SetTouches(new Touch(0, point.Value, Input.touchCount > 0 ? TouchPhase.Moved : TouchPhase.Began));
                 Frames(1);
                 Input.SetTouches(new Touch(0, point.Value, TouchPhase.Stationary));
             }

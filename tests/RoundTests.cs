@@ -49,13 +49,18 @@ public class RoundTests
         Options.GameTime = gameTime;
     }
 
-    /// <summary>Starts the mission from the menu and calibrates; returns the player's helicopter</summary>
-    private static Helicopter StartMission(MissionDescriptionBase mission, int gameTime = 300, RuntimePlatform platform = RuntimePlatform.IPhonePlayer)
+    /// <summary>Starts the mission from the menu and, with the pad, calibrates; returns the player's helicopter</summary>
+    private static Helicopter StartMission(MissionDescriptionBase mission, int gameTime = 300, RuntimePlatform platform = RuntimePlatform.IPhonePlayer, bool withPad = true)
     {
         BootToMenu(gameTime, platform);
+        SixtyBeat.IsAttached = withPad;
         PlayerFactory.LoadTraining(mission);
         Frames(() => EngineHost.LoadedLevelName == mission.Level.ToString() && GameContent.Instance.IsHelicopterInstantiated);
-        GuiManager.Instance.Calibrate();
+        if (withPad)
+        {
+            GuiManager.Instance.Calibrate();
+        }
+
         EngineHost.Tick();
         return PlayerFactory.GetMineHelicopter();
     }
@@ -111,16 +116,12 @@ public class RoundTests
         Helicopter mine = StartMission(new MissionDescriptionTrainingFreeFly());
         float height = mine.Transform.position.y;
 
-        float[] heights = { 250f, 300f, 360f, 360f };
-        TouchPhase[] phases = { TouchPhase.Began, TouchPhase.Moved, TouchPhase.Moved, TouchPhase.Ended };
-        for (int i = 0; i < phases.Length; i++)
+        var commands = new Commands(new StringWriter());
+        foreach (string line in new[] { "touch 480 400", "touch 480 200", "touch", "seconds 1" })
         {
-            Input.SetTouches(new Touch(1, new Vector2(480f, heights[i]), phases[i]));
-            EngineHost.Tick();
+            commands.Run(line);
         }
 
-        Input.SetTouches();
-        Seconds(1f);
         Assert.True(mine.Transform.position.y > height + 10f);
         Assert.True(mine.HelicopterInfo.Energy < mine.HelicopterInfo.MaxEnergy);
     }
@@ -204,15 +205,16 @@ public class RoundTests
     }
 
     [Fact]
-    public void TutorialGoesOnWhenTheHelicopterClimbs()
+    public void TutorialOnAPhoneGoesOnWhenTheStickClimbs()
     {
-        Helicopter mine = StartMission(new MissionDescriptionTutorial());
+        Helicopter mine = StartMission(new MissionDescriptionTutorial(), withPad: false);
         Seconds(0.5f);
         Assert.Equal(new Vector3(-340f, 150f, 1000f), mine.Transform.position);
         Assert.Contains(LocalizationManager.ToLocalizedString(LocalizationKey.TutorialJoystickAltitudeUp), GUI.ScreenText());
 
-        SixtyBeat.State.y1 = 1f;
-        Seconds(1.5f);
+        var commands = new Commands(new StringWriter());
+        commands.Run("touch 160 400");
+        commands.Run("seconds 1.5");
 
         Assert.Contains(LocalizationManager.ToLocalizedString(LocalizationKey.TutorialJoystickAltitudeDown), GUI.ScreenText());
     }

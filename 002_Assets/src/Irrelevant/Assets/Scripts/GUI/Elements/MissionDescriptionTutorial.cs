@@ -125,12 +125,20 @@ namespace Irrelevant.Assets.Scripts.GUI.Elements
         }
 
         /// <summary>
-        /// The opening step is started here; the mission is won when the repair kit is taken.
+        /// The opening step is started here (on a phone it calibrates); the mission is won when the
+        /// repair kit is taken.
         /// </summary>
         public override MissionStateBase[] GetMissionStates(MissionManager manager)
         {
             BonusObjectManager.DestroyAllObjects();
             new MissionTutorialMain().Init(manager);
+            if (Version.IsMobileOs)
+            {
+                // The device's rest position is taken as the tutorial begins, as the calibrate button
+                // would: its first lessons hide that button and read the stick only once calibrated.
+                GuiManager.Instance.Calibrate();
+            }
+
             var repairKit = new MissionTutorialRepairKit();
             repairKit.MissionStateEnded += delegate { OnMissionWin(new System.EventArgs()); };
             missionStates = new MissionStateBase[] { new MissionTutorialUpDown(), new MissionTutorialMotionGesture(), repairKit };
