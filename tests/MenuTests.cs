@@ -195,9 +195,8 @@ public class MenuTests
     public void MobileStoreLocksItsButtonsUntilTheUnpaidAnswer()
     {
         Boot("Ace", RuntimePlatform.Android);
-        EngineHost.SendMessageTo("StoreKitManager", "productsReceived", "gold100|0.99|$|1|100");
 
-        Run("clickat 800 20", "wait 15", "click Buy 100");
+        Run("clickat 800 20", "wait 15", "click Buy 50 gold");
         Assert.True(GuiMenuPurchase.IsPurchaseButtonPressed);
         Assert.True(Shows("..."));
 

@@ -1,8 +1,11 @@
-// Stand-in for the app store (StoreKit) plugin binding: there is no store here, so product requests fail
-// and every purchase answers unpaid (cancelled). Answers reach the game as the native plugin's would: a
-// message by name to the "StoreKitManager" game object, on the frame after the request.
+// Stand-in for the app store (StoreKit) plugin binding: no store is reached here. Product requests are
+// answered with the products of the data file beside it (StoreKitProducts.txt, placeholder prices) and every
+// purchase answers unpaid (cancelled). Answers reach the game as the native plugin's would: a message by name
+// to the "StoreKitManager" game object, on the frame after the request.
 using System;
 using System.Collections;
+using System.IO;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>The app store binding</summary>
@@ -30,13 +33,14 @@ public static class StoreKitBinding
         return true;
     }
 
-    /// <summary>Asks the store for its products (comma-separated identifiers, none for all): there is no store, so the request fails</summary>
+    /// <summary>Asks the store for its products: answered with the data file's, one a line as the store sends them</summary>
     public static void requestProductData(string productIdentifiers)
     {
-        Answer("productsRequestDidFail", "No store on this machine");
+        string[] lines = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "StoreKitProducts.txt"));
+        Answer("productsReceived", string.Join("\n", lines.Where(line => line.Length > 0 && !line.StartsWith("#"))));
     }
 
-    /// <summary>Buys a product: there is no store, so it is answered as cancelled (unpaid)</summary>
+    /// <summary>Buys a product: no store is reached, so it is answered as cancelled (unpaid)</summary>
     public static void purchaseProduct(string productIdentifier, int quantity)
     {
         Answer("productPurchaseCancelled", "Purchases are not available");
