@@ -303,14 +303,14 @@ public class GameContent : UnityBehaviour
 
     /// <summary>
     /// The round is over: the pay and the awards of the round, then the results page. A dedicated
-    /// server starts the next round at once.
+    /// server loads the next round, on the next map, at once.
     /// </summary>
     [RPC]
     protected void RpcRoundFinished(string rating)
     {
         if (AutoLoadedServer.IsAutoLoadedServer)
         {
-            StartAutoRound();
+            PlayerFactory.LoadGame();
             return;
         }
 

@@ -250,7 +250,7 @@ public class PlayerFactory : UnityBehaviour
   {
     PlayerFactory.MissionDescription = (MissionDescriptionBase) null;
     Network.RemoveRPCsInGroup(PlayerFactory.Instance.NetworkView.group);
-    if (AutoLoadedServer.IsAutoLoadedServer)
+    if (AutoLoadedServer.IsAutoLoadedServer && (Object) GameContent.Instance != (Object) null)
       AutoLoadedServer.ChangeMap();
     PlayerFactory.Instance.RpcBufferedCall(Assets.Scripts.Utils.RpcFunction.RpcLoadLevel, new object[3]
     {

@@ -69,14 +69,7 @@ namespace Scripts.Utils
             map = (Level)(args.Length >= 8 ? Convert.ToInt32(args[7]) : 1);
             ServerPort = args.Length >= 9 ? Convert.ToInt32(args[8]) : ServerStartPort;
             Options.GameType = (GameType)(args.Length >= 10 ? Convert.ToInt32(args[9]) : 0);
-
-            // A dedicated server needs a pilot with a helicopter before a game can load, so one is
-            // created on first run.
-            if (IsAutoLoadedServer && Profile.Pilot == null)
-            {
-                PilotHelper.CreateNewPilot("AutoPilot");
-                ProfileHelicopterHelper.BuyHelicopter(HelicopterModelType.Md500, false);
-            }
+            CreateServerPilot();
         }
 
         /// <summary>
@@ -134,6 +127,19 @@ namespace Scripts.Utils
             }
         }
 
+        /// <summary>
+        /// A dedicated or tournament server needs a pilot with a helicopter before a game can load, so
+        /// one is created on first run.
+        /// </summary>
+        private static void CreateServerPilot()
+        {
+            if (IsAutoLoadedServer && Profile.Pilot == null)
+            {
+                PilotHelper.CreateNewPilot("AutoPilot");
+                ProfileHelicopterHelper.BuyHelicopter(HelicopterModelType.Md500, false);
+            }
+        }
+
         private static void DisableSound()
         {
             Profile.ProfileData.SoundVolume = 0;
@@ -163,6 +169,7 @@ namespace Scripts.Utils
                         Options.NewServerName = "Tournament" + TournamentGame.Id;
                         Options.MaxPlayersWithoutServerCurrent = TournamentGame.Players.Count;
                         IsAutoLoadedServer = true;
+                        CreateServerPilot();
                     }
                 });
         }
