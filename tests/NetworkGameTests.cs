@@ -4,10 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Game;
+using Scripts.Utils;
 using UnityEngine;
 using Xunit;
 
@@ -22,7 +24,8 @@ public class NetworkGameTests
     [Fact]
     public void DedicatedServerRegistersAndStartsTheRoundForAPlayerWhoPressesPlay()
     {
-        Process server = StartGame(string.Empty, "NetTest", "10", "100", "100", "3", "0", "1", "10431");
+        int port = FreePorts.Take(1)[0];
+        Process server = StartGame(string.Empty, "NetTest", "10", "100", "100", "3", "0", "1", port.ToString());
         try
         {
             Boot();
@@ -33,7 +36,7 @@ public class NetworkGameTests
             NetworkManager.JoinGame();
             Frames(() => GameContent.Instance != null && GameContent.Instance.PlayersRating != null, 20);
 
-            Assert.Equal(10431, GameContent.ActiveServer.Port);
+            Assert.Equal(port, GameContent.ActiveServer.Port);
             Assert.Equal(GameContent.Instance.Map.ToString(), EngineHost.LoadedLevelName);
             Assert.Equal(PlayerFactory.UserId, PlayerFactory.GetMineHelicopter().UserId);
             Assert.True(GameContent.Instance.PlayersRating.LeftGameTime > 60f);
@@ -41,6 +44,39 @@ public class NetworkGameTests
         finally
         {
             Stop(server);
+        }
+    }
+
+    [Fact]
+    public void DedicatedServerPlaysItsMapArgumentFirstThenTheNextMapEachRound()
+    {
+        // This process is the server; what Initialize reads from the command line is set as it would: map 1.
+        StartServers();
+        Application.platform = RuntimePlatform.LinuxPlayer;
+        Host.Configure();
+        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "net-" + Guid.NewGuid() + ".xml");
+        WebTournamentTests.Set("IsAutoLoadedServer", true);
+        WebTournamentTests.Set("ServerPort", FreePorts.Take(1)[0]);
+        typeof(AutoLoadedServer).GetField("map", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, Level.GreatIndustry);
+        Profile.Restore(null);
+        Options.NewServerName = "Rounds";
+        Options.GameTime = 2;
+        try
+        {
+            Host.Boot();
+            Frames(() => GameContent.Instance != null && GameContent.Instance.PlayersRating != null, 20);
+            Assert.Equal("GreatIndustry", EngineHost.LoadedLevelName);
+            Assert.Equal(Level.GreatIndustry, Options.SelectedLevel);
+
+            Frames(() => EngineHost.LoadedLevelName != "GreatIndustry" && GameContent.Instance != null && GameContent.Instance.PlayersRating != null, 20);
+            Assert.Equal("MexicanGulf", EngineHost.LoadedLevelName);
+        }
+        finally
+        {
+            NetworkManager.StopServer();
+            WebTournamentTests.Set("IsAutoLoadedServer", false);
+            typeof(AutoLoadedServer).GetField("isAutoGameLoaded", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+            Options.GameTime = 300;
         }
     }
 
@@ -106,12 +142,13 @@ public class NetworkGameTests
     [Fact]
     public void LobbyChatGoesThroughTheChatServer()
     {
-        Process chat = StartGame(string.Empty, "Lobby", "50", "0", "100", "3", "0", "1", "10432", "3");
+        int port = FreePorts.Take(1)[0];
+        Process chat = StartGame(string.Empty, "Lobby", "50", "0", "100", "3", "0", "1", port.ToString(), "3");
         try
         {
             Boot();
             Frames(() => NetworkManager.IsJoinedChat && Network.isClient, 30);
-            Assert.Equal(10432, Network.connections[0].port);
+            Assert.Equal(port, Network.connections[0].port);
 
             NetworkManager.SendChatMessage("hello");
 
@@ -126,7 +163,8 @@ public class NetworkGameTests
     [Fact]
     public void AHelicopterTheServerNeverConfirmsIsMadeAgainAtMostThreeTimes()
     {
-        Process server = StartGame(string.Empty, "Silent", "10", "100", "100", "3", "0", "1", "10433");
+        int port = FreePorts.Take(1)[0];
+        Process server = StartGame(string.Empty, "Silent", "10", "100", "100", "3", "0", "1", port.ToString());
         try
         {
             Boot();
@@ -135,7 +173,7 @@ public class NetworkGameTests
             // Between this player and the server every instantiation this player sends is lost.
             TcpListener relay = new TcpListener(IPAddress.Loopback, 0);
             relay.Start();
-            new Thread(() => Relay(relay.AcceptTcpClient(), new TcpClient("127.0.0.1", 10433))) { IsBackground = true }.Start();
+            new Thread(() => Relay(relay.AcceptTcpClient(), new TcpClient("127.0.0.1", port))) { IsBackground = true }.Start();
             NetworkManager.ConnectPersonGame("127.0.0.1", ((IPEndPoint)relay.LocalEndpoint).Port);
             Frames(() => GameContent.Instance != null && GameContent.Instance.IsHelicopterInstantiated && GameContent.Instance.PlayersRating != null, 20);
 
@@ -216,7 +254,7 @@ public class NetworkGameTests
     /// <summary>
     /// Runs frames in real time, as the other program does, until done.
     /// </summary>
-    private static void Frames(Func<bool> done, double seconds)
+    internal static void Frames(Func<bool> done, double seconds)
     {
         Stopwatch clock = Stopwatch.StartNew();
         while (!done())

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using Game;
 using Irrelevant.Assets.Scripts.Utils.Network;
 using Plugins.GameCenter;
 using Plugins.Json;
@@ -17,13 +18,15 @@ public class WebTournamentTests : IDisposable
 {
     public void Dispose()
     {
+        NetworkManager.StopServer();
+        typeof(AutoLoadedServer).GetField("isAutoGameLoaded", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
         Set("IsAutoLoadedServer", false);
         Set("TournamentGame", null);
         Set("TournamentGameId", 0);
         WebServers.Stop();
     }
 
-    private static void Set(string property, object value)
+    internal static void Set(string property, object value)
     {
         typeof(AutoLoadedServer).GetProperty(property).SetValue(null, value);
     }
@@ -61,6 +64,26 @@ public class WebTournamentTests : IDisposable
         Assert.Equal(TournamentGameStatus.Started, stored.Status);
         Assert.Equal(40012, stored.Server.Port);
         Assert.False(EngineHost.QuitRequested);
+    }
+
+    [Fact]
+    public void TournamentServerOnAFreshMachineMakesItsPilotAndPlaysMexicanGulf()
+    {
+        WebServers.Start();
+        Application.platform = RuntimePlatform.LinuxPlayer;
+        Host.Configure();
+        Profile.Restore(string.Empty);
+        // A client until its game's details come.
+        Host.Boot();
+
+        LoadDetails(1);
+        WebServers.PumpUntil(() => AutoLoadedServer.IsAutoLoadedServer);
+        // The fixed port of the game may be held by a tournament server running here: a free one.
+        Set("ServerPort", FreePorts.Take(1)[0]);
+        NetworkGameTests.Frames(() => GameContent.Instance != null && GameContent.Instance.PlayersRating != null, 30);
+
+        Assert.Equal("MexicanGulf", EngineHost.LoadedLevelName);
+        Assert.Equal("AutoPilot", Profile.Pilot.Name);
     }
 
     [Fact]
