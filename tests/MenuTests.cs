@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Scripts.Utils;
@@ -48,7 +49,7 @@ public class MenuTests
     /// <summary>Money as the menus write it; the price table may hold a server's prices kept in an earlier profile</summary>
     private static string Silver(int money)
     {
-        return money.ToString("N0", System.Globalization.CultureInfo.InvariantCulture);
+        return money.ToString("N0", CultureInfo.InvariantCulture);
     }
 
     private static bool Shows(string text)
@@ -230,6 +231,25 @@ public class MenuTests
 
         Assert.Equal(Language.Korean, Profile.ProfileData.Language);
         Assert.True(Shows("설정"));
+    }
+
+    [Fact]
+    public void DefaultsTakeTheSystemLanguage()
+    {
+        Boot("Ace");
+        CultureInfo culture = CultureInfo.CurrentUICulture;
+        CultureInfo.CurrentUICulture = new CultureInfo("de-DE");
+        try
+        {
+            Run("click SETTINGS", "wait 15", "click Defaults", "wait 1");
+        }
+        finally
+        {
+            CultureInfo.CurrentUICulture = culture;
+        }
+
+        Assert.Equal(Language.German, Profile.ProfileData.Language);
+        Assert.True(Shows("EINSTELLUNGEN"));
     }
 
     [Fact]

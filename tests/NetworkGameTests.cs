@@ -73,9 +73,7 @@ public class NetworkGameTests
         }
         finally
         {
-            NetworkManager.StopServer();
-            WebTournamentTests.Set("IsAutoLoadedServer", false);
-            typeof(AutoLoadedServer).GetField("isAutoGameLoaded", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+            WebTournamentTests.StopAutoLoadedServer();
             Options.GameTime = 300;
         }
     }

@@ -18,12 +18,19 @@ public class WebTournamentTests : IDisposable
 {
     public void Dispose()
     {
-        NetworkManager.StopServer();
-        typeof(AutoLoadedServer).GetField("isAutoGameLoaded", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
-        Set("IsAutoLoadedServer", false);
+        StopAutoLoadedServer();
         Set("TournamentGame", null);
         Set("TournamentGameId", 0);
         WebServers.Stop();
+    }
+
+    /// <summary>Ends what an auto-loaded server run in this process leaves: its server, its state, the sound it turned off</summary>
+    internal static void StopAutoLoadedServer()
+    {
+        NetworkManager.StopServer();
+        typeof(AutoLoadedServer).GetField("isAutoGameLoaded", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+        Set("IsAutoLoadedServer", false);
+        AudioManager.CanPlay = true;
     }
 
     internal static void Set(string property, object value)

@@ -111,6 +111,8 @@ public class WebVersionCheckTests : IDisposable
     {
         string data = Start();
         File.AppendAllText(Path.Combine(data, "Blocked.txt"), Options.DeviceUniqueId + "|Cheating\n");
+        // The same device with a fresh prefs file, as another program on this machine
+        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
 
         Check(false);
 

@@ -1,4 +1,3 @@
-using System;
 using Assets.Scripts.Device;
 using Scripts.Utils;
 using UnityEngine;
@@ -9,7 +8,6 @@ using UnityEngine;
 /// </summary>
 public static class Options
 {
-    private const string KeyDeviceUniqueId = "device";
     private static Level selectedLevel = Level.GreatIndustry;
 
     static Options()
@@ -28,19 +26,11 @@ public static class Options
     }
 
     /// <summary>
-    /// Made once on this device and kept in the player preferences.
+    /// The device's own id, whatever its player preferences hold.
     /// </summary>
     public static string DeviceUniqueId
     {
-        get
-        {
-            if (!PlayerPrefs.HasKey(KeyDeviceUniqueId))
-            {
-                PlayerPrefsHelper.SetString(KeyDeviceUniqueId, Guid.NewGuid().ToString("N"), true);
-            }
-
-            return PlayerPrefs.GetString(KeyDeviceUniqueId);
-        }
+        get { return SystemInfo.deviceUniqueIdentifier; }
     }
 
     /// <summary>

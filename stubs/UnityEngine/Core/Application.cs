@@ -1,6 +1,7 @@
-// Stand-in for the Unity engine's Application: platform and language settings, level loading through
+// Stand-in for the Unity engine's Application: the platform setting, the system's language, level loading through
 // EngineHost, quitting and opening addresses (printed, since no browser is started).
 using System;
+using System.Globalization;
 
 namespace UnityEngine
 {
@@ -10,8 +11,24 @@ namespace UnityEngine
         /// <summary>Platform the game runs on; a setting of the stand-in (this machine is a standalone desktop)</summary>
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
 
-        /// <summary>Language of the operating system; a setting of the stand-in</summary>
-        public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
+        /// <summary>
+        /// Language of the operating system: the process's UI culture (e.g. LANG=de_DE.UTF-8), English where it is
+        /// none of the languages named here
+        /// </summary>
+        public static SystemLanguage systemLanguage
+        {
+            get
+            {
+                CultureInfo culture = CultureInfo.CurrentUICulture;
+                if (culture.TwoLetterISOLanguageName == "sr" || culture.TwoLetterISOLanguageName == "hr" || culture.TwoLetterISOLanguageName == "bs")
+                {
+                    return SystemLanguage.SerboCroatian;
+                }
+
+                SystemLanguage language;
+                return Enum.TryParse(culture.EnglishName.Split(' ')[0], out language) ? language : SystemLanguage.English;
+            }
+        }
 
         /// <summary>Loads a level by name; the operation is done at the end of the frame</summary>
         public static AsyncOperation LoadLevelAsync(string levelName)
