@@ -204,6 +204,8 @@ public class NetworkGameTests
         }
 
         PlayerFactory.ClearGameData();
+        // A training flown earlier in this process ended without the menu, which forgets its mission.
+        typeof(PlayerFactory).GetProperty("MissionDescription").SetValue(null, null);
         Host.Boot();
     }
 
