@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
@@ -23,10 +22,8 @@ public class HudTests : System.IDisposable
     /// </summary>
     private static GuiManager CreateHud(RuntimePlatform platform)
     {
+        ProfileTests.NewProfile();
         Host.Configure();
-        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".xml");
-        Profile.SynchronizeWithPlayerPrefsOnDemandOnly = false;
-        Profile.Restore(string.Empty);
         Application.platform = platform;
         PlayerFactory.ClearGameData();
         typeof(PlayerFactory).GetProperty("MissionDescription").SetValue(null, null);

@@ -1,6 +1,5 @@
-using System;
-using System.IO;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Scripts.Utils;
@@ -19,11 +18,9 @@ public class MenuTests
     /// <summary>A fresh profile (with a pilot of that name unless null), the host's boot, and frames until the menu is drawn</summary>
     private void Boot(string pilotName, RuntimePlatform platform = RuntimePlatform.LinuxPlayer)
     {
+        ProfileTests.NewProfile();
         Host.Configure();
         Application.platform = platform;
-        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "menu-" + Guid.NewGuid() + ".xml");
-        Profile.SynchronizeWithPlayerPrefsOnDemandOnly = false;
-        Profile.Restore(string.Empty);
         AlertHelper.RemoveAlert();
         if (pilotName != null)
         {
@@ -52,7 +49,7 @@ public class MenuTests
         return money.ToString("N0", CultureInfo.InvariantCulture);
     }
 
-    private static bool Shows(string text)
+    internal static bool Shows(string text)
     {
         return GUI.DrawCalls.Any(call => call.Visible && call.Text == text);
     }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Scripts.World.Players.Rewards;
 using Game;
@@ -21,11 +20,10 @@ public class MenuTrainingTests : IDisposable
     /// <summary>A fresh profile with a pilot (owning an Md500 unless told), the host's boot as a phone, and frames until the main menu is drawn</summary>
     private void Boot(bool withHelicopter = true)
     {
+        ProfileTests.NewProfile();
         Host.Configure();
         // A phone: on the desktop the code has no flight axes.
         Application.platform = RuntimePlatform.IPhonePlayer;
-        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "training-" + Guid.NewGuid() + ".xml");
-        Profile.Restore(string.Empty);
         AlertHelper.RemoveAlert();
         RewardHelper.ClearRewardsToShow();
         PilotHelper.CreateNewPilot("Ace");
@@ -36,7 +34,7 @@ public class MenuTrainingTests : IDisposable
 
         Host.Boot();
         commands = new Commands(new StringWriter());
-        Frames(() => Shows("TRAINING"));
+        RoundTests.Frames(() => MenuTests.Shows("TRAINING"));
     }
 
     private void Run(params string[] lines)
@@ -47,28 +45,13 @@ public class MenuTrainingTests : IDisposable
         }
     }
 
-    private static bool Shows(string text)
-    {
-        return GUI.DrawCalls.Any(call => call.Visible && call.Text == text);
-    }
-
-    private static void Frames(Func<bool> done)
-    {
-        for (int i = 0; i < 900 && !done(); i++)
-        {
-            EngineHost.Tick();
-        }
-
-        Assert.True(done());
-    }
-
     [Fact]
     public void TrainingStartsFreeFlightWithThePlayersHelicopter()
     {
         Boot();
 
         Run("click TRAINING", "wait 15", "click TESTING", "click Play");
-        Frames(() => EngineHost.LoadedLevelName == PlayerFactory.MissionDescription.Level.ToString() && GameContent.Instance.IsHelicopterInstantiated);
+        RoundTests.Frames(() => EngineHost.LoadedLevelName == PlayerFactory.MissionDescription.Level.ToString() && GameContent.Instance.IsHelicopterInstantiated);
 
         Assert.True(PlayerFactory.IsTrainingFreeFlyMission);
         Assert.NotNull(PlayerFactory.GetMineHelicopter());
@@ -82,7 +65,7 @@ public class MenuTrainingTests : IDisposable
 
         Run("click TRAINING", "wait 15", "click Play");
 
-        Assert.True(Shows("You have to buy a helicopter."));
+        Assert.True(MenuTests.Shows("You have to buy a helicopter."));
         Assert.Equal("Menu", EngineHost.LoadedLevelName);
     }
 
@@ -91,16 +74,16 @@ public class MenuTrainingTests : IDisposable
     {
         Boot();
         Run("click TRAINING", "wait 15", "click TUTORIAL", "click Play");
-        Frames(() => EngineHost.LoadedLevelName == PlayerFactory.MissionDescription.Level.ToString() && GameContent.Instance.IsHelicopterInstantiated);
+        RoundTests.Frames(() => EngineHost.LoadedLevelName == PlayerFactory.MissionDescription.Level.ToString() && GameContent.Instance.IsHelicopterInstantiated);
         EngineHost.Tick();
 
         PlayerFactory.MissionDescription.OnMissionWin(EventArgs.Empty);
         Run("wait");
-        Assert.True(Shows("Mission completed"));
+        Assert.True(MenuTests.Shows("Mission completed"));
         Assert.Equal(55000, Profile.Pilot.Money);
 
         Run("click MISSIONS");
-        Frames(() => EngineHost.LoadedLevelName == "Menu" && Shows("SELECT MISSION"));
+        RoundTests.Frames(() => EngineHost.LoadedLevelName == "Menu" && MenuTests.Shows("SELECT MISSION"));
         Run("click BACK", "wait 15");
         Assert.Equal(GameDialog.MainMenu, DialogsHelper.CurrentDialog);
     }

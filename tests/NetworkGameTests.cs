@@ -192,9 +192,8 @@ public class NetworkGameTests
     internal static void Boot()
     {
         Application.platform = RuntimePlatform.IPhonePlayer;
+        ProfileTests.NewProfile();
         Host.Configure();
-        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "net-" + Guid.NewGuid() + ".xml");
-        Profile.Restore(string.Empty);
         PilotHelper.CreateNewPilot("Bob");
         ProfileHelicopterHelper.BuyHelicopter(HelicopterModelType.Md500, false);
         // What an earlier run in this process left: its helicopters went with its scene, its game data stays.

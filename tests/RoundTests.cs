@@ -28,10 +28,9 @@ public class RoundTests
     private static void BootToMenu(int gameTime, RuntimePlatform platform = RuntimePlatform.IPhonePlayer)
     {
         Application.platform = platform;
+        ProfileTests.NewProfile();
         Host.Configure();
         UnityEngine.Random.seed = 1;
-        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "round-" + Guid.NewGuid() + ".xml");
-        Profile.Restore(string.Empty);
         PilotHelper.CreateNewPilot("Ace");
         ProfileHelicopterHelper.BuyHelicopter(HelicopterModelType.Md500, false);
         RewardHelper.ClearRewardsToShow();
@@ -79,7 +78,7 @@ public class RoundTests
         return helicopter;
     }
 
-    private static void Frames(Func<bool> done, int limit = 900)
+    internal static void Frames(Func<bool> done, int limit = 900)
     {
         for (int i = 0; i < limit && !done(); i++)
         {

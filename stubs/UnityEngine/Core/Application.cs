@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine's Application: the platform setting, the system's language, level loading through
-// EngineHost, quitting and opening addresses (printed, since no browser is started).
+// Stand-in for the Unity engine's Application: the platform setting, the system's language, level loading
+// through EngineHost, quitting and opening addresses (printed, since no browser is started).
 using System;
 using System.Globalization;
 
@@ -20,7 +20,8 @@ namespace UnityEngine
             get
             {
                 CultureInfo culture = CultureInfo.CurrentUICulture;
-                if (culture.TwoLetterISOLanguageName == "sr" || culture.TwoLetterISOLanguageName == "hr" || culture.TwoLetterISOLanguageName == "bs")
+                string code = culture.TwoLetterISOLanguageName;
+                if (code == "sr" || code == "hr" || code == "bs")
                 {
                     return SystemLanguage.SerboCroatian;
                 }
