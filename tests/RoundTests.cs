@@ -172,6 +172,19 @@ public class RoundTests
     }
 
     [Fact]
+    public void InFrontViewARespawnedHelicopterKeepsItsBodyHidden()
+    {
+        Helicopter mine = StartMission(new MissionDescriptionTrainingFreeFly());
+        Profile.ProfileData.CameraView = CameraState.FrontView;
+
+        mine.HelicopterInfo.HitPoints = 0f;
+        Frames(() => !mine.Model.Visible);
+        Frames(() => mine.Model.Visible, 45);
+
+        Assert.False(mine.Model.BodyRenderer.enabled);
+    }
+
+    [Fact]
     public void RoundEndsWhenItsTimeRunsOutAndShowsThePlaces()
     {
         StartMission(new MissionDescriptionTrainingFreeFly(), 3);

@@ -196,7 +196,7 @@ namespace Assets.Resources.Objects.Helicopters.Scripts
                     if (helicopter.IsMine && GuiManager.Instance != null &&
                         GuiManager.Instance.CameraView != CameraState.InCockpit)
                     {
-                        ShowHelicopterBody(value);
+                        ShowHelicopterBody(value && GuiManager.Instance.CameraView != CameraState.FrontView);
                     }
                 }
             }
