@@ -110,8 +110,8 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
 
         /// <summary>
         /// Picks a model from the tens digit of the difficulty. Any tens digit without its own case
-        /// falls through to the strongest model, including low values such as 0 and values of 100
-        /// or more.
+        /// falls through to the strongest model, such as values of 100 or more. Low values get the
+        /// weakest model.
         /// </summary>
         public static HelicopterModelType GetHelicopterModelForBot(
             int difficultnessInPercentage,
@@ -122,7 +122,12 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
             {
                 switch (difficultnessInPercentage / 10)
                 {
+                    case 0:
+                    case 1:
                     case 2:
+                    case 3:
+                    case 4:
+                    case 5:
                         result = HelicopterModelType.Mi24;
                         break;
                     case 6:
@@ -146,7 +151,11 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
             {
                 switch (difficultnessInPercentage / 10)
                 {
+                    case 0:
                     case 1:
+                    case 2:
+                    case 3:
+                    case 4:
                         result = HelicopterModelType.Uh1;
                         break;
                     case 5:
