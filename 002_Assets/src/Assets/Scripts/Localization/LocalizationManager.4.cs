@@ -168,7 +168,7 @@ namespace Assets.Scripts.Localization
                 "Gold medal Bulletproof",
                 "방탄 골드 메달",
                 "Золотая медаль Пуленепробиваемого",
-                "Médaille d’argent « Invulnérable »",
+                "Médaille d’or « Invulnérable »",
                 "Die Goldmedaille des Schußsicheres",
                 "Gold Medal Prueba de balas",
                 "金奖“防弹”"));
@@ -176,8 +176,8 @@ namespace Assets.Scripts.Localization
                 "Is issued to player who was killed in a round five times less than the total received critical damage. Award {0} {1}",
                 "한 라운드에서 받은 크리티컬 데미지가 총 5번 이하로 죽은 플레이어에게 주어집니다. 상 {0} {1}",
                 "Выдается игроку, погибшему за раунд в пять раза меньше, чем полученный суммарный смертельный урон. Премия {0} {1}.",
-                "Délivrée au joueur qui a été tué 3 fois moins souvent que le niveau mortel des dégâts. Prix {0} {1}.",
-                "Die Goldmedaille des Schußsicheres wird dem Spieler erteilt, der während einer Kampfrunde dreifach weniger getötet wird, als den tödlichen Totalverlust. Die Prämie {0} {1}",
+                "Délivrée au joueur qui a été tué 5 fois moins souvent que le niveau mortel des dégâts. Prix {0} {1}.",
+                "Die Goldmedaille des Schußsicheres wird dem Spieler erteilt, der während einer Kampfrunde fünffach weniger getötet wird, als den tödlichen Totalverlust. Die Prämie {0} {1}",
                 "Se otorga a un jugador que fue asesinado en una ronda de cinco veces menor que el total que recibió daños fatales. El Premio {0} {1}",
                 "发给5倍少死亡过比获得致命损失的飞行员.奖 {0} {1}."));
             Dictionary.Add(LocalizationKey.RewardHeadhunterName, new LocalizedString(
