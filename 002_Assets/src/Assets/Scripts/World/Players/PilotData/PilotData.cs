@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Security;
 using System.Text;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
@@ -880,7 +881,7 @@ namespace Assets.Scripts.World.Players.PilotData
 
     /// <summary>
     /// Writes the XML read back by Deserialize; the attribute names must match the constants used
-    /// there. Text values such as names are inserted without XML escaping.
+    /// there. Text values such as names are XML-escaped before they are inserted.
     /// </summary>
     public static string Serialize(List<PilotData> pilots)
     {
@@ -898,7 +899,7 @@ namespace Assets.Scripts.World.Players.PilotData
         sb.Append(string.Format("<{0}{1}{2} {3}=\"{4}\" {5}=\"{6}\" {7}=\"{8}\" {9}=\"{10}\" {11}=\"{12}\" {13}=\"{14}\" {15}=\"{16}\" {17}=\"{18}\" {19}=\"{20}\"",
                                 TagPilot, selectedAttribute,
                                 allClotheAndHatsUnlockedAttribute,
-                                AttributePilotName, pilot.Name,
+                                AttributePilotName, SecurityElement.Escape(pilot.Name),
                                 AttributeMoney, pilot.Money,
                                 AttributeExperience, pilot.Experience,
                                 AttributeFrags, pilot.frags,
@@ -930,7 +931,7 @@ namespace Assets.Scripts.World.Players.PilotData
         sb.Append(SerializeParameter(AttributeVictimLost, pilot.victimLost));
         sb.Append(SerializeParameter(AttributeVictimLeft, pilot.victimLeft));
         sb.Append(SerializeParameter(AttributeBonusesCount, pilot.bonusesCount));
-        sb.Append(SerializeParameter(AttributeDisplayedName, pilot.displayedName));
+        sb.Append(SerializeParameter(AttributeDisplayedName, SecurityElement.Escape(pilot.displayedName)));
         // Gold is written last, from the secure value directly.
         sb.Append(SerializeParameter(AttributeLastApplicationStartedTime, pilot.lastApplicationStartedTime));
         sb.Append(SerializeParameter(AttributeGold, pilot.gold.Value));
