@@ -53,7 +53,7 @@ public class Barrel : UnityBehaviour
                     if(y != null)
                     {
                         Helicopter h = y.gameObject.GetComponent<Helicopter>();
-                        if(h != null)
+                        if(h != null && !isExploded)
                         {
                             Explode(h.UserId);
                         }
@@ -106,6 +106,7 @@ public class Barrel : UnityBehaviour
     public void Explode(int PlayerId)
     {
         isExploded = true;
+        hitPoints = 0;
         hitOwner = PlayerId;
         base.enabled = true;
         if (Exploded != null)
