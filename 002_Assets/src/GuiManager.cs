@@ -391,6 +391,7 @@ public class GuiManager : UnityBehaviour
                 }
                 else
                 {
+                    result = false;
                     isBeginBackView = false;
                     backCameraTimer = 0;
                 }
