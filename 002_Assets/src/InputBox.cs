@@ -292,12 +292,13 @@ public class InputBox
     {
         if (!Version.IsMobileOs)
         {
-            // Fires on any event with these key codes during OnGui, which can call onTextEntered
-            // more than once per press.
-            if (Event.current.keyCode == KeyCode.KeypadEnter || Event.current.keyCode == KeyCode.Return)
+            // Fires only on the key-down event with these key codes during OnGui, so each press
+            // is handled once.
+            if (Event.current.type == EventType.KeyDown &&
+                (Event.current.keyCode == KeyCode.KeypadEnter || Event.current.keyCode == KeyCode.Return))
                 OnOkClick();
 
-            if (Event.current.keyCode == KeyCode.Escape)
+            if (Event.current.type == EventType.KeyDown && Event.current.keyCode == KeyCode.Escape)
                 OnCancelClick();
         }
     }

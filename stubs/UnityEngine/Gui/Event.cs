@@ -14,5 +14,18 @@ namespace UnityEngine
 
         /// <summary>The key that went down this frame, else KeyCode.None</summary>
         public KeyCode keyCode { get; }
+
+        /// <summary>KeyDown when a key went down this frame, else Repaint</summary>
+        public EventType type
+        {
+            get { return keyCode == KeyCode.None ? EventType.Repaint : EventType.KeyDown; }
+        }
+    }
+
+    /// <summary>Kinds of GUI event</summary>
+    public enum EventType
+    {
+        KeyDown,
+        Repaint
     }
 }
