@@ -550,6 +550,7 @@ namespace Irrelevant.Assets.Scripts.World.Players  {
 
         private void ClearDisconnectedPlayers(IEnumerable<Helicopter> helicopters) {
             List<int> helicoptersIds = (from h in helicopters
+                                        where h != null
                                         select h.UserId).ToList();
             // Keys are copied so removal during the loop does not break enumeration.
             List<int> playersIds = players.Keys.ToList();
