@@ -48,6 +48,36 @@ public class NetworkRulesTests
         Assert.Equal("Busy", GameContent.ActiveServer.Name);
     }
 
+    [Fact]
+    public void AServerListRefreshEndsWhenTheMasterServerCannotBeReached()
+    {
+        NetworkGameTests.Boot();
+        NetworkGameTests.StartServers();
+        for (int i = 0; i < 300 && (NetworkManager.UpdatePath != string.Empty || NetworkManager.IsRefreshingServers); i++)
+        {
+            Game.Host.RunRealTimeFrame();
+        }
+
+        // The next refresh goes where nothing listens.
+        string ipAddress = MasterServer.ipAddress;
+        int port = MasterServer.port;
+        MasterServer.ipAddress = "127.0.0.1";
+        MasterServer.port = FreePorts.Take(1)[0];
+        for (int i = 0; i < 1000 && !NetworkManager.IsRefreshingServers; i++)
+        {
+            EngineHost.Tick();
+        }
+
+        for (int i = 0; i < 1000 && NetworkManager.IsRefreshingServers; i++)
+        {
+            EngineHost.Tick();
+        }
+
+        MasterServer.ipAddress = ipAddress;
+        MasterServer.port = port;
+        Assert.False(NetworkManager.IsRefreshingServers);
+    }
+
     private static OnlineServerInformation Online(string name, int port, int players)
     {
         string comment = new ServerInformation { Name = name, Port = port, MaxConnections = 10 }.GenerateInformationString();

@@ -536,6 +536,7 @@ public class NetworkManager : UnityBehaviour
     protected override void OnFailedToConnectToMasterServer(NetworkConnectionError info)
     {
         WriteToLog("OnFailedToConnectToMasterServer:" + info);
+        isRefreshingOnlineServers = false;
         if (!AutoLoadedServer.IsAutoLoadedServer)
         {
             needInitServers = true;
