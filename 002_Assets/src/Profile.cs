@@ -57,7 +57,7 @@ public static class Profile
             int index = Pilots.Count - 1;
             for (int i = 0; i < Pilots.Count; i++)
             {
-                if (Pilot.Equals(Pilots[i]))
+                if (Pilot != null && Pilot.Equals(Pilots[i]))
                 {
                     index = i;
                 }
