@@ -13,7 +13,7 @@ public class WaterHightDetailRenderTexture : UnityBehaviour
 	
 	/// <summary>
 	/// Static, so only the first instance creates the reflection camera. Later instances skip that
-	/// setup, and their camera fields stay unset.
+	/// setup and take their camera fields from the existing camera object.
 	/// </summary>
 	private static GameObject waterCameraObject = null;
 	
@@ -95,6 +95,13 @@ public class WaterHightDetailRenderTexture : UnityBehaviour
 
     private void InitReflectionCamera()
     {
+        if (waterCameraObject != null)
+        {
+            waterCameraTrans = waterCameraObject.transform;
+            mainCameraTrans = Camera.mainCamera.transform;
+            waterCamera = waterCameraObject.GetComponent<Camera>();
+            rt = waterCamera.targetTexture;
+        }
         if (waterCameraObject==null)
         {
             waterCameraObject = new GameObject("RenderToTextureWaterCamera");
