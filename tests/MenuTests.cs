@@ -10,7 +10,7 @@ using Game;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The menus as the host joins them: boot, pilots, shop, armament, store, settings (M1-M5, P2-P6)</summary>
+/// <summary>The menus as the host joins them: boot, pilots, shop, armament, store, settings</summary>
 public class MenuTests
 {
     private Commands commands;

@@ -6,7 +6,7 @@ using Game;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The missions flown alone, from the main menu to the won mission's page (G1, G2)</summary>
+/// <summary>The missions flown alone, from the main menu to the won mission's page</summary>
 public class MenuTrainingTests : IDisposable
 {
     private readonly RuntimePlatform platform = Application.platform;

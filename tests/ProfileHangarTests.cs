@@ -4,7 +4,7 @@ using Assets.Scripts.World.Players.PilotData.Skins;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Buying, selling, upgrades and skins (P2, P3, P5, D3)</summary>
+/// <summary>Buying, selling, upgrades and skins</summary>
 public class ProfileHangarTests
 {
     [Fact]

@@ -8,7 +8,7 @@ using Assets.Scripts.World.Players.Rewards;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Boosts (P4), medals (P7), prices (D2) and texts (D4)</summary>
+/// <summary>Boosts, medals, prices and texts</summary>
 public class ProfileRewardTests
 {
     [Fact]

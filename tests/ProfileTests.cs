@@ -6,7 +6,7 @@ using Assets.Scripts.World.Players.PilotData;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Pilot profile store (P1) and ranks (D1)</summary>
+/// <summary>Pilot profile store and ranks</summary>
 public class ProfileTests
 {
     /// <summary>A fresh engine, an empty PlayerPrefs file and an empty profile; returns the file</summary>

@@ -12,7 +12,7 @@ using Irrelevant.Assets.Scripts.World.Projectile;
 using UnityEngine;
 using Xunit;
 
-/// <summary>A round flown on this machine: free flight and the tutorial (G1–G8, G10–G15)</summary>
+/// <summary>A round flown on this machine: free flight and the tutorial</summary>
 public class RoundTests
 {
     /// <summary>An AI helicopter flown here: it does not read the player's controls</summary>

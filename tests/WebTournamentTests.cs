@@ -11,7 +11,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// S4: the tournament server's calls to the game center. AutoLoadedServer reads the game id from the
+/// The tournament server's calls to the game center. AutoLoadedServer reads the game id from the
 /// command line, which a test cannot set, so its id is set and the load started as Initialize does.
 /// </summary>
 public class WebTournamentTests : IDisposable

@@ -5,7 +5,7 @@ using Assets.Scripts.Utils.Price;
 using UnityEngine;
 using Xunit;
 
-/// <summary>S1: NetworkManager's version check against LastVersion.ashx</summary>
+/// <summary>NetworkManager's version check against LastVersion.ashx</summary>
 public class WebVersionCheckTests : IDisposable
 {
     /// <summary>The price table as it was before the test</summary>
