@@ -1,3 +1,4 @@
+using Assets.Scripts.Utils;
 using UnityEngine;
 
 public class Barrel : UnityBehaviour
@@ -39,9 +40,9 @@ public class Barrel : UnityBehaviour
     protected override void OnCollisionEnter(Collision collisionInfo)
     {
         int layer = collisionInfo.collider.gameObject.layer;
-		// Layer 8 colliders sit three parents below the Helicopter component; the helicopter's
+		// Helicopter-layer colliders sit three parents below the Helicopter component; the helicopter's
 		// user id is blamed for the blast.
-		if(layer == 8)
+		if(layer == (int)Layer.Helicopter)
         {
             Transform t =  collisionInfo.collider.gameObject.transform.parent;
             if(t != null)
@@ -61,7 +62,7 @@ public class Barrel : UnityBehaviour
                 }
             }
 		}
-		else if (layer == 12)
+		else if (layer == (int)Layer.Explosion)
 		{
 			var expl = collisionInfo.collider.gameObject.GetComponent<ExplosionNew>();
 			if (expl != null && !isExploded)
@@ -73,15 +74,15 @@ public class Barrel : UnityBehaviour
     private void RayCastHit(RaycastHit rayCastHit)
     {
         int layer = rayCastHit.collider.gameObject.layer;
-		// On layer 4 the barrel hides itself, stops updating and is destroyed after 5 seconds.
-		if (layer == 4)
+		// On the water layer the barrel hides itself, stops updating and is destroyed after 5 seconds.
+		if (layer == (int)Layer.Water)
         {
             Destroy(gameObject, 5f);
             base.enabled = false;
             base.renderer.enabled = false;
             particleSystem.Stop();
         }
-		else if (layer == 11)
+		else if (layer == (int)Layer.Barrel)
         {//others barrels...
             Barrel barrel = rayCastHit.collider.gameObject.GetComponent<Barrel>();
             if(barrel != null)
@@ -96,7 +97,7 @@ public class Barrel : UnityBehaviour
     protected override void Start()
     {
         name = "Barrel";
-        gameObject.layer = 11;
+        gameObject.layer = (int)Layer.Barrel;
         // Update stays off until Explode turns it on, so resting barrels cost no per-frame work.
         base.enabled = false;
         ParticleSystemTransform = Transform.GetChild(0);
@@ -136,9 +137,9 @@ public class Barrel : UnityBehaviour
     }
     private void Update()
     {
-		// Sweeps a radius-1 sphere along this frame's movement, using layer mask 2832, before
-		// moving the barrel.
-		if (Physics.SphereCast(Transform.position, 1, velocity, out barrelStepHit, (velocity * Time.deltaTime).magnitude, 2832))
+		// Sweeps a radius-1 sphere along this frame's movement, over the layers projectiles can hit,
+		// before moving the barrel.
+		if (Physics.SphereCast(Transform.position, 1, velocity, out barrelStepHit, (velocity * Time.deltaTime).magnitude, (int)LayerBitMask.ProjectileHitable))
         {
             RayCastHit(barrelStepHit);
         }

@@ -1,3 +1,4 @@
+using Assets.Scripts.Utils;
 using UnityEngine;
 
 public class BulletWeapon : Weapon
@@ -28,7 +29,7 @@ public class BulletWeapon : Weapon
         Ray r = new Ray(transform.position, calc);
 		RaycastHit hit;
 		// Casts twice the last frame's travel ahead, so fast bullets do not skip thin colliders.
-		if(Physics.Raycast(r, out hit, calc.magnitude * 2f, 2832))
+		if(Physics.Raycast(r, out hit, calc.magnitude * 2f, (int)LayerBitMask.ProjectileHitable))
 		{
             ProjectileFactory.InstantiateBulletHitEffect(hit.point);
             PlayerGameObject target = hit.transform.gameObject.GetComponent<HelicopterControlBot>();

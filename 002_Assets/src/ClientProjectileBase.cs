@@ -1,3 +1,4 @@
+using Assets.Scripts.Utils;
 using UnityEngine;
 
 /// <summary>
@@ -65,8 +66,8 @@ public abstract class ClientProjectileBase : ProjectileBase
         Ray ray = new Ray(PrevPosition, direction);
         RaycastHit hit;
 
-        // Layer mask 2832 restricts the ray to the layers selected by those bits.
-        if (Physics.Raycast(ray, out hit, direction.magnitude, 2832))
+        // The mask restricts the ray to the layers projectiles can hit.
+        if (Physics.Raycast(ray, out hit, direction.magnitude, (int)LayerBitMask.ProjectileHitable))
         {
 			#region Проверка попадания снаряда по цели.
             // Hits are checked only by the shooter's client, or by any client when offline.

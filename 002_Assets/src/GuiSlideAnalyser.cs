@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
+using Assets.Scripts.Utils;
 using UnityEngine;
 
 /// <summary>
@@ -102,9 +103,9 @@ internal class GuiSlideAnalyser
 				Helicopter mineHelicopter = PlayerFactory.GetMineHelicopter();
 				RaycastHit raycastHit;
 				bool flag = true;
-				// Layer mask 16 limits the ground check to layer 4; only ground within
+				// The water-layer mask limits the ground check to layer 4; only ground within
 				// MinSlideDistance below the body counts.
-				if(Physics.Raycast(mineHelicopter.Model.Body.position,Vector3.down, out raycastHit,MinSlideDistance,16))
+				if(Physics.Raycast(mineHelicopter.Model.Body.position,Vector3.down, out raycastHit,MinSlideDistance,(int)LayerBitMask.Water))
 				{
 					mineHelicopter.PhysicsControlAxis.CalmSpeed = 3f;
 					// Descent scales with ground clearance: a hit at 37.5 gives Vertical -3.5, so

@@ -236,7 +236,7 @@ public class PlayerFactory : UnityBehaviour
   public static bool IsHelicopterVisible(Vector3 ourPosition, Vector3 forward)
   {
     RaycastHit hitInfo;
-    if (Physics.SphereCast(ourPosition, 5f, forward, out hitInfo, forward.magnitude, 16) && hitInfo.collider != (Object) null)
+    if (Physics.SphereCast(ourPosition, 5f, forward, out hitInfo, forward.magnitude, (int)LayerBitMask.Water) && hitInfo.collider != null)
       return false;
     return true;
   }

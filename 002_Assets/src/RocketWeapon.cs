@@ -1,3 +1,4 @@
+using Assets.Scripts.Utils;
 using UnityEngine;
 
 /// <summary>
@@ -35,7 +36,7 @@ public class RocketWeapon : Weapon
 
         // The ray is twice as long as the last frame's step, so it reaches ahead of the current
         // position.
-        if (Physics.Raycast(ray, out hit, pos.magnitude * 2f, 2832))
+        if (Physics.Raycast(ray, out hit, pos.magnitude * 2f, (int)LayerBitMask.ProjectileHitable))
         {
             GameObject tObject = (GameObject)Instantiate(Resources.Load("Prefabs/eff rocket_kill"));
             tObject.transform.position = hit.point;

@@ -1,3 +1,4 @@
+using Assets.Scripts.Utils;
 using UnityEngine;
 
 /// <summary>
@@ -184,7 +185,7 @@ public class WaterHightDetailRenderTexture : UnityBehaviour
                     }
                     if(waterCameraObject != null)
                         waterCameraObject.active = true; 
-                    cullingMask = 16;
+                    cullingMask = (int)LayerBitMask.Water;
                 break;
 	
     		 case WaterReflectionLevel.Sky:
@@ -214,7 +215,7 @@ public class WaterHightDetailRenderTexture : UnityBehaviour
 			if (dynamicWaterLevel && WaterReflectionHelper.CurrentLevel != WaterReflectionLevel.Off)
             {
                 RaycastHit[] waterLevelRaycast = Physics.RaycastAll(mainCameraTrans.position, -Vector3.up,
-                    GameContent.Instance.MapLimitMax.y, 1<<4);
+                    GameContent.Instance.MapLimitMax.y, (int)LayerBitMask.Water);
 
                 foreach(RaycastHit hit in waterLevelRaycast)
                 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using Assets.Scripts.World.Players.PilotData.Skins;
+using Assets.Scripts.Utils;
 using UnityEngine;
 
 namespace Assets.Resources.Objects.Helicopters.Scripts
@@ -921,9 +922,9 @@ namespace Assets.Resources.Objects.Helicopters.Scripts
                     var ray = new Ray(Body.position, cameraDirection);
 
                     RaycastHit hit;
-                    // Layer mask 1<<4 checks only layer 4. The extra 3 units let a wall just
+                    // The mask checks only the water layer. The extra 3 units let a wall just
                     // behind the camera be detected too.
-                    if (Physics.Raycast(ray, out hit, cameraDirection.magnitude + 3, 1 << 4))
+                    if (Physics.Raycast(ray, out hit, cameraDirection.magnitude + 3, (int)LayerBitMask.Water))
                     {
                         var hitVector = hit.point - Body.position;
                         // The camera is pulled in to 3 units before the hit. If that would leave

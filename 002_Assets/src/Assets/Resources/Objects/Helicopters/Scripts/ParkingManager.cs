@@ -13,8 +13,8 @@ namespace Assets.Resources.Objects.Helicopters.Scripts
 				UnityEngine.RaycastHit rayCastHit;
 
 				// A 10-unit sphere swept 200 units behind from a point 20 units behind the
-				// helicopter, against layer mask 16 only.
-				if (UnityEngine.Physics.SphereCast(ray, 10f, out rayCastHit, 200f, 16))
+				// helicopter, against the water-layer mask only.
+				if (UnityEngine.Physics.SphereCast(ray, 10f, out rayCastHit, 200f, (int)Assets.Scripts.Utils.LayerBitMask.Water))
 				{
 					// Closer means a larger value: a hit at 0 gives 1, at 100 gives 0.5, and at
 					// 200 or more gives 0.
