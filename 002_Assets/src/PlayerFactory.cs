@@ -125,7 +125,7 @@ public class PlayerFactory : UnityBehaviour
 
   public static int GetFreeUserId()
   {
-    if ((Object)GameContent.Instance == (Object)null)
+    if (GameContent.Instance == null)
       return PlayerFactory.ConnectedPlayers.Count + 1;
     int freeUserId = 0;
     Dictionary<int, Helicopter> helicoptersDictionary = PlayerFactory.GetHelicoptersDictionary();
@@ -159,7 +159,7 @@ public class PlayerFactory : UnityBehaviour
   public static Dictionary<int, Helicopter> GetHelicoptersDictionary()
   {
     Dictionary<int, Helicopter> dictionary = new Dictionary<int, Helicopter>();
-    using (List<Helicopter>.Enumerator enumerator = PlayerFactory.GetHelicoptersList(new Team?(), new bool?()).GetEnumerator())
+    using (List<Helicopter>.Enumerator enumerator = PlayerFactory.GetHelicoptersList().GetEnumerator())
     {
       while (enumerator.MoveNext())
       {
@@ -197,17 +197,17 @@ public class PlayerFactory : UnityBehaviour
 
   public static Helicopter GetMineHelicopter()
   {
-    if (!((Object) Helicopter.MineHelicopter != (Object) null) || Helicopter.MineHelicopter.Model == null)
+    if (Helicopter.MineHelicopter == null || Helicopter.MineHelicopter.Model == null)
       return (Helicopter) null;
     return Helicopter.MineHelicopter;
   }
 
   public static List<Helicopter> GetOpponentHelicopters()
   {
-    Team? team = new Team?();
+    Team? team = null;
     if (PlayerFactory.userStartDetails.Team != Team.Undefined)
-      team = new Team?(PlayerFactory.userStartDetails.Team != Team.Team1 ? Team.Team1 : Team.Team2);
-    bool? visible = new bool?(true);
+      team = PlayerFactory.userStartDetails.Team != Team.Team1 ? Team.Team1 : Team.Team2;
+    bool? visible = true;
     return PlayerFactory.GetHelicoptersList(team, visible);
   }
 
@@ -250,7 +250,7 @@ public class PlayerFactory : UnityBehaviour
   {
     PlayerFactory.MissionDescription = (MissionDescriptionBase) null;
     Network.RemoveRPCsInGroup(PlayerFactory.Instance.NetworkView.group);
-    if (AutoLoadedServer.IsAutoLoadedServer && (Object) GameContent.Instance != (Object) null)
+    if (AutoLoadedServer.IsAutoLoadedServer && GameContent.Instance != null)
       AutoLoadedServer.ChangeMap();
     PlayerFactory.Instance.RpcBufferedCall(Assets.Scripts.Utils.RpcFunction.RpcLoadLevel, new object[3]
     {
@@ -308,7 +308,7 @@ public class PlayerFactory : UnityBehaviour
   protected override void Awake()
   {
     PlayerFactory.Instance = this;
-    Object.DontDestroyOnLoad((Object) this);
+    Object.DontDestroyOnLoad(this);
   }
 
   protected override void OnApplicationQuit()
@@ -323,7 +323,7 @@ public class PlayerFactory : UnityBehaviour
 
   protected override void OnFailedToConnect(NetworkConnectionError error)
   {
-    if (PlayerFactory.IsTrainingLoaded || !((Object) GameContent.Instance != (Object) null) || !NetworkManager.IsServerStarted)
+    if (PlayerFactory.IsTrainingLoaded || GameContent.Instance == null || !NetworkManager.IsServerStarted)
       return;
     AlertHelper.AddNotification(LocalizationManager.ToLocalizedString(LocalizationKey.ConnectionLost), true, 5f, true);
     PlayerFactory.GoToMenu();
@@ -341,10 +341,10 @@ public class PlayerFactory : UnityBehaviour
       Team = playerTeam,
       Guid = player.guid
     });
-    Vector3 startPoint = !((Object) GameContent.Instance != (Object) null) ? Vector3.zero : RespawnManager.Instance.GetRespawnPoint(freeUserId);
+    Vector3 startPoint = GameContent.Instance == null ? Vector3.zero : RespawnManager.Instance.GetRespawnPoint(freeUserId);
     float leftGameTime = -1f;
     string startRating = string.Empty;
-    if ((Object) GameContent.Instance != (Object) null)
+    if (GameContent.Instance != null)
     {
       if (AutoLoadedServer.IsAutoLoadedServer || NetworkManager.IsUserOnlineServerStarted == true || NetworkManager.IsLocalServerStarted)
       {
@@ -405,23 +405,23 @@ public class PlayerFactory : UnityBehaviour
 
   private static int GetTeamCount(Team team)
   {
-    if ((Object) GameContent.Instance != (Object) null && Network.isClient)
-      return PlayerFactory.GetHelicoptersList(new Team?(team), new bool?()).Count;
+    if (GameContent.Instance != null && Network.isClient)
+      return PlayerFactory.GetHelicoptersList(team).Count;
     return Enumerable.Where<ConnectedPlayer>((IEnumerable<ConnectedPlayer>) PlayerFactory.ConnectedPlayers, p => p.Team == team).ToList<ConnectedPlayer>().Count;
   }
 
   private static List<Helicopter> GetVisibleHelicopters()
   {
     List<Helicopter> list = new List<Helicopter>();
-    foreach (Helicopter helicopter in PlayerFactory.GetHelicoptersList(new Team?(), new bool?(true)))
+    foreach (Helicopter helicopter in PlayerFactory.GetHelicoptersList(null, true))
     {
-      if (!((Object) helicopter == (Object) null) && helicopter.UserId != PlayerFactory.UserId && helicopter.Model.BodyRenderer.isVisible)
+      if (helicopter != null && helicopter.UserId != PlayerFactory.UserId && helicopter.Model.BodyRenderer.isVisible)
       {
         Transform transform = Camera.main.transform;
         Vector3 position = helicopter.Model.Body.position;
         Vector3 forward = position - transform.position;
         Vector3 cameraPosition = transform.position;
-        if ((double) Vector3.Angle(transform.forward, forward) < 90.0 && PlayerFactory.IsHelicopterVisible(cameraPosition, forward))
+        if (Vector3.Angle(transform.forward, forward) < 90.0 && PlayerFactory.IsHelicopterVisible(cameraPosition, forward))
           list.Add(helicopter);
       }
     }
@@ -446,7 +446,7 @@ public class PlayerFactory : UnityBehaviour
 
   private void CheckServerAvailability()
   {
-    if (PlayerFactory.IsTrainingLoaded || !NetworkRigidbody.IsInactive || ((Object) GameContent.Instance == (Object) null || GameContent.Instance.PlayersRating == null) || (double) GameContent.Instance.PlayersRating.LeftGameTime <= 0.0)
+    if (PlayerFactory.IsTrainingLoaded || !NetworkRigidbody.IsInactive || (GameContent.Instance == null || GameContent.Instance.PlayersRating == null) || GameContent.Instance.PlayersRating.LeftGameTime <= 0.0)
       return;
     AlertHelper.AddNotification(LocalizationManager.ToLocalizedString(LocalizationKey.ServerIsInactive), true, 5f, true);
     PlayerFactory.GoToMenu();
@@ -479,7 +479,7 @@ public class PlayerFactory : UnityBehaviour
     if (!this.timerEnemyIndicators.Tick(Time.deltaTime))
       return;
     GuiManager.Instance.UpdateEnemyIndicators(PlayerFactory.GetVisibleHelicopters());
-    List<Helicopter> list = Enumerable.Where<Helicopter>((IEnumerable<Helicopter>) PlayerFactory.GetHelicoptersList(new Team?(), new bool?()), h => h.UserId != PlayerFactory.userStartDetails.UserId).ToList<Helicopter>();
+    List<Helicopter> list = Enumerable.Where<Helicopter>(PlayerFactory.GetHelicoptersList(), h => h.UserId != PlayerFactory.userStartDetails.UserId).ToList<Helicopter>();
     GuiManager.Instance.UpdateRadar(list);
     this.timerEnemyIndicators.ResetTimer();
   }
@@ -521,7 +521,7 @@ public class PlayerFactory : UnityBehaviour
   [RPC]
   protected void RpcAddChatMessage(int userId, string message)
   {
-    if (!((Object) GameContent.Instance != (Object) null))
+    if (GameContent.Instance == null)
       return;
     GameContent.Instance.AddChatMessage(userId, message);
   }
@@ -529,10 +529,10 @@ public class PlayerFactory : UnityBehaviour
   [RPC]
   protected void RpcAddScore(int playerId, int opponentUserId, int scoreToAdd)
   {
-    if (!((Object) GameContent.Instance != (Object) null))
+    if (GameContent.Instance == null)
       return;
     Helicopter helicopter = PlayerFactory.GetHelicopter(opponentUserId);
-    if ((Object) helicopter != (Object) null)
+    if (helicopter != null)
       helicopter.ShowDeathEffect();
     if (GameContent.Instance.PlayersRating != null)
     {
@@ -551,7 +551,7 @@ public class PlayerFactory : UnityBehaviour
         }
         else
         {
-          if ((Object) GameContent.Instance != (Object) null && GameContent.Instance.MineHelicopterRoundRewards != null)
+          if (GameContent.Instance != null && GameContent.Instance.MineHelicopterRoundRewards != null)
             GameContent.Instance.MineHelicopterRoundRewards.KillHelicopter(helicopter);
           ++Profile.Pilot.Helicopter.FragsInMultiplayer;
         }
@@ -580,7 +580,7 @@ public class PlayerFactory : UnityBehaviour
     Network.isMessageQueueRunning = true;
     Network.SetSendingEnabled(this.NetworkView.group, true);
     DialogsHelper.CurrentDialog = (GameDialog) dlg;
-    PlayerFactory.isNeedToStartGame = (Object) GameContent.Instance != (Object) null;
+    PlayerFactory.isNeedToStartGame = GameContent.Instance != null;
   }
 
   [RPC]
@@ -613,9 +613,9 @@ public class PlayerFactory : UnityBehaviour
     PlayerFactory.userStartDetails.Team = (Team) playerTeam;
     PlayerFactory.userStartDetails.UserId = id;
     PlayerFactory.userStartDetails.RespawnPoint = startPoint;
-    if ((double) leftGameTime > 60.0)
+    if (leftGameTime > 60.0)
     {
-      if ((Object) GameContent.Instance != (Object) null)
+      if (GameContent.Instance != null)
       {
         GameContent.Instance.InitializeRating(leftGameTime, startRating);
       }
@@ -625,7 +625,7 @@ public class PlayerFactory : UnityBehaviour
         PlayerFactory.GoToMenu();
       }
     }
-    else if ((double) leftGameTime >= 0.0)
+    else if (leftGameTime >= 0.0)
     {
       PlayerFactory.DrawWaitForRoundMenu(Mathf.RoundToInt(leftGameTime));
     }
@@ -677,7 +677,7 @@ public class PlayerFactory : UnityBehaviour
 
   private void UpdateGame()
   {
-    if ((Object) GameContent.Instance != (Object) null)
+    if (GameContent.Instance != null)
     {
       if (PlayerFactory.isNeedToStartGame && (NetworkManager.IsServerStarted || PlayerFactory.IsTrainingLoaded || PlayerFactory.userStartDetails.UserId > 0))
         this.StartGame();
