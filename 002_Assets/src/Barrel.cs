@@ -44,16 +44,16 @@ public class Barrel : UnityBehaviour
 		// user id is blamed for the blast.
 		if(layer == (int)Layer.Helicopter)
         {
-            Transform t =  collisionInfo.collider.gameObject.transform.parent;
-            if(t != null)
+            Transform parent =  collisionInfo.collider.gameObject.transform.parent;
+            if(parent != null)
             {
-                Transform x = t.parent;
-                if(x != null)
+                Transform grandparent = parent.parent;
+                if(grandparent != null)
                 {
-                    Transform y = x.parent;
-                    if(y != null)
+                    Transform helicopterRoot = grandparent.parent;
+                    if(helicopterRoot != null)
                     {
-                        Helicopter h = y.gameObject.GetComponent<Helicopter>();
+                        Helicopter h = helicopterRoot.gameObject.GetComponent<Helicopter>();
                         if(h != null && !isExploded)
                         {
                             Explode(h.UserId);

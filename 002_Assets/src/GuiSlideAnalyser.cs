@@ -102,7 +102,7 @@ internal class GuiSlideAnalyser
 			{
 				Helicopter mineHelicopter = PlayerFactory.GetMineHelicopter();
 				RaycastHit raycastHit;
-				bool flag = true;
+				bool noGroundBelow = true;
 				// The water-layer mask limits the ground check to layer 4; only ground within
 				// MinSlideDistance below the body counts.
 				if(Physics.Raycast(mineHelicopter.Model.Body.position,Vector3.down, out raycastHit,MinSlideDistance,(int)LayerBitMask.Water))
@@ -112,10 +112,10 @@ internal class GuiSlideAnalyser
 					// the helicopter never dives at full rate near the ground.
 					mineHelicopter.PhysicsControlAxis.Vertical = -raycastHit.distance*7/MinSlideDistance;
 					mineHelicopter.HelicopterInfo.Energy = 0f;
-					flag = false;
+					noGroundBelow = false;
 				}
 				// SlideDown is raised only on the full-speed descent with no ground close below.
-				if(flag)
+				if(noGroundBelow)
 				{
 					mineHelicopter.PhysicsControlAxis.CalmSpeed = 3f;
 					mineHelicopter.PhysicsControlAxis.Vertical = -10f;
@@ -190,7 +190,7 @@ internal class GuiSlideAnalyser
 		{
 			this.state = SlideState.None;
 			this.endSlide = touch.position;
-			bool flag = false;
+			bool slideMatched = false;
 			if (Vector2.Distance(this.middleSlide, this.endSlide) > MinSlideDistance)
 			{
 				Vector2 vector = (this.endSlide - this.middleSlide).normalized;
@@ -198,7 +198,7 @@ internal class GuiSlideAnalyser
 				{
 					if (GuiSlideAnalyser.CompareVectors(vector, current.Vector))
 					{
-						flag = true;
+						slideMatched = true;
 						HelicopterInfo helicopterInfo = PlayerFactory.GetMineHelicopter().HelicopterInfo;
 						// Energy must be within 0.01 of MaxEnergy; exact float equality would miss
 						// a bar refilled by small steps.
@@ -213,7 +213,7 @@ internal class GuiSlideAnalyser
 					}
 				}
 			}
-			if (!flag)
+			if (!slideMatched)
 			{
 				HelicopterInfo helicopterInfo2 = PlayerFactory.GetMineHelicopter().HelicopterInfo;
 				if (Mathf.Abs(helicopterInfo2.Energy - helicopterInfo2.MaxEnergy) < 0.01f)
@@ -264,7 +264,7 @@ internal class GuiSlideAnalyser
 			this.middleSlide = touch.position;
 			if (Vector2.Distance(this.beginSlide, this.middleSlide) > MinSlideDistance)
 			{
-				bool flag = false;
+				bool directionMatched = false;
 				Vector2 vector = (this.middleSlide - this.beginSlide).normalized;
 				foreach (SlideEvent current in this.slides)
 				{
@@ -272,11 +272,11 @@ internal class GuiSlideAnalyser
 					{
 						this.firstSlide = current;
 						this.state = SlideState.First;
-						flag = true;
+						directionMatched = true;
 						break;
 					}
 				}
-				if (!flag)
+				if (!directionMatched)
 				{
 					this.state = SlideState.None;
 				}
@@ -305,10 +305,10 @@ internal class GuiSlideAnalyser
 	/// </summary>
 	private static bool CheckZone(Vector2 point)
 	{
-		Vector2 a = new Vector2((float)Screen.width * 0.5f, (float)Screen.height * 0.5f);
-		float num = (float)Screen.height * 0.35f;
-		float num2 = (float)Screen.width * 0.167f;
-		return Vector2.Distance(point, a) < num || Mathf.Abs(a.x - point.x) < num2;
+		Vector2 center = new Vector2(Screen.width * 0.5f, Screen.height * 0.5f);
+		float maxDistanceFromCenter = Screen.height * 0.35f;
+		float maxDistanceFromCenterLine = Screen.width * 0.167f;
+		return Vector2.Distance(point, center) < maxDistanceFromCenter || Mathf.Abs(center.x - point.x) < maxDistanceFromCenterLine;
 	}
 
 	/// <summary>

@@ -41,21 +41,21 @@ public class MapLODLoader : UnityBehaviour
         }
         if (this.loadingObjectsTimer.Tick(Time.deltaTime))
         {
-            float num;
+            float distance;
             Vector3 position = Camera.main.transform.position;
             for (int i = 0; i < this.objects.Count; i++)
             {
-                num = Vector3.Distance(this.objects[i].position, position);
+                distance = Vector3.Distance(this.objects[i].position, position);
                 // At exactly 1700 units neither branch fires, so the renderer keeps its current
                 // state.
                 if (this.renderers[i].enabled)
                 {
-                    if (num > 1700f)
+                    if (distance > 1700f)
                     {
                         this.renderers[i].enabled = false;
                     }
                 }
-                else if (num < 1700f)
+                else if (distance < 1700f)
                 {
                     this.renderers[i].enabled = true;
                 }

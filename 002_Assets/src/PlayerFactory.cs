@@ -190,9 +190,9 @@ public class PlayerFactory : UnityBehaviour
 
   public static string GetLastUserName(int userId)
   {
-    string str;
-    PlayerFactory.UserNames.TryGetValue(userId, out str);
-    return str;
+    string userName;
+    PlayerFactory.UserNames.TryGetValue(userId, out userName);
+    return userName;
   }
 
   public static Helicopter GetMineHelicopter()
