@@ -834,7 +834,7 @@ public class NetworkManager : UnityBehaviour
 
     private static int GetStartServerLevel()
     {
-        return (int)Profile.Pilot.Rank < 6 ? 0 : 1;
+        return Profile.Pilot.Rank < Rank.Major ? 0 : 1;
     }
 
     private static void Init()

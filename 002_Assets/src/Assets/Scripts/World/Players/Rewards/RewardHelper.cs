@@ -44,9 +44,9 @@ namespace Assets.Scripts.World.Players.Rewards
                         continue;
                     }
 
-                    // Only values from 17 upward are listed. Lower values are still resolved and
+                    // Only values from RewardSniper (17) upward are listed. Lower values are still resolved and
                     // matched above, but they are filtered out here.
-                    if ((int)reward >= 17)
+                    if (reward >= Reward.RewardSniper)
                     {
                         list.Add(getCurrentPlayerReward);
                     }
@@ -57,7 +57,7 @@ namespace Assets.Scripts.World.Players.Rewards
         }
 
         /// <summary>
-        /// Every listable definition, using the same cutoff of 17 as
+        /// Every listable definition, using the same cutoff, RewardSniper, as
         /// AllGottenRewardsForCurrentPilot. Because this returns the shared cached instances, it
         /// also shows any DegreeValue left on them by an earlier lookup.
         /// </summary>
@@ -69,7 +69,7 @@ namespace Assets.Scripts.World.Players.Rewards
 
                 foreach (Reward reward in Enum.GetValues(typeof(Reward)))
                 {
-                    if ((int)reward >= 17)
+                    if (reward >= Reward.RewardSniper)
                     {
                         list.Add(GetRewardBaseByRewardEnum(reward));
                     }
