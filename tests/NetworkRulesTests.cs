@@ -32,13 +32,8 @@ public class NetworkRulesTests
     [Fact]
     public void PlayTakesALowRankToAnEvenPortServerUnderHalfFullPassingLittleUsedDynamicOnes()
     {
-        NetworkGameTests.Boot();
-        NetworkGameTests.StartServers();
         // The version check answers and the list is refreshed before these servers are put in it.
-        for (int i = 0; i < 300 && (NetworkManager.UpdatePath != string.Empty || NetworkManager.IsRefreshingServers); i++)
-        {
-            Game.Host.RunRealTimeFrame();
-        }
+        BootWithTheServerList();
 
         NetworkManager.OnlineServers.Clear();
         NetworkManager.OnlineServers.AddRange(new[] { Online("dynamic 1", 10000, 1), Online("Empty", 10002, 0), Online("Busy", 10004, 3), Online("Odd", 10001, 2) });
@@ -51,12 +46,7 @@ public class NetworkRulesTests
     [Fact]
     public void AServerListRefreshEndsWhenTheMasterServerCannotBeReached()
     {
-        NetworkGameTests.Boot();
-        NetworkGameTests.StartServers();
-        for (int i = 0; i < 300 && (NetworkManager.UpdatePath != string.Empty || NetworkManager.IsRefreshingServers); i++)
-        {
-            Game.Host.RunRealTimeFrame();
-        }
+        BootWithTheServerList();
 
         // The next refresh goes where nothing listens.
         string ipAddress = MasterServer.ipAddress;
@@ -76,6 +66,17 @@ public class NetworkRulesTests
         MasterServer.ipAddress = ipAddress;
         MasterServer.port = port;
         Assert.False(NetworkManager.IsRefreshingServers);
+    }
+
+    /// <summary>A player booted beside the servers stand-in, once the version check and the first server list have answered</summary>
+    private static void BootWithTheServerList()
+    {
+        NetworkGameTests.Boot();
+        NetworkGameTests.StartServers();
+        for (int i = 0; i < 300 && (NetworkManager.UpdatePath != string.Empty || NetworkManager.IsRefreshingServers); i++)
+        {
+            Game.Host.RunRealTimeFrame();
+        }
     }
 
     private static OnlineServerInformation Online(string name, int port, int players)

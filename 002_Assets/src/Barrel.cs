@@ -40,8 +40,8 @@ public class Barrel : UnityBehaviour
     protected override void OnCollisionEnter(Collision collisionInfo)
     {
         int layer = collisionInfo.collider.gameObject.layer;
-		// Helicopter-layer colliders sit three parents below the Helicopter component; the helicopter's
-		// user id is blamed for the blast.
+		// Helicopter-layer colliders sit three parents below the Helicopter component; the
+		// helicopter's user id is blamed for the blast.
 		if(layer == (int)Layer.Helicopter)
         {
             Transform parent =  collisionInfo.collider.gameObject.transform.parent;

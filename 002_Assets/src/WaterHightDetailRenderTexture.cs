@@ -96,13 +96,6 @@ public class WaterHightDetailRenderTexture : UnityBehaviour
 
     private void InitReflectionCamera()
     {
-        if (waterCameraObject != null)
-        {
-            waterCameraTrans = waterCameraObject.transform;
-            mainCameraTrans = Camera.mainCamera.transform;
-            waterCamera = waterCameraObject.GetComponent<Camera>();
-            rt = waterCamera.targetTexture;
-        }
         if (waterCameraObject==null)
         {
             waterCameraObject = new GameObject("RenderToTextureWaterCamera");
@@ -142,6 +135,13 @@ public class WaterHightDetailRenderTexture : UnityBehaviour
             // that instance's materials.
             WaterReflectionHelper.ReflectionLevelChanged += ReflectionLevelChanged;
         } 	
+        else
+        {
+            waterCameraTrans = waterCameraObject.transform;
+            mainCameraTrans = Camera.mainCamera.transform;
+            waterCamera = waterCameraObject.GetComponent<Camera>();
+            rt = waterCamera.targetTexture;
+        }
     }
 
     private void ReflectionLevelChanged(object sender, System.EventArgs e)

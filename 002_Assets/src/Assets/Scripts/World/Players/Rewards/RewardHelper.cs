@@ -44,8 +44,8 @@ namespace Assets.Scripts.World.Players.Rewards
                         continue;
                     }
 
-                    // Only values from RewardSniper (17) upward are listed. Lower values are still resolved and
-                    // matched above, but they are filtered out here.
+                    // Only values from RewardSniper (17) upward are listed. Lower values are still
+                    // resolved and matched above, but they are filtered out here.
                     if (reward >= Reward.RewardSniper)
                     {
                         list.Add(getCurrentPlayerReward);
