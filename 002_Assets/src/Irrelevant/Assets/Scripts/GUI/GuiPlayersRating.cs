@@ -638,6 +638,10 @@ namespace Irrelevant.Assets.Scripts.GUI
 
             int counter = 0;
             Helicopter mineHelicopter = PlayerFactory.GetMineHelicopter();
+            if (mineHelicopter == null)
+            {
+                return;
+            }
             int winTeamCounter = 0;
 
             foreach (var kvp in playersRating)
@@ -655,8 +659,6 @@ namespace Irrelevant.Assets.Scripts.GUI
                         float offset = 0f;
                         Vector2 labelOffset = Vector2.zero;
 
-                        // mineHelicopter is not null-checked in this method, unlike
-                        // UpdateRatingTable.
                         if (kvp.Key == mineHelicopter.UserId) // my ship
                         {
                             offset = 2f;
