@@ -3594,7 +3594,7 @@ y toca la pantalla para continuar",
 
             Dictionary.Add(LocalizationKey.NotEnoughSilver,
                 new LocalizedString("Not enough Silver",
-                    "골드가 부족합니다",
+                    "실버가 부족합니다",
                     "Недостаточно Серебра",
                     "Pas assez Argent",
                     "Nicht genug Silber",
